@@ -547,4 +547,86 @@ namespace SelroFen
             new HotKeyKeyLabels(WindowTypes.MainForm, KeyFunctions.ViewSteepingRecipes, "View steeping recipes"),
         };
     }
+
+    /// <summary>
+    /// One hot key of the user: in this window, this modifier combination with this key runs this
+    /// action. It is saved with the options, so it keeps public fields and a parameterless
+    /// constructor for XmlSerializer.
+    /// </summary>
+    public class HotKeyEntry
+    {
+        public HotKeyDefinitions.WindowTypes WindowType;
+        public HotKeyDefinitions.SpecialKeys SpecialKey;
+        public char Key;
+        public HotKeyDefinitions.KeyFunctions KeyFunction;
+
+        public HotKeyEntry()
+        {
+        }
+
+        public HotKeyEntry(HotKeyDefinitions.WindowTypes windowType, HotKeyDefinitions.SpecialKeys specialKey, char key,
+            HotKeyDefinitions.KeyFunctions keyFunction)
+        {
+            WindowType = windowType;
+            SpecialKey = specialKey;
+            Key = key;
+            KeyFunction = keyFunction;
+        }
+    }
+
+    // label of one window on the hot key options screen
+    public class HotKeyWindowLabels
+    {
+        public HotKeyDefinitions.WindowTypes WindowType;
+        public string Label;
+
+        public HotKeyWindowLabels(HotKeyDefinitions.WindowTypes windowType, string label)
+        {
+            WindowType = windowType;
+            Label = label;
+        }
+
+        public override string ToString()
+        {
+            return Label;
+        }
+    }
+
+    // label of one modifier combination on the hot key options screen
+    public class HotKeySpecialLabels
+    {
+        public HotKeyDefinitions.SpecialKeys SpecialKey;
+        public string Label;
+
+        public HotKeySpecialLabels(HotKeyDefinitions.SpecialKeys specialKey, string label)
+        {
+            SpecialKey = specialKey;
+            Label = label;
+        }
+
+        public override string ToString()
+        {
+            return Label;
+        }
+    }
+
+    // label of one action of one window on the hot key options screen
+    public class HotKeyKeyLabels
+    {
+        public HotKeyDefinitions.WindowTypes WindowType;
+        public HotKeyDefinitions.KeyFunctions KeyFunction;
+        public string Label;
+
+        public HotKeyKeyLabels(HotKeyDefinitions.WindowTypes windowType, HotKeyDefinitions.KeyFunctions keyFunction, string label)
+        {
+            WindowType = windowType;
+            KeyFunction = keyFunction;
+            Label = label;
+        }
+
+        public override string ToString()
+        {
+            return Label;
+        }
+    }
 }
