@@ -201,6 +201,7 @@ namespace SelroFen
             RestoreSheetDefinitions,
             RestoreLabelDefinitions,
             RestoreCustomReports,
+            RestoreOptions,
             RestoreExit,
             // recipe history window
             RecipeHistoryExit,
@@ -363,6 +364,7 @@ namespace SelroFen
             new HotKeyKeyLabels(WindowTypes.RestoreWindow, KeyFunctions.RestoreJuiceFile, "Restore juice file"),
             new HotKeyKeyLabels(WindowTypes.RestoreWindow, KeyFunctions.RestoreLabelDefinitions, "Restore label definitions"),
             new HotKeyKeyLabels(WindowTypes.RestoreWindow, KeyFunctions.RestoreCustomReports, "Restore custom reports"),
+            new HotKeyKeyLabels(WindowTypes.RestoreWindow, KeyFunctions.RestoreOptions, "Restore options"),
             new HotKeyKeyLabels(WindowTypes.RestoreWindow, KeyFunctions.RestoreOpen, "Open file"),
             // recipe history window
             new HotKeyKeyLabels(WindowTypes.RecipeHistoryWindow, KeyFunctions.RecipeHistoryExit, "Exit"),

@@ -200,7 +200,7 @@ namespace EJuiceCalculator
 			}
 
 			HotKeyFunctionEntry[] hotKeyEntries = GetHotKeyEntries();
-			HotKeyMonitor childHotKeys = new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.AddIngredient, hotKeyEntries);
+			HotKeyMonitor childHotKeys = new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.IngredientWindow, hotKeyEntries);
 
 		}
 
@@ -2023,14 +2023,14 @@ namespace EJuiceCalculator
 		{
 			HotKeyFunctionEntry[] hotKeyEntries =
 			{
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_New, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.addIngredientToolStripMenuItem_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_Rename, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttoNRename_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_Delete, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttonDelete_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_AddToShoppingList, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.toolStripButtonAddToShopList_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_Manufacturer, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.toolStripButtonManufacturer_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_Save, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttonAddOrUpdate_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_Exit, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttonExit_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredient_ShowHotKeys, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.ShowHotkeysWindow)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.NewIngredient, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.addIngredientToolStripMenuItem_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RenameIngredient, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttoNRename_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.DeleteIngredient, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttonDelete_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddIngredientToShoppingList, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.toolStripButtonAddToShopList_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MaintainManufacturerListIng, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.toolStripButtonManufacturer_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SaveIngredient, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttonAddOrUpdate_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ExitIngredient, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.buttonExit_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.HotKeyOptionsIngredient, new SelroFen.HotKeyFunctionEntry.HotKeyEventHandler(this.ShowHotkeysWindow)),
 			};
 
 			return hotKeyEntries;

@@ -689,12 +689,12 @@ namespace EJuiceCalculator
 		{
 			// These hotkeys reuse the Save, Exit and add-ingredient click handlers, so a hotkey
 			// behaves the same as the button.
-			HotKeyFunctionEntry[] theEntries = {new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CLOSING_WINDOW_SAVE, this.buttonSave_Click),
-			new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.EXIT_AND_CLOSE, this.buttonExit_Click),
-			new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FIND_INGREDIENT, this.recipeControl1.buttonAddIngredient_Click)
+			HotKeyFunctionEntry[] theEntries = {new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CombineSave, this.buttonSave_Click),
+			new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CombineExit, this.buttonExit_Click),
+			new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CombineAddIngredient, this.recipeControl1.buttonAddIngredient_Click)
 			};
 
-			new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.RECIPE_WINDOW_DISPLAY, theEntries);
+			new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.CombineRecipesWindow, theEntries);
 		}
 		#endregion
 	}

@@ -119,14 +119,14 @@ namespace EJuiceCalculator
         {
             // Maps the accept and decline hotkeys for this window to Save as and Exit.
             HotKeyFunctionEntry[] entries = { 
-                                                      new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CommonUseAccept_Save_UseRecipe_Create,
+                                                      new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ExportSave,
                                                                 buttonSaveAs_Click),
-                                                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CommonUseDecline_Clear_Cancel_Exit,
+                                                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ExportExit,
                                                             buttonExit_Click)
                                                      };
 
             HotKeyMonitor monitor = new HotKeyMonitor(this, SelroFen.DefaultOptions.CurrentOptions,
-                HotKeyDefinitions.WindowTypes.ExportXML, entries);
+                HotKeyDefinitions.WindowTypes.ExportRecipes, entries);
         }
 
     }

@@ -127,12 +127,12 @@ namespace EJuiceCalculator
 
         private void ImportTextDataForm_Load(object sender, EventArgs e)
         {
-            HotKeyFunctionEntry[] arrHKFE = {   new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Close, buttonExit_Click),
-                                                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.TriggerOKButton, buttonImport_Click)
+            HotKeyFunctionEntry[] arrHKFE = {   new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ImportTextExit, buttonExit_Click),
+                                                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ImportTextImport, buttonImport_Click)
                                             };
             // The monitor is not stored; the hot keys are bound to this form and its two button
             // handlers.
-            HotKeyMonitor ourHotKeyMonitor = new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.ImportTextDataForm, arrHKFE);
+            HotKeyMonitor ourHotKeyMonitor = new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.ImportTextWindow, arrHKFE);
         }
     }
 }

@@ -906,20 +906,20 @@ namespace EJuiceCalculator
 		private void LabelDesignerForm_Load(object sender, EventArgs e)
 		{
 			HotKeyFunctionEntry[] entries=new HotKeyFunctionEntry[]{
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventAmountFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonAmountFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventImagePath,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonImagePath_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventDateFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonDateFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventDelete,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonDelete_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventLDateFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonLDateFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventTextFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonTextFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventManage,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonManage_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventNew,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonCreateNew_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventPGVGFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonPGVGFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventNicFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonNicFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventRecipeFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonRecipeFont_Click)),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FunctionLabelDesignerEventExit,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonExit_Click))
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelAmountFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonAmountFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelBrowseFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonImagePath_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelDateFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonDateFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelDeleteLabel,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonDelete_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelLastMadeFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonLDateFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelLiteralFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonTextFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelManageTypes,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonManage_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelNewLabel,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonCreateNew_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelPGVGFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonPGVGFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelNicFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonNicFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelRecipeFont,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonRecipeFont_Click)),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdvLabelExit,new HotKeyFunctionEntry.HotKeyEventHandler(this.buttonExit_Click))
 			};
-			new HotKeyMonitor(this,SelroFen.DefaultOptions.CurrentOptions,HotKeyDefinitions.WindowTypes.MainWindowLabelDesigner,entries);
+			new HotKeyMonitor(this,SelroFen.DefaultOptions.CurrentOptions,HotKeyDefinitions.WindowTypes.AdvLabelDesignWindow,entries);
 		}
 
 		// this is to eliminate a worry of the image picture box growing too tall for the current page size

@@ -274,13 +274,13 @@ namespace EJuiceCalculator {
 
     private void LabelLayoutForm_Load (object sender, EventArgs e) {
       HotKeyFunctionEntry[] theFunctions = {
-        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.HAdd, buttonCreate_Click),
-        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.HDelete, buttonDelete_Click),
-        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.HExit, buttonExit_Click),
-        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.HRename, buttonRename_Click)
+        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.LabelPaperCreate, buttonCreate_Click),
+        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.LabelPaperDelete, buttonDelete_Click),
+        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.LabelPaperExit, buttonExit_Click),
+        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.LabelPaperRename, buttonRename_Click)
       };
       // The hotkeys are routed to the same click handlers as the buttons.
-      HotKeyMonitor theMonitor = new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.LabelLayoutDefinitions, theFunctions);
+      HotKeyMonitor theMonitor = new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.LabelPaperWindow, theFunctions);
     }
     #endregion
   }

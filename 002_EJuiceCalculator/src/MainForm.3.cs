@@ -20,7 +20,7 @@ namespace EJuiceCalculator
             HotKeyFunctionEntry[] entries = GetHotKeyEntries();
             // The monitor is not stored. It is passed this form, which is presumably what keeps it
             // attached.
-            new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.MainWindow, entries);
+            new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.MainForm, entries);
         }
 
         private void AutoCheckForUpdatesComplete(object sender, AutoUpdateEventArgs e)

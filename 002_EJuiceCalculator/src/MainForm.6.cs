@@ -30,76 +30,76 @@ namespace EJuiceCalculator
             return new[]
                        {
                            //&New Recipe	Ctrl+F
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.New_Recipe, buttonNewRecipe_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.NewRecipe, buttonNewRecipe_Click),
                            //	&Flavor Percentage	Ctrl+E
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Flavor_Percentage, toolStripButtonFlavorPercentage_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdjustFlavorPercentage, toolStripButtonFlavorPercentage_Click),
                            //&Adjust Inventory	Ctrl+K
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Adjust_Inventory, buttonAdjustInventory_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdjustInventory, buttonAdjustInventory_Click),
                            //Copy Recipe	Ctrl+H
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Copy_Recipe, copyRecipetoolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CopyRecipe, copyRecipetoolStripMenuItem_Click),
                            //Create &Flavor	Ctrl+X
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Create_Flavor,  CreateFlavorBase_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.CreateFlavorBaseFromRecipe,  CreateFlavorBase_Click),
                            //&Delete Recipe	Ctrl+I
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Delete_Recipe, buttonDelete_Click),
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Edit_Ingredient_List, toolStripMenuItem3_Click_1),
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Current_Inventory, toolStripButtonCurrentInventory_Click),
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Exit, buttonExit_Click),
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Maintain_Manufacturer_List, maintainManufacturerListToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.DeleteRecipe, buttonDelete_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.DisplayAllRecipes, toolStripMenuItem3_Click_1),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.DisplayCurrentInventory, toolStripButtonCurrentInventory_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.ExitRecipe, buttonExit_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.MaintainManufacturerList, maintainManufacturerListToolStripMenuItem_Click),
                            //Detach Recipe	Ctrl+]
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Detach_Recipe, recipeControl1.buttonDetach_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.OpenNotesWindow, recipeControl1.buttonDetach_Click),
                            //Exit &Form
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Exit_Form,  toolStripMenuItem5_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.HotKeyOptions,  toolStripMenuItem5_Click),
                            //Add Ingredient
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Add_Ingredient,  recipeControl1.buttonAddIngredient_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.AddIngredient,  recipeControl1.buttonAddIngredient_Click),
                            //Print Flavor Label Ctrl + D
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.Print_Flavor_Label, toolStripButtonPrintLabel_Click),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.PrintLabelFromMainForm, toolStripButtonPrintLabel_Click),
                            //Start Steeping
-                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.StartSteeping,  StartSteeping),
+                           new HotKeyFunctionEntry(SelroFen.HotKeyDefinitions.KeyFunctions.SteepRecipe,  StartSteeping),
                            //Steeping Recipes
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SteepingRecipes, steepingRecipesToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ViewSteepingRecipes, steepingRecipesToolStripMenuItem_Click),
                            //&Add Recipes to Shop List
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Add_Recipies_to_Shop_List, toolStripButtonAddToShopList_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AddToShoppingList, toolStripButtonAddToShopList_Click),
                            //  Edit Vendor List Ctrl+S
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Edit_Vendor_List, editVendorListToolStripMenuItem_Click), 
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.EditVendors, editVendorListToolStripMenuItem_Click), 
                            //    Find and Replace &Ingredients
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Find_and_Replace_Ingredients, findAndReplaceIngredientsToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.FindReplaceIngredients, findAndReplaceIngredientsToolStripMenuItem_Click),
                            //	&Make
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Make, toolStripButtonMakeRecipe_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MakeRecipe, toolStripButtonMakeRecipe_Click),
                            //Manage	Ctrl+J
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Manage, buttonManage_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.OpenIngredients, buttonManage_Click),
                            //Max %&PG	Ctrl+T
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Max_Percentage_PG, maxPGToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MaxPG, maxPGToolStripMenuItem_Click),
                            //Max %&VG	Ctrl+U
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Max_Percentage_VG, maxVGToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MaxVG, maxVGToolStripMenuItem_Click),
                            //&Open Recipe	Ctrl+O
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Open_Recipe, openToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.OpenJuiceFile, openToolStripMenuItem_Click),
                            //&Options	Ctrl+[
                            new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Options, optionsToolStripMenuItem_Click),
                            //Print &All	Ctrl+A
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print_All_Recipes, printAllRecipesToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAllRecipes, printAllRecipesToolStripMenuItem_Click),
                            //Print Ingredients	Ctrl+B
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print_Ingredients_List, printIngredientsToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintIngredients, printIngredientsToolStripMenuItem_Click),
                            //Print Inventor&y	Ctrl+C
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print_Inventory, printInventorytoolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintInventory, printInventorytoolStripMenuItem_Click),
 //    Print Label	Ctrl+P
 
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print_Label, printLabelToolStripMenuItem_Click),
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print_Label_Advanced, printLabelAdvancedToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLabel, printLabelToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLabelAdvanced, printLabelAdvancedToolStripMenuItem_Click),
                            
                            //Print Recipe	Ctrl+@
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print_Recipe, printRecipeToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintRecipe, printRecipeToolStripMenuItem_Click),
                            //&Rename Recipe	Ctrl+G
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Rename_Recipe, renameRecipeToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RenameRecipe, renameRecipeToolStripMenuItem_Click),
                            //Save &As	Ctrl+>
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Save_As, saveAsToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SaveAsRecipe, saveAsToolStripMenuItem_Click),
                            //&Save Recipe	Ctrl+=
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Save_Recipe, saveToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SaveRecipe, saveToolStripMenuItem_Click),
                            //Search For Recipes	Ctrl+R
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Search_For_Recipes, searchForRecipesToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SearchForRecipes, searchForRecipesToolStripMenuItem_Click),
                            //Show Current S&tock	Ctrl+Y
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Show_Current_Stock, currentInventoryToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ViewCurrentInventory, currentInventoryToolStripMenuItem_Click),
                            //Show Shopping List
-                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Show_Shopping_List, shoppingFormToolStripMenuItem_Click),
+                           new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ViewShoppingList, shoppingFormToolStripMenuItem_Click),
                        };
         }
 

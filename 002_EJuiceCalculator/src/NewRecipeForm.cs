@@ -323,13 +323,13 @@ namespace EJuiceCalculator
 		{
 			HotKeyFunctionEntry[] hf = new HotKeyFunctionEntry[] 
 			{
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.exitScreen, buttonCancel_Click),
-				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.acceptEntry, buttonOK_Click)
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.NewRecipeCancel, buttonCancel_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.NewRecipeOK, buttonOK_Click)
 			};
 
 			// The monitor is not stored; it is created only for its effect on this form, binding
 			// Escape/Enter-style hot keys to Cancel and OK.
-			SelroFen.HotKeyMonitor m = new SelroFen.HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.newRecipe, hf);
+			SelroFen.HotKeyMonitor m = new SelroFen.HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.NewRecipeWindow, hf);
 		}
 
 		#region InitializeComponent

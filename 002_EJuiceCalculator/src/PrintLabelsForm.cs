@@ -639,16 +639,16 @@ namespace EJuiceCalculator
         {
             this.PrintLabelsForm_SizeChanged(sender, e);
             HotKeyFunctionEntry[] theEntries = new HotKeyFunctionEntry[]{
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ADD_ITEM, buttonAddToList_Click),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.EXIT,buttonExit_Click),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MANAGE_LABELS,buttonManageLabels_Click),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MANAGE_TYPE,buttonManageTypes_Click),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PRINT,buttonPrint_Click),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.REMOVE_ALL_ITEMS,buttonRemoveAll_Click),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.REMOVE_ITEM,buttonRemove_Click) 
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvAddToPrintList, buttonAddToList_Click),
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvExit,buttonExit_Click),
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvManageLabels,buttonManageLabels_Click),
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvManageTypes,buttonManageTypes_Click),
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvPrint,buttonPrint_Click),
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvRemoveAll,buttonRemoveAll_Click),
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintAdvRemoveLabel,buttonRemove_Click) 
             };
             new HotKeyMonitor(this, DefaultOptions.CurrentOptions,
-                HotKeyDefinitions.WindowTypes.PRINT_LABELS, theEntries);
+                HotKeyDefinitions.WindowTypes.PrintLabelAdvanced, theEntries);
         }
 
         private void PrintLabelsForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -709,21 +709,21 @@ namespace EJuiceCalculator
         {
             HotKeyFunctionEntry[] keyFunctions = new []
                 { 
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Help,
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLblChangeFont,
                         new HotKeyFunctionEntry.HotKeyEventHandler(buttonChange_Click)),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Exit,
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLblExit,
                         new HotKeyFunctionEntry.HotKeyEventHandler(buttonExit_Click)),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ManageTypes,
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLblManageTypes,
                         new HotKeyFunctionEntry.HotKeyEventHandler(buttonManage_Click)),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.Print,
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLblPrint,
                         new HotKeyFunctionEntry.HotKeyEventHandler(buttonPrint_Click)),
-                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintPreview,
+                    new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.PrintLblPrintPreview,
                         new HotKeyFunctionEntry.HotKeyEventHandler(buttonPrintPreview_Click)),
                 };
 
             HotKeyMonitor hkm =
                 new HotKeyMonitor(this, DefaultOptions.CurrentOptions,
-                HotKeyDefinitions.WindowTypes.PrintLabel,
+                HotKeyDefinitions.WindowTypes.PrintLabelWindow,
                 keyFunctions);
         }
     }

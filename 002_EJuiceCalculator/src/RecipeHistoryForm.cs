@@ -124,11 +124,11 @@ namespace EJuiceCalculator
         {
             HotKeyFunctionEntry[] ourKeyFunctions = new HotKeyFunctionEntry[]
                                                         {
-                                                            new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CancelForm,
+                                                            new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RecipeHistoryExit,
                                                                                     new HotKeyFunctionEntry.HotKeyEventHandler(buttonExit_Click)),
                                                         };
 
-            new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.Calculator, ourKeyFunctions);
+            new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.RecipeHistoryWindow, ourKeyFunctions);
         }
 
         private void buttonExit_Click(object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace EJuiceCalculator {
     }
 
     private void ReduceIncreaseInventory_Load(object sender, EventArgs e) {
-      HotKeyFunctionEntry[] theHotKeyFunctionEntry = new HotKeyFunctionEntry[] { new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.f10, buttonCancel_Click), new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.f9, buttonOk_Click) };
+      HotKeyFunctionEntry[] theHotKeyFunctionEntry = new HotKeyFunctionEntry[] { new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RedInvExit, buttonCancel_Click), new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RedInvOK, buttonOk_Click) };
       // The monitor is not stored; F9 acts as Ok and F10 as Cancel.
       HotKeyMonitor theMonitor = new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.ReduceIncreaseInventory, theHotKeyFunctionEntry);
     }

@@ -581,16 +581,16 @@ namespace EJuiceCalculator
             textBoxBackupDirectory.Text = OurDefaultOptions.BackupDirectoryName;
 
             HotKeyFunctionEntry[] ourHotKeys = 
-                    {   new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.B,new HotKeyFunctionEntry.HotKeyEventHandler(buttonBrowse_Click)),
-                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.C,new HotKeyFunctionEntry.HotKeyEventHandler(buttonClose_Click)),
-                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.R1,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreOptions_Click)),
-                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.R3,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreLabel_Click)),
-                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.R,new HotKeyFunctionEntry.HotKeyEventHandler(buttonOpenJuiceData_Click)),
-                        new HotKeyFunctionEntry (HotKeyDefinitions.KeyFunctions.R2,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreSheet_Click)),
-                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.R4,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreReports_Click)),
+                    {   new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RestoreBrowse,new HotKeyFunctionEntry.HotKeyEventHandler(buttonBrowse_Click)),
+                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RestoreExit,new HotKeyFunctionEntry.HotKeyEventHandler(buttonClose_Click)),
+                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RestoreOptions,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreOptions_Click)),
+                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RestoreLabelDefinitions,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreLabel_Click)),
+                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RestoreOpen,new HotKeyFunctionEntry.HotKeyEventHandler(buttonOpenJuiceData_Click)),
+                        new HotKeyFunctionEntry (HotKeyDefinitions.KeyFunctions.RestoreSheetDefinitions,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreSheet_Click)),
+                        new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.RestoreCustomReports,new HotKeyFunctionEntry.HotKeyEventHandler(buttonRestoreReports_Click)),
                     };
 
-            var ourMonitor = new SelroFen.HotKeyMonitor(this, DefaultOptions.CurrentOptions,HotKeyDefinitions.WindowTypes.Restore, ourHotKeys);
+            var ourMonitor = new SelroFen.HotKeyMonitor(this, DefaultOptions.CurrentOptions,HotKeyDefinitions.WindowTypes.RestoreWindow, ourHotKeys);
 
 
         }

@@ -41,26 +41,26 @@ namespace EJuiceCalculator
             //activate our hotkey monitor
             HotKeyFunctionEntry[] eList = new HotKeyFunctionEntry[]
             {
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_SHOPPING_FORM_ADD_ITEM,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopAddItem,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(buttonAddItem_Click)),
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_SHOPPING_FORM_ADD_INGREDIENTS,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopAddIngredients,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(toolStripMenuItemAddIngredients_Click)),
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_SHOPPING_FORM_ADD_BELOW_THRESHOLD,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopAddBelowThreshold,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(buttonAddUnderThreshold_Click)),
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_SHOPPING_FORM_CLEAR,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopClearAllItems,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(buttonClear_Click)),
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_SHOPPING_FORM_EXIT,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopExit,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(toolStripButtonExit_Click)),
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_GRID_SHOPPING_FORM_PRINT,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopPrint,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(toolStripButtonPrint_Click)),
-                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.MENU_ITEM_GRID_SHOPPING_FORM_EDIT_VENDORS,
+                new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ShopEditVendors,
                                             new HotKeyFunctionEntry.HotKeyEventHandler(removeVendorsToolStripMenuItem_Click)),
             };
 
             // The monitor is created bound to this form, which keeps the hotkeys above linked to
             // their menu handlers for this window type.
             new HotKeyMonitor(this, DefaultOptions.CurrentOptions,
-                HotKeyDefinitions.WindowTypes.SHOPPING_FORM, eList);
+                HotKeyDefinitions.WindowTypes.ShoppingListWindow, eList);
         }
 
         /// <summary>
