@@ -35,10 +35,10 @@ namespace SelroFen
             List<FoundCell> rList = new List<FoundCell>();
             // The ToList snapshots the matches before FoundCell objects are built; a cell matches
             // only when its resolved text is non-null and has both the given prefix and suffix.
-            foreach (var textAndcellRef in from theRow in OpenedSheetData.Elements<Row>()
+            foreach (var textAndcellRef in (from theRow in OpenedSheetData.Elements<Row>()
                                      from theCell in theRow.Elements<Cell>()
                                      where (GetCellValue(theCell) != null && GetCellValue(theCell).StartsWith(startsWith) && GetCellValue(theCell).EndsWith(endsWith))
-                                     select new { cellText = GetCellValue(theCell), cellRef = theCell.CellReference }
+                                     select new { cellText = GetCellValue(theCell), cellRef = theCell.CellReference })
                 .ToList())
             {
                 rList.Add(new FoundCell(textAndcellRef.cellText, textAndcellRef.cellRef));

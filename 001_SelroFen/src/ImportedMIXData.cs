@@ -11,7 +11,6 @@ using System.Reflection;   // to access software version
 
 
 using System.Deployment;
-using System.Deployment.Application;
 
 
 

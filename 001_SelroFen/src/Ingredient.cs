@@ -1,5 +1,4 @@
 using System;
-using System.Deployment.Application;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;

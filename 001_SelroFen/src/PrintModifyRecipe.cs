@@ -80,7 +80,7 @@ namespace SelroFen
             List<RecipePair> flavors = new List<RecipePair>();
             for (i = 0; i < theRecipe.DesiredRecipe.AllIngredients.Count; i++)
             {
-                if (theRecipe.DesiredRecipe.AllIngredients[i].RecipeIngredient.IngredientType == RecipeIngredient.RecipeIngredientTypes.Flavor)
+                if (theRecipe.DesiredRecipe.AllIngredients[i].RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor)
                 {
                     // Flavors are paired with the current recipe by list position, not by
                     // ingredient. A desired flavor past the end of the current list gets no
@@ -99,7 +99,7 @@ namespace SelroFen
             List<RecipePair> outputEntries;
             // With no options loaded or sorting off, flavors keep the desired recipe's order. Any
             // sort setting other than by name sorts by recipe percentage, highest first.
-            if (DefaultOptions.CurrentOptions == null || DefaultOptions.CurrentOptions.SortRecipeIngredientsBy == DefaultOptions.SortRecipeIngredientTypes.Off)
+            if (DefaultOptions.CurrentOptions == null || DefaultOptions.CurrentOptions.SortRecipeIngredientsBy == DefaultOptions.SortRecipeIngredientTypes.OrderAddedToRecipe)
             {
                 outputEntries = flavors;
             }
@@ -465,7 +465,7 @@ namespace SelroFen
                 }
 
                 curFont = theFont;
-                if (PreferredMixingMethod == DefaultOptions.PreferredMixingMethods.MilliLiters)
+                if (PreferredMixingMethod == DefaultOptions.PreferredMixingMethods.MLs)
                 {
                     curFont = theBoldFont;
                 }
