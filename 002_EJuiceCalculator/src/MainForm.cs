@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 using System.IO;
 
 namespace EJuiceCalculator {
-    public partial class MainForm : SelroFen.MyFormClass {
+    public partial class MainForm : MyFormClass {
         private SelroFen.JuiceData juiceData;
         private bool ChangesWereMade;
         private DefaultOptions OurDefaultOptions;
