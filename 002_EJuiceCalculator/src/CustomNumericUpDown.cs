@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace EJuiceCalculator
+{
+    /// <summary>
+    /// NumericUpDown whose arrows can step through preset values (the user's auto increment
+    /// entries) instead of a fixed increment. MyMessageFilter keeps the mouse wheel off it when
+    /// DefaultOptions.DisableCustomNumericUpDownMouseWheel is set.
+    /// </summary>
+    public class CustomNumericUpDown : NumericUpDown
+    {
+        /// <summary>
+        /// The values the arrows stop at; empty means the plain Increment is used
+        /// </summary>
+        private List<decimal> PresetValues = new List<decimal>();
+
+        public override void UpButton()
+        {
+            decimal nextValue = PresetValues.Where(loopValue => loopValue > Value && loopValue <= Maximum).DefaultIfEmpty(-1).Min();
+            if (nextValue < 0)
+            {
+                base.UpButton();
+                return;
+            }
+            Value = nextValue;
+        }
+
+        public override void DownButton()
+        {
+            decimal nextValue = PresetValues.Where(loopValue => loopValue < Value && loopValue >= Minimum).DefaultIfEmpty(-1).Max();
+            if (nextValue < 0)
+            {
+                base.DownButton();
+                return;
+            }
+            Value = nextValue;
+        }
+    }
+}
