@@ -17,7 +17,7 @@ namespace SelroFen
     /// prepared here because the page handler only calls PrepareRecipe again when starting a
     /// recipe.
     /// </summary>
-    public PrintRecipe(Recipe recipeToPrint, DefaultOptions ourDefaultOptions, bool preview)
+    public PrintRecipe(Recipe recipeToPrint, DefaultOptions ourDefaultOptions, bool preview = false)
     {
       OurDefaultOptions = ourDefaultOptions;
       if (preview)
@@ -99,7 +99,7 @@ namespace SelroFen
 
       // When CurrentOptions is null the flavors keep their order in AllIngredients. Ingredients
       // that are not flavors, other than nicotine, PG and VG, are left out of the table.
-      if (DefaultOptions.CurrentOptions == null || DefaultOptions.CurrentOptions.SortRecipeIngredientsBy == DefaultOptions.SortRecipeIngredientTypes.DontSort)
+      if (DefaultOptions.CurrentOptions == null || DefaultOptions.CurrentOptions.SortRecipeIngredientsBy == DefaultOptions.SortRecipeIngredientTypes.OrderAddedToRecipe)
       {
         Flavors = (from RecipeEntry reEntry in theRecipe.AllIngredients
                    where reEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor
@@ -198,7 +198,7 @@ namespace SelroFen
         GramsLocation.SetColumnHeader("Weight", theBoldFont);
       }
       Font theVolFont = theFont;
-      if (OurDefaultOptions.PreferredMixingMethod == DefaultOptions.PreferredMixingMethods.Volume)
+      if (OurDefaultOptions.PreferredMixingMethod == DefaultOptions.PreferredMixingMethods.MLs)
         theVolFont = theBoldFont;
       VolumeLocation = new PrintDecimalHelper(g, theVolFont, theBrush, "###0.000", " ml");
       VolumeLocation.SetColumnHeader("Volume", theBoldFont);

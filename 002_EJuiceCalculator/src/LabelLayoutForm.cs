@@ -34,7 +34,7 @@ namespace EJuiceCalculator {
     private void LabelLayoutInitializations () {
       // Only captions change here. Values are converted between units when an entry is loaded and
       // stored.
-      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.MetricMM) {
+      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.Metric) {
         this.groupBoxSheetMeasurements.Text = "Sheet measurements (millimeters)";
         this.groupBoxSheetMargins.Text = "Sheet margins (millimeters)";
         this.groupBoxLabelMeasurements.Text = "Label measurements (millimeters)";
@@ -91,7 +91,7 @@ namespace EJuiceCalculator {
       // so a zero or negative stored count is shown as 1.
       if (theEntry.TotalColumns < 1) numericUpDownColumns.Value = 1;
       else numericUpDownColumns.Value = theEntry.TotalColumns;
-      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.English) {
+      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.Inches) {
         numericUpDownColumnSpacing.Value = theEntry.ColumnSpacing / 100M;
         numericUpDownLabelHeight.Value = theEntry.LabelHeight / 100M;
         numericUpDownLabelWidth.Value = theEntry.LabelWidth / 100M;
@@ -107,7 +107,7 @@ namespace EJuiceCalculator {
       }
       if (theEntry.TotalRows < 1) numericUpDownRows.Value = 1;
       else numericUpDownRows.Value = theEntry.TotalRows;
-      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.English) {
+      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.Inches) {
         numericUpDownRowSpacing.Value = theEntry.RowSpacing / 100M;
         numericUpDownSheetHeight.Value = theEntry.SheetHeight / 100M;
         numericUpDownSheetWidth.Value = theEntry.SheetWidth / 100M;
@@ -148,7 +148,7 @@ namespace EJuiceCalculator {
     }
 
     private void UpdateValues (PrintLabelEntry theEntry) {
-      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.English) {
+      if (OurDefaultOptions.Measurement == DefaultOptions.LabelInchesMetricValues.Inches) {
         // In inches the stored value is just the field value times 100. For example, 8.5 inches is
         // stored as 850.
         theEntry.ColumnSpacing = numericUpDownColumnSpacing.Value * 100M;

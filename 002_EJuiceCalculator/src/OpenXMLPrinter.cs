@@ -23,7 +23,7 @@ namespace EJuiceCalculator
 			// Reuses the unique temp file name but swaps in the template's extension so the output
 			// opens in the right application.
 			TempPath = Path.GetTempFileName();
-			TempPath = Path.GetDirectoryName(TempPath) + "\\" + Path.GetFileNameWithoutExtension(TempPath) + Path.GetExtension(pathName);
+			TempPath = Path.Combine(Path.GetDirectoryName(TempPath), Path.GetFileNameWithoutExtension(TempPath) + Path.GetExtension(pathName));
 			TheHelper = new WordXMLDocument();
 			TheHelper.OpenWordDocument(pathName, TempPath);
 			BuildFieldList();
@@ -96,7 +96,7 @@ namespace EJuiceCalculator
 			// Only "other" ingredients are sorted by name; nicotine, PG and VG are placed in front
 			// afterwards.
 			List<SelroFen.RecipeEntry> RE = (from theIng in theRecipe.AllIngredients where
-				theIng.RecipeIngredient.IngredientType==Ingredient.IngredientTypeValues.otherIng orderby theIng.ToString() select theIng).ToList();
+				theIng.RecipeIngredient.IngredientType==Ingredient.IngredientTypeValues.Flavor orderby theIng.ToString() select theIng).ToList();
 
 			// i tracks where PG goes: position 0 without nicotine, 1 with it, giving Nic, PG, VG,
 			// then the rest.
@@ -154,7 +154,7 @@ namespace EJuiceCalculator
 			PrintTheField("IngDropsPerML", theIng.DefaultDropsPerML.ToString("###0.0"));
 
 			string Type = "";
-			if (theIng.IngredientType ==  Ingredient.IngredientTypeValues.otherIng)
+			if (theIng.IngredientType ==  Ingredient.IngredientTypeValues.Flavor)
 			{
 				if (theIng.DefaultOtherIngredientType)
 				{
@@ -165,15 +165,15 @@ namespace EJuiceCalculator
 					Type = "Flavor";
 				}
 			}
-			else if (theIng.IngredientType == Ingredient.IngredientTypeValues.Nic)
+			else if (theIng.IngredientType == Ingredient.IngredientTypeValues.Nicotine)
 			{
 				Type = "Nicotine";
 			}
-			else if (theIng.IngredientType == Ingredient.IngredientTypeValues.PG)
+			else if (theIng.IngredientType == Ingredient.IngredientTypeValues.PGEntry)
 			{
 				Type = "PG";
 			}
-			else if (theIng.IngredientType == Ingredient.IngredientTypeValues.VG)
+			else if (theIng.IngredientType == Ingredient.IngredientTypeValues.VGEntry)
 			{
 				Type = "VG";
 			}

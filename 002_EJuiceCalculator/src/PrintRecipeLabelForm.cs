@@ -87,17 +87,17 @@ namespace EJuiceCalculator
             // Each saved line setting is matched to its radio button, and any other value falls
             // back to None.
             if (SheetDefinitions.LabelPrintDate == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line1)
             {
                 radioButtonDateLine1.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintDate == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line2)
             {
                 radioButtonDateLine2.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintDate == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line3)
             {
                 radioButtonDateLine3.Checked = true;
             }
@@ -107,17 +107,17 @@ namespace EJuiceCalculator
             }
 
             if (SheetDefinitions.LabelPrintLDate ==
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line1)
             {
                 radioButtonLDateLine1.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintLDate ==
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line2)
             {
                 radioButtonLDateLine2.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintLDate ==
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line3)
             {
                 radioButtonLDateLine3.Checked = true;
             }
@@ -128,17 +128,17 @@ namespace EJuiceCalculator
 
 
             if (SheetDefinitions.LabelPrintPGVGNic == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line1)
             {
                 radioButtonPGVGLine1.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintPGVGNic == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line2)
             {
                 radioButtonPGVGLine2.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintPGVGNic == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line3)
             {
                 radioButtonPGVGLine3.Checked = true;
             }
@@ -148,17 +148,17 @@ namespace EJuiceCalculator
             }
 
             if (SheetDefinitions.LabelPrintRecipeName == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line1)
             {
                 radioButtonNameLine1.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintRecipeName == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line2)
             {
                 radioButtonNameLine2.Checked = true;
             }
             else if (SheetDefinitions.LabelPrintRecipeName == 
-                LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3)
+                LabelSheetDefinitions.LabelPrintLineNumber.Line3)
             {
                 radioButtonNameLine3.Checked = true;
             }
@@ -278,22 +278,22 @@ namespace EJuiceCalculator
 
             switch (OurDefaultOptions.PrintDateFormat)
             {
-                case DefaultOptions.PrintDateFormats.ddmmmyy:
+                case DefaultOptions.PrintDateFormats.DDMMYY:
                     returnValue = dateValue.ToString("dd/MM/yy");
                     break;
-                case DefaultOptions.PrintDateFormats.ddmmmyyyy:
+                case DefaultOptions.PrintDateFormats.DDMMYYYY:
                     returnValue = dateValue.ToString("dd/MM/yyyy");
                     break;
-                case DefaultOptions.PrintDateFormats.mmddyy:
+                case DefaultOptions.PrintDateFormats.MMDDYY:
                     returnValue = dateValue.ToString("MM/dd/yy");
                     break;
-                case DefaultOptions.PrintDateFormats.mmddyyyy:
+                case DefaultOptions.PrintDateFormats.MMDDYYYY:
                     returnValue = dateValue.ToString("MM/dd/yyyy");
                     break;
-                case DefaultOptions.PrintDateFormats.yymmdd:
+                case DefaultOptions.PrintDateFormats.YYMMDD:
                     returnValue = dateValue.ToString("yy/MM/dd");
                     break;
-                case DefaultOptions.PrintDateFormats.yyyymmdd:
+                case DefaultOptions.PrintDateFormats.YYYYMMDD:
                     returnValue = dateValue.ToString("yyyy/MM/dd");
                     break;
                 default:
@@ -631,70 +631,70 @@ namespace EJuiceCalculator
         {
             if (radioButtonNameLine1.Checked)
             {
-                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1;
+                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.Line1;
             }
             else if (radioButtonNameLine2.Checked)
             {
-                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2;
+                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.Line2;
             }
             else if (radioButtonNameLine3.Checked)
             {
-                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3;
+                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.Line3;
             }
             else
             {
-                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.LineNumberNone;
+                SheetDefinitions.LabelPrintRecipeName = LabelSheetDefinitions.LabelPrintLineNumber.None;
             }
 
             if (radioButtonPGVGLine1.Checked)
             {
-                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1;
+                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.Line1;
             }
             else if (radioButtonPGVGLine2.Checked)
             {
-                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2;
+                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.Line2;
             }
             else if (radioButtonPGVGLine3.Checked)
             {
-                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3;
+                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.Line3;
             }
             else
             {
-                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.LineNumberNone;
+                SheetDefinitions.LabelPrintPGVGNic = LabelSheetDefinitions.LabelPrintLineNumber.None;
             }
 
             if (radioButtonDateLine1.Checked)
             {
-                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1;
+                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.Line1;
             }
             else if (radioButtonDateLine2.Checked)
             {
-                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2;
+                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.Line2;
             }
             else if (radioButtonDateLine3.Checked)
             {
-                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3;
+                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.Line3;
             }
             else
             {
-                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumberNone;
+                SheetDefinitions.LabelPrintDate = LabelSheetDefinitions.LabelPrintLineNumber.None;
             }
 
             if (radioButtonLDateLine1.Checked)
             {
-                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber1;
+                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.Line1;
             }
             else if (radioButtonLDateLine2.Checked)
             {
-                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber2;
+                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.Line2;
             }
             else if (radioButtonLDateLine3.Checked)
             {
-                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumber3;
+                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.Line3;
             }
             else
             {
-                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.LineNumberNone;
+                SheetDefinitions.LabelPrintLDate = LabelSheetDefinitions.LabelPrintLineNumber.None;
             }
 
             SheetDefinitions.LabelPrintCenterText = checkBoxCenterText.Checked;
