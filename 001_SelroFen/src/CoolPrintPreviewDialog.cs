@@ -36,6 +36,8 @@ namespace SelroFen
             buttonNext = new ToolStripButton(">", null, (s, e) => ShowPage(currentPage + 1), "buttonNext");
             buttonLast = new ToolStripButton(">>", null, (s, e) => ShowPage(pages.Length - 1), "buttonLast");
             buttonClose = new ToolStripButton("Close", null, (s, e) => Close(), "buttonClose");
+            // Nothing can be printed until the pages have been rendered.
+            buttonPrint.Enabled = false;
             toolStrip.Items.AddRange(new ToolStripItem[] { buttonPrint, new ToolStripSeparator(), buttonFirst, buttonPrevious, labelPage, buttonNext, buttonLast, new ToolStripSeparator(), buttonClose });
 
             pagePanel = new Panel();
