@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace SelroFen
 {
@@ -21,6 +22,24 @@ namespace SelroFen
             ColumnNumber = -1;
             ColumnFound = false;
             ColumnType = colType;
+        }
+
+        // A grid column's own handlers (bulk edit grid): any of them may be null.
+        public string ColName { get; set; }
+        public DataGridViewCellParsingEventHandler ParseEvent { get; set; }
+        public DataGridViewCellFormattingEventHandler FormattingEvent { get; set; }
+        public ValidationEventHandler ValidatingEvent { get; set; }
+        public DataGridViewCellEventHandler EndEditEvent { get; set; }
+
+        public ColumnInfo(string colName, DataGridViewCellParsingEventHandler parseEvent,
+            DataGridViewCellFormattingEventHandler formattingEvent, ValidationEventHandler validatingEvent,
+            DataGridViewCellEventHandler endEditEvent)
+        {
+            ColName = colName;
+            ParseEvent = parseEvent;
+            FormattingEvent = formattingEvent;
+            ValidatingEvent = validatingEvent;
+            EndEditEvent = endEditEvent;
         }
 
         /// <summary>

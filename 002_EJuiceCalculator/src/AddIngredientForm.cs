@@ -160,10 +160,10 @@ namespace EJuiceCalculator
 					case Ingredient.IngredientTypeValues.Nicotine:
 						radioButtonNicotine.Checked = true;
 						break;
-					case Ingredient.IngredientTypeValues.PG:
+					case Ingredient.IngredientTypeValues.PGEntry:
 						radioButtonPG.Checked = true;
 						break;
-					case Ingredient.IngredientTypeValues.VG:
+					case Ingredient.IngredientTypeValues.VGEntry:
 						radioButtonVG.Checked = true;
 						break;
 				}
@@ -517,7 +517,7 @@ namespace EJuiceCalculator
 
 			// PG and VG are pure bases: no nicotine, no default percentage, and a fixed 100/0 or
 			// 0/100 split.
-			if (selectedIngredient.IngredientType == Ingredient.IngredientTypeValues.PG || selectedIngredient.IngredientType == Ingredient.IngredientTypeValues.VG)
+			if (selectedIngredient.IngredientType == Ingredient.IngredientTypeValues.PGEntry || selectedIngredient.IngredientType == Ingredient.IngredientTypeValues.VGEntry)
 			{
 				checkBoxDeactivated.Enabled = false;
 
@@ -539,7 +539,7 @@ namespace EJuiceCalculator
 				numericUpDownPG.Enabled = false;
 				numericUpDownVG.Enabled = false;
 
-				if (selectedIngredient.IngredientType == Ingredient.IngredientTypeValues.PG)
+				if (selectedIngredient.IngredientType == Ingredient.IngredientTypeValues.PGEntry)
 				{
 					SetNumericUpDownControl(numericUpDownVG, 0, true);
 					SetNumericUpDownControl(numericUpDownPG, 100, true);
@@ -634,7 +634,7 @@ namespace EJuiceCalculator
 				newIngredient.DefaultPercentage = OurDefaultOptions.IngredientDefaultPercentage;
 				newIngredient.DefaultPGPercentage = OurDefaultOptions.IngredientDefaultPGPercentage;
 				newIngredient.DefaultVGPercentage = OurDefaultOptions.IngredientDefaultVGPercentage;
-				newIngredient.UpdateCost(OurDefaultOptions.IngredientDefaultCost, OurDefaultOptions.IngredientDefaultCostML, Ingredient.CostTypes.Milliliter);
+				newIngredient.UpdateCost(OurDefaultOptions.IngredientDefaultCost, OurDefaultOptions.IngredientDefaultCostML, Ingredient.CostTypes.MLs);
 				newIngredient.UpdateInventory(OurDefaultOptions.IngredientDefaultAmountInInventory);
 			}
 			else if (newIngredient.IngredientType == Ingredient.IngredientTypeValues.Nicotine)
@@ -713,9 +713,9 @@ namespace EJuiceCalculator
 			else if (radioButtonNicotine.Checked)
 				updatedIngredient.IngredientType = Ingredient.IngredientTypeValues.Nicotine;
 			else if (radioButtonPG.Checked)
-				updatedIngredient.IngredientType = Ingredient.IngredientTypeValues.PG;
+				updatedIngredient.IngredientType = Ingredient.IngredientTypeValues.PGEntry;
 			else if (radioButtonVG.Checked)
-				updatedIngredient.IngredientType = Ingredient.IngredientTypeValues.VG;
+				updatedIngredient.IngredientType = Ingredient.IngredientTypeValues.VGEntry;
 
 			// Covers both -1 (nothing matched) and 0 (None).
 			if (comboBoxManufacturer.SelectedIndex < 1)
@@ -791,7 +791,7 @@ namespace EJuiceCalculator
 					comboBoxManufacturer.SelectedItem = curIng.ManEntry;
 				}
 
-				if (curIng.IngredientType == Ingredient.IngredientTypeValues.PG || curIng.IngredientType == Ingredient.IngredientTypeValues.VG)
+				if (curIng.IngredientType == Ingredient.IngredientTypeValues.PGEntry || curIng.IngredientType == Ingredient.IngredientTypeValues.VGEntry)
 				{
 					toolStripButtonRename.Enabled = false;
 				}
@@ -1038,8 +1038,8 @@ namespace EJuiceCalculator
 					// and Other are both stored as Flavor, so switching between them is allowed.
 					if(foundIt.IngredientType == Ingredient.IngredientTypeValues.Flavor && (!radioButtonFlavor.Checked && !radioButtonOther.Checked) ||
 						foundIt.IngredientType == Ingredient.IngredientTypeValues.Nicotine && !radioButtonNicotine.Checked ||
-						foundIt.IngredientType == Ingredient.IngredientTypeValues.PG && !radioButtonPG.Checked ||
-						foundIt.IngredientType == Ingredient.IngredientTypeValues.VG && !radioButtonVG.Checked)
+						foundIt.IngredientType == Ingredient.IngredientTypeValues.PGEntry && !radioButtonPG.Checked ||
+						foundIt.IngredientType == Ingredient.IngredientTypeValues.VGEntry && !radioButtonVG.Checked)
 					{
 						MessageBox.Show("Ingredient type cannot be changed, it is associated with a recipe: " + recipeUsedIn.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						ignoreRadioButtonEvent.Add(true);
@@ -1055,11 +1055,11 @@ namespace EJuiceCalculator
 						{
 							radioButtonNicotine.Checked = true;
 						}
-						else if (foundIt.IngredientType == Ingredient.IngredientTypeValues.PG)
+						else if (foundIt.IngredientType == Ingredient.IngredientTypeValues.PGEntry)
 						{
 							radioButtonPG.Checked = true;
 						}
-						else if(foundIt.IngredientType == Ingredient.IngredientTypeValues.VG)
+						else if(foundIt.IngredientType == Ingredient.IngredientTypeValues.VGEntry)
 						{
 							radioButtonVG.Checked = true;
 						}
@@ -1071,14 +1071,14 @@ namespace EJuiceCalculator
 				SelroFen.Ingredient.IngredientTypeValues valueToCheck = ((Ingredient)comboBoxName.SelectedItem).IngredientType;
 				// The last PG or last VG ingredient cannot change type. The button for its stored
 				// type is re-checked.
-				if(valueToCheck == Ingredient.IngredientTypeValues.PG && !radioButtonPG.Checked || valueToCheck == Ingredient.IngredientTypeValues.VG && !radioButtonVG.Checked)
+				if(valueToCheck == Ingredient.IngredientTypeValues.PGEntry && !radioButtonPG.Checked || valueToCheck == Ingredient.IngredientTypeValues.VGEntry && !radioButtonVG.Checked)
 				{
 					var query = from theIng in OurJuiceData.AllAvailableIngredients
 								   where (theIng.IngredientType == valueToCheck)
 								   select theIng;
 					if (query.Count() < 2)
 					{
-						if (valueToCheck == Ingredient.IngredientTypeValues.PG)
+						if (valueToCheck == Ingredient.IngredientTypeValues.PGEntry)
 						{
 							MessageBox.Show("Ingredient type cannot be changed, it is the only PG ingredient defined", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
@@ -1087,7 +1087,7 @@ namespace EJuiceCalculator
 							MessageBox.Show("Ingredient type cannot be changed, it is the only VG ingredient defined", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						ignoreRadioButtonEvent.Add(true);
-						if (valueToCheck == Ingredient.IngredientTypeValues.PG)
+						if (valueToCheck == Ingredient.IngredientTypeValues.PGEntry)
 						{
 							radioButtonPG.Checked = true;
 						}

@@ -378,7 +378,7 @@ namespace EJuiceCalculator
             if (!(dataGridViewIng.Rows[e.RowIndex].DataBoundItem == null))
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                     if (((Ingredient)dataGridViewIng.Rows[e.RowIndex].DataBoundItem).IngredientType !=
-                            Ingredient.IngredientTypeValues.NONE)
+                            Ingredient.IngredientTypeValues.Flavor)
                         if (dataGridViewIng.Columns[e.ColumnIndex].Name == "IngDefaultPercentage") return;
 
             if (e.FormattedValue == null || ((string)e.FormattedValue).Trim() == "")

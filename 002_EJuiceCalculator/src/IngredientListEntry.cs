@@ -31,7 +31,7 @@ namespace EJuiceCalculator
 					return (OverridePercentage*100).ToString("#0.00") + "%";
 				}
 
-				if (TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavoring || TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Liquipep)
+				if (TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor || TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor)
 				{
 					return (TheRecipeEntry.RecipeTotalPercentageInRecipe * 100).ToString("#0.00") + "%";
 				}
@@ -72,7 +72,7 @@ namespace EJuiceCalculator
 				return 0;
 			}
 
-			if (TheRecipeEntry.RecipeIngredient.IngredientType != Ingredient.IngredientTypeValues.BaseLiquid)
+			if (TheRecipeEntry.RecipeIngredient.IngredientType != Ingredient.IngredientTypeValues.PGEntry)
 			{
 				return TheRecipeEntry.RecipeTotalPercentageInRecipe;
 			}

@@ -1,10 +1,8 @@
-using SharedCalculatorSource;
 using System;
 using System.Drawing;
 using System.Security;
 using System.Windows.Forms;
 using SelroFen;
-using CustomReportGenerator;
 
 namespace EJuiceCalculator {
     public partial class WeightDoesntMatchForm : Form {
