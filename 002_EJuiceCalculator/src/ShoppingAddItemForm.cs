@@ -41,6 +41,8 @@ namespace EJuiceCalculator
 
         private void InitializeComponent()
         {
+            // the size is set first, so the anchored controls keep their places
+            ClientSize = new Size(374, 165);
             textBoxItemName = new TextBox { Location = new Point(110, 12), Size = new Size(250, 20), Name = "textBoxItemName", TabIndex = 0 };
             comboBoxVendor = new ComboBox { Location = new Point(110, 40), Size = new Size(250, 21), Name = "comboBoxVendor", TabIndex = 1 };
             numericUpDownQuantity = new NumericUpDown { Location = new Point(110, 68), Size = new Size(80, 20), Name = "numericUpDownQuantity", TabIndex = 2, Minimum = 0, Maximum = 1000000, Value = 1 };
@@ -58,7 +60,6 @@ namespace EJuiceCalculator
 
             AcceptButton = buttonAdd;
             CancelButton = buttonClose;
-            ClientSize = new Size(374, 165);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
