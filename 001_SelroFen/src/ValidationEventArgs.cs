@@ -15,7 +15,15 @@ namespace SelroFen
 
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
-        public object FormattedValue { get; set; }
+        /// <summary>
+        /// The cell's text as shown (Mono hands some validating events the value, not the text)
+        /// </summary>
+        public object FormattedValue
+        {
+            get { return formattedValue; }
+            set { formattedValue = value == null || value is string ? value : System.Convert.ToString(value); }
+        }
+        private object formattedValue;
 
         public bool Cancel
         {
