@@ -368,6 +368,9 @@ namespace OpenXMLHelper
 
             //Force word process to close
             objWord_.Quit(Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges, System.Type.Missing, System.Type.Missing);
+            // As in CloseAndSaveAsPDF: a Word that is no COM object can't be released, and the job is printed by now.
+            try
+            {
             Marshal.ReleaseComObject(objWord_);
 
             //Garbage collect to kill the word process
@@ -377,6 +380,11 @@ namespace OpenXMLHelper
             GC.Collect();
             GC.GetTotalMemory(true);
             Marshal.FinalReleaseComObject(objWord_);
+            }
+            catch
+            {
+
+            }
         }
 
         /// <summary>
