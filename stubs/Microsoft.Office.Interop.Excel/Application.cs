@@ -37,11 +37,6 @@ namespace Microsoft.Office.Interop.Excel
             App = app;
         }
 
-        public int Count
-        {
-            get { return Opened.Count; }
-        }
-
         public Workbook Open(string Filename)
         {
             Workbook theBook = new Workbook(this, Filename);
@@ -122,7 +117,7 @@ namespace Microsoft.Office.Interop.Excel
             bool save = SaveChanges is bool && (bool)SaveChanges;
             if (save)
                 SaveParts();
-            Document.Close();
+            Document.Dispose();
             if (save)
                 File.WriteAllBytes(Filename as string ?? FileName, Stream.ToArray());
             Stream.Dispose();

@@ -83,10 +83,9 @@ namespace Microsoft.Office.Interop.Excel
         public object Value2
         {
             get { return Read(GetValue2); }
-            set { Write(value); }
         }
 
-        /// <summary>Value[RangeValueDataType] = ...: writes like Value2.</summary>
+        /// <summary>Value[RangeValueDataType] = ...: one value for every cell, or an array laid over the block.</summary>
         public RangeValue Value
         {
             get { return new RangeValue(this); }

@@ -58,12 +58,12 @@ namespace System.Deployment.Application
         public InvalidDeploymentException(string message) : base(message) { }
     }
 
-    /// <summary>Installing a ClickOnce application is not possible on this platform.</summary>
-    public class InPlaceHostingManager : IDisposable
+    /// <summary>Installing a ClickOnce application is not possible on this platform, so no instance is made and no event is raised.</summary>
+    public class InPlaceHostingManager
     {
-        public event EventHandler<GetManifestCompletedEventArgs> GetManifestCompleted;
-        public event EventHandler<DownloadProgressChangedEventArgs> DownloadProgressChanged;
-        public event EventHandler<DownloadApplicationCompletedEventArgs> DownloadApplicationCompleted;
+        public event EventHandler<GetManifestCompletedEventArgs> GetManifestCompleted { add { } remove { } }
+        public event EventHandler<DownloadProgressChangedEventArgs> DownloadProgressChanged { add { } remove { } }
+        public event EventHandler<DownloadApplicationCompletedEventArgs> DownloadApplicationCompleted { add { } remove { } }
 
         public InPlaceHostingManager(Uri deploymentManifest, bool launchInHostProcess)
         {
@@ -75,7 +75,6 @@ namespace System.Deployment.Application
         public void GetManifestAsync() { }
         public void AssertApplicationRequirements(bool grantApplicationTrust) { }
         public void DownloadApplicationAsync() { }
-        public void Dispose() { }
     }
 
     public class GetManifestCompletedEventArgs : AsyncCompletedEventArgs
