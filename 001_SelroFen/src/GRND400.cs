@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using SelroFen;
+using SelroFen.Reports;
 using System.IO;
 
 namespace SelroFen

@@ -308,7 +308,7 @@ namespace SelroFen
             this.InventoryThreshhold = 0; //Default value
         }
         /*By default, when a new ingredient is created, give it some default characteristics*/
-        public Ingredient(IngredientTypeValues ingredientType, Manufacturer manEntry)
+        public Ingredient(IngredientTypeValues ingredientType, Manufacturer manEntry = null)
         {
             DefaultNotes = "";
             this.ManEntry = manEntry;
