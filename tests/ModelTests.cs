@@ -1,14 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using SelroFen;
 using Xunit;
 
 namespace EJuiceCalculator.Tests
 {
-    public class ModelTests
+    /// <summary>
+    /// The recipe model through JuiceData and Recipe: saving and loading data files (plain and
+    /// encrypted), calculating a recipe, and the imports.
+    /// </summary>
+    public class ModelTests : IDisposable
     {
-        [Fact]
-        public void PGVGLevelsHoldTheirValues()
+        private readonly string TempFolder = Path.Combine(Path.GetTempPath(), "ModelTests_" + Guid.NewGuid().ToString("N"));
+        private readonly DefaultOptions Options = new DefaultOptions();
+
+        public ModelTests()
         {
-            Assert.NotNull(typeof(PGVGLevels));
+            Directory.CreateDirectory(TempFolder);
+            // Ingredient.ToString reads the current options.
+            if (DefaultOptions.CurrentOptions == null)
+                DefaultOptions.CurrentOptions = Options;
+            RecipeEntry.SetPGVGCalculationMethod(false);
+            Recipe.SetPGVGCalculationMethod(false);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(TempFolder, true);
+        }
+
+        /// <summary>
+        /// A data file with PG, VG, 100 mg/ml nicotine in PG and two all-PG flavors.
+        /// </summary>
+        private JuiceData NewJuiceData()
+        {
+            JuiceData juiceData = new JuiceData(true, Options);
+            Ingredient nic = new Ingredient(Ingredient.IngredientTypeValues.Nicotine) { Name = "Nic 100" };
+            juiceData.AddNewIngredient(nic);
+            juiceData.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Strawberry", AmountInInventory = 100 });
+            juiceData.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Vanilla", AmountInInventory = 100 });
+            return juiceData;
+        }
+
+        private static Ingredient Find(JuiceData juiceData, string name)
+        {
+            return juiceData.AllAvailableIngredients.Single(theIng => theIng.Name == name);
+        }
+
+        /// <summary>
+        /// 30 ml at 3 mg/ml, 70/30 VG/PG, Strawberry 10% and Vanilla 5%.
+        /// </summary>
+        private static Recipe NewRecipe(JuiceData juiceData, string name)
+        {
+            Recipe recipe = new Recipe(juiceData.AllAvailableIngredients);
+            recipe.Name = name;
+            recipe.DefaultAmountToMake = 30;
+            recipe.DefaultNicotineLevel = 3;
+            recipe.PGEntry.RecipeTotalPercentageInRecipe = 0.3m;
+            recipe.VGEntry.RecipeTotalPercentageInRecipe = 0.7m;
+            recipe.AddNewIngredient(new RecipeEntry(Find(juiceData, "Nic 100")));
+            recipe.AddNewIngredient(new RecipeEntry(Find(juiceData, "Strawberry")) { RecipePercentage = 0.10m });
+            recipe.AddNewIngredient(new RecipeEntry(Find(juiceData, "Vanilla")) { RecipePercentage = 0.05m });
+            juiceData.AddNewRecipe(recipe);
+            return recipe;
+        }
+
+        private static decimal AmountOf(Recipe recipe, string ingredientName)
+        {
+            return recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == ingredientName).CalculatedAmountToAdd;
+        }
+
+        /// <summary>
+        /// Hand-worked: Strawberry 10% of 30 = 3 ml, Vanilla 5% = 1.5 ml, nicotine 30 x 3 = 90 mg
+        /// from 100 mg/ml = 0.9 ml; PG so far 5.4 ml, so PG adds 9 - 5.4 = 3.6 ml and VG 21 ml.
+        /// </summary>
+        [Fact]
+        public void CalculateRecipeGivesTheHandWorkedAmountsAndLevels()
+        {
+            Recipe recipe = NewRecipe(NewJuiceData(), "Calc");
+
+            recipe.CalculateRecipe();
+
+            Assert.Equal(3.0m, AmountOf(recipe, "Strawberry"));
+            Assert.Equal(1.5m, AmountOf(recipe, "Vanilla"));
+            Assert.Equal(0.9m, AmountOf(recipe, "Nic 100"));
+            Assert.Equal(3.6m, recipe.PGEntry.CalculatedAmountToAdd);
+            Assert.Equal(21.0m, recipe.VGEntry.CalculatedAmountToAdd);
+            Assert.Equal(30m, recipe.CalculatedAmountToMake);
+            Assert.Equal(3m, recipe.CalculatedNicLevel);
+            Assert.Equal(0.3m, recipe.CalculatedPGLevel);
+            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
+            Assert.Equal(0.15m, recipe.CalculatedFlavorLevel);
+        }
+
+        [Fact]
+        public void AdjustRecipeBasedOnInventoryScalesDownToTheScarcestIngredient()
+        {
+            JuiceData juiceData = NewJuiceData();
+            foreach (Ingredient theIng in juiceData.AllAvailableIngredients)
+                theIng.AmountInInventory = 1000;
+            Find(juiceData, "Strawberry").AmountInInventory = 1.5m;     // half of the 3 ml needed
+            Recipe recipe = NewRecipe(juiceData, "Short");
+
+            bool changed;
+            recipe.AdjustRecipeBasedOnInventory(out changed);
+
+            Assert.True(changed);
+            Assert.Equal(15m, recipe.DefaultAmountToMake);
+            Assert.Equal(1.5m, AmountOf(recipe, "Strawberry"));
+            Assert.False(recipe.AreWeOutOfInventory());
+        }
+
+        [Fact]
+        public void SavedDataFileLoadsBackWithTheSameValues()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe first = NewRecipe(juiceData, "First");
+            first.RecipeCategory = "Fruit";
+            first.RecipeRating = 4;
+            first.Notes = "Steep a week";
+            first.DaysToSteep = 7;
+            first.LastMadeDate = new DateTime(2024, 5, 1);
+            first.DefaultPGVGPrecedence = Recipe.PGVGPrecedenceValues.VGFirst;
+            NewRecipe(juiceData, "Second").DefaultAmountToMake = 60;
+            string path = Path.Combine(TempFolder, "juice.xml");
+
+            Assert.True(juiceData.SaveData(path), JuiceData.GetLastError());
+            JuiceData loaded = JuiceData.LoadData(path, Options, false);
+
+            Assert.NotNull(loaded);
+            Assert.Equal(new[] { "Nic 100", "PG", "Strawberry", "Vanilla", "VG" }, loaded.AllAvailableIngredients.Select(theIng => theIng.Name).OrderBy(n => n));
+            Assert.Equal(new[] { "First", "Second" }, loaded.AllRecipes.Select(theRecipe => theRecipe.Name));
+            Recipe loadedFirst = loaded.AllRecipes[0];
+            Assert.Equal("Fruit", loadedFirst.RecipeCategory);
+            Assert.Equal(4, loadedFirst.RecipeRating);
+            Assert.Equal("Steep a week", loadedFirst.Notes);
+            Assert.Equal(7, loadedFirst.DaysToSteep);
+            Assert.Equal(new DateTime(2024, 5, 1), loadedFirst.LastMadeDate);
+            Assert.Equal(Recipe.PGVGPrecedenceValues.VGFirst, loadedFirst.DefaultPGVGPrecedence);
+            Assert.Single(loadedFirst.TheHistory.HistoryEntries);       // made date recorded on save
+            Assert.Equal(0.7m, loadedFirst.VGEntry.RecipeTotalPercentageInRecipe);
+            Assert.Equal(60m, loaded.AllRecipes[1].DefaultAmountToMake);
+            // Entries point at the file's own ingredients again, so inventory changes reach them.
+            Assert.Same(loaded.AllAvailableIngredients.Single(theIng => theIng.Name == "Vanilla"),
+                loadedFirst.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Vanilla").RecipeIngredient);
+            Assert.Equal(0.05m, loadedFirst.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Vanilla").RecipePercentage);
+            loadedFirst.CalculateRecipe();
+            Assert.Equal(3m, loadedFirst.CalculatedNicLevel);
+        }
+
+        [Fact]
+        public void EncryptedDataFileNeedsItsPassword()
+        {
+            JuiceData juiceData = NewJuiceData();
+            NewRecipe(juiceData, "Secret");
+            string path = Path.Combine(TempFolder, "juice" + JuiceData.EncryptExtension);
+
+            Assert.True(juiceData.SaveData(path, "open sesame"), JuiceData.GetLastError());
+            Assert.DoesNotContain("Secret", File.ReadAllText(path));
+
+            JuiceData loaded = JuiceData.LoadData(path, Options, false, "open sesame");
+            Assert.NotNull(loaded);
+            Assert.Equal("Secret", loaded.AllRecipes.Single().Name);
+
+            Assert.Null(JuiceData.LoadData(path, Options, false, "wrong"));
+            Assert.Contains("Wrong password", JuiceData.GetLastError());
+        }
+
+        /// <summary>
+        /// Brings an imported recipe into the data file as the program does and checks it
+        /// calculates to 3 mg/ml in 30 ml.
+        /// </summary>
+        private static Recipe AddImported(JuiceData juiceData, Recipe imported)
+        {
+            Assert.NotNull(imported);
+            Recipe recipe = juiceData.CreateRecipeFromImportedData(imported, false, true);
+            recipe.CalculateRecipe();
+            Assert.Equal(30m, recipe.CalculatedAmountToMake);
+            Assert.Equal(3m, recipe.CalculatedNicLevel);
+            Assert.Equal(3.0m, AmountOf(recipe, "Strawberry"));
+            return recipe;
+        }
+
+        [Fact]
+        public void RecFileImportsIntoARecipe()
+        {
+            string path = Path.Combine(TempFolder, "one.rec");
+            File.WriteAllLines(path, new[] { "Rec Recipe", "30", "3", "100", "100", "30", "2",
+                "Strawberry", "10", "100", "Vanilla", "5", "100", "Steep a week" });
+
+            ImportedRECData imported = ImportedRECData.LoadTheRecipe(path, new ImportedRECData());
+
+            Recipe recipe = AddImported(NewJuiceData(), imported.TheRecipe);
+            Assert.Equal("Rec Recipe", recipe.Name);
+            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
+            Assert.Equal(1.5m, AmountOf(recipe, "Vanilla"));
+            Assert.Contains("Steep a week", recipe.Notes);
+        }
+
+        [Fact]
+        public void MixFileImportsIntoARecipe()
+        {
+            List<string> lines = new List<string> { "[Title]", "Name=Mix Recipe", "[Ingredients]",
+                "NicBaseCost=10", "NicBaseQty=100", "NicBaseName=Nic", "PGCost=5", "PGQty=500", "VGCost=5", "VGQty=500" };
+            for (int i = 1; i <= 8; i++)
+                lines.AddRange(new[] { "Flav" + i + "Cost=0", "Flav" + i + "Qty=0" });
+            lines.AddRange(new[] { "Vodka/WaterCost=0", "Vodka/WaterQty=0", "Flav1Name=Strawberry", "Flav2Name=Vanilla" });
+            for (int i = 3; i <= 8; i++)
+                lines.Add("Flav" + i + "Name=");
+            lines.AddRange(new[] { "BaseNicPGVG=0", "BaseNicStrength=100", "[Spec]", "MixNicPGVG=7" });   // 0 = 100/0, 7 = 30/70
+            for (int i = 1; i <= 8; i++)
+                lines.Add("Flav" + i + "NicPGVG=0");
+            lines.AddRange(new[] { "MixStrength=3", "%Flav1=10", "%Flav2=5" });
+            for (int i = 3; i <= 8; i++)
+                lines.Add("%Flav" + i + "=0");
+            lines.AddRange(new[] { "%Vodka/Water=0", "MixQty=30", "[Extras]", "HiPrecision=1", "IgnoreCost=0", "[Notes]", "Lines=1", "Text=Shake well" });
+            string path = Path.Combine(TempFolder, "one.mix");
+            File.WriteAllLines(path, lines);
+
+            ImportedMIXData imported = ImportedMIXData.LoadTheRecipe(new ImportedMIXData(), path);
+
+            Recipe recipe = AddImported(NewJuiceData(), imported.TheRecipe);
+            Assert.Equal("Mix Recipe", recipe.Name);
+            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
+            Assert.Contains("Shake well", recipe.Notes);
+        }
+
+        [Fact]
+        public void JuiceGrinderFileImportsIntoARecipe()
+        {
+            string path = Path.Combine(TempFolder, "one.xml");
+            File.WriteAllText(path, "<GRND500><Base><BaseNicPct>100</BaseNicPct><BaseNicPG>100</BaseNicPG><TargetNicMg>3</TargetNicMg>" +
+                "<TargetAmount>30</TargetAmount><Flav1Name>Strawberry</Flav1Name><Flav1Pct>10</Flav1Pct><Flav1PGPct>100</Flav1PGPct></Base>" +
+                "<Misc><Notes>From the grinder</Notes><RecName>Grind Recipe</RecName><Rating>80</Rating></Misc><Results /></GRND500>");
+
+            Recipe recipe = AddImported(NewJuiceData(), ImportGrindData.LoadTheRecipe(path));
+
+            Assert.Equal("Grind Recipe", recipe.Name);
+            Assert.Equal(4, recipe.RecipeRating);
+        }
+
+        [Fact]
+        public void TextImportBecomesARecipe()
+        {
+            JuiceData juiceData = NewJuiceData();
+            DefaultOptions options = new DefaultOptions { RecipeDefaultAmountToMake = 30, RecipeDefaultTargetNicotine = 3,
+                RecipeDefaultPGPercentage = 0.3m, RecipeDefaultVGPercentage = 0.7m };
+            string error;
+
+            ImportTextData imported = ImportTextData.ImportTheRecipe(options, juiceData, new[] { "Text Recipe", "", "10% Strawberry", "5% Vanilla" }, out error);
+
+            Assert.Equal("", error);
+            Recipe recipe = AddImported(juiceData, imported.TheRecipe);
+            Assert.Equal("Text Recipe", recipe.Name);
+            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
+            // The flavors named like existing ones were matched to them, not added again.
+            Assert.Single(juiceData.AllAvailableIngredients, theIng => theIng.Name == "Strawberry");
         }
     }
 }
