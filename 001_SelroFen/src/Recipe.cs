@@ -151,7 +151,6 @@ namespace SelroFen
         public void AddNewIngredient(RecipeEntry newEntry)
         {
             AllIngredients.Add(newEntry);
-            newEntry.RecipeAmountToMakeML = DefaultAmountToMake;
 
             if (NicotineEntry == null && newEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Nicotine)
                 NicotineEntry = newEntry;
