@@ -12,6 +12,7 @@ namespace SelroFen
     {
         private ProgressBar progressBar;
         private Button buttonCancel;
+        private volatile bool closeRequested = false;
 
         public ProgressForm(string title)
         {
@@ -44,6 +45,12 @@ namespace SelroFen
         /// </summary>
         public void CloseWindow()
         {
+            // The download can finish before the window is shown; it then closes once shown.
+            if (!IsHandleCreated)
+            {
+                closeRequested = true;
+                return;
+            }
             if (InvokeRequired)
             {
                 BeginInvoke(new Action(CloseWindow));
@@ -51,6 +58,13 @@ namespace SelroFen
             }
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (closeRequested)
+                CloseWindow();
         }
     }
 }
