@@ -1,5 +1,4 @@
 using System;
-using System.Deployment.Application;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
@@ -309,7 +308,7 @@ namespace SelroFen
             this.InventoryThreshhold = 0; //Default value
         }
         /*By default, when a new ingredient is created, give it some default characteristics*/
-        public Ingredient(IngredientTypeValues ingredientType, Manufacturer manEntry)
+        public Ingredient(IngredientTypeValues ingredientType, Manufacturer manEntry = null)
         {
             DefaultNotes = "";
             this.ManEntry = manEntry;
