@@ -70,6 +70,12 @@ namespace EJuiceCalculator
 
             // The grid binds to a sortable wrapper over the shared ingredient list, so
             // column-header sorting works.
+            // Each bound column takes the type of its Ingredient property (Mono leaves it unset and
+            // its rows keep the type their column had when they were made),
+            // so pasted text is converted to that type.
+            foreach (DataGridViewColumn GridCol in dataGridViewIng.Columns)
+                if (GridCol.DataPropertyName != "" && (GridCol.ValueType == null || GridCol.ValueType == typeof(object)))
+                    GridCol.ValueType = GridCol.CellTemplate.ValueType = TypeDescriptor.GetProperties(typeof(Ingredient))[GridCol.DataPropertyName]?.PropertyType;
             IngBindingList = new SortableBindingList<Ingredient>(OurJuiceData.AllAvailableIngredients);
             TheBindingSource = new BindingSource();
             TheBindingSource.DataSource = IngBindingList;
@@ -848,6 +854,9 @@ namespace EJuiceCalculator
                 if (ConvertToDecimalFirstForPercentage)
                     dataGridViewIng[colIndex, rowIndex].Value =
                         (decimal)dataGridViewIng[colIndex, rowIndex].Value / 100M;
+                // The open editor is given the pasted value (Mono keeps the old text otherwise
+                // and EndEdit writes it back).
+                dataGridViewIng.RefreshEdit();
             }
             catch { return false; }
             return true;
