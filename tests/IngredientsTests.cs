@@ -79,6 +79,31 @@ namespace EJuiceCalculator.Tests
         }
 
         [Fact]
+        public void ACopiedGridCellPastesIntoEverySelectedRow()
+        {
+            Ingredient strawberry = AddFlavor("Strawberry", "TPA", 11, 10);
+            Ingredient vanilla = AddFlavor("Vanilla", "TPA", 25, 10);
+            Ingredient cream = AddFlavor("Cream", "TPA", 3, 10);
+            using (BulkEditForm bulkEdit = new BulkEditForm(Data, Options))
+            {
+                bulkEdit.Show();
+                DataGridView theGrid = (DataGridView)bulkEdit.Controls.Find("dataGridViewIng", true)[0];
+                Func<Ingredient, DataGridViewCell> stockCell = theIng =>
+                    theGrid.Rows.Cast<DataGridViewRow>().First(theRow => theRow.DataBoundItem == theIng).Cells["IngAmountInInventory"];
+
+                theGrid.CurrentCell = stockCell(strawberry);
+                Click(bulkEdit, "copyToolStripMenuItem_Click");
+                theGrid.CurrentCell = stockCell(vanilla);
+                stockCell(cream).Selected = true;
+                Click(bulkEdit, "pasteToolStripMenuItem_Click");
+                theGrid.EndEdit();
+
+                Assert.Equal(new[] { 11m, 11m, 11m }, new[] { strawberry, vanilla, cream }.Select(theIng => theIng.AmountInInventory));
+                bulkEdit.Close();
+            }
+        }
+
+        [Fact]
         public void AddingARecipesIngredientsListsEachWithItsAmount()
         {
             Ingredient strawberry = AddFlavor("Strawberry", "TPA", 5, 10);
