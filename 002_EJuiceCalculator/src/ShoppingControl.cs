@@ -101,6 +101,21 @@ namespace EJuiceCalculator
         }
 
         /// <summary>
+        /// The row's fixed size (MinimumSize = MaximumSize) grows with the font like its fields;
+        /// .NET scales both sizes itself, Mono does not and would cut off the cost and total.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            Size unscaledMax = MaximumSize;
+            base.ScaleControl(factor, specified);
+            if (MaximumSize == unscaledMax && !unscaledMax.IsEmpty && factor != new SizeF(1F, 1F))
+            {
+                MaximumSize = MinimumSize = new Size((int)Math.Round(unscaledMax.Width * factor.Width), (int)Math.Round(unscaledMax.Height * factor.Height));
+                Size = MaximumSize;
+            }
+        }
+
+        /// <summary>
         /// Load list of all possible vendors for purchases
         /// </summary>
         private void LoadVendors()
