@@ -58,6 +58,7 @@ namespace EJuiceCalculator.Tests
             using (BulkEditForm bulkEdit = new BulkEditForm(Data, Options))
             {
                 bulkEdit.Show();
+                Assert.False(bulkEdit.IngredientUpdated);
                 DataGridView theGrid = (DataGridView)bulkEdit.Controls.Find("dataGridViewIng", true)[0];
                 DataGridViewRow strawberryRow = theGrid.Rows.Cast<DataGridViewRow>().First(theRow => theRow.DataBoundItem == strawberry);
                 DataGridViewRow pgRow = theGrid.Rows.Cast<DataGridViewRow>().First(theRow => theRow.DataBoundItem == pg);
@@ -68,6 +69,7 @@ namespace EJuiceCalculator.Tests
                 Assert.True(theGrid.EndEdit());
                 theGrid.CurrentCell = strawberryRow.Cells["IngName"];
                 Assert.Equal(42.5m, strawberry.AmountInInventory);
+                Assert.True(bulkEdit.IngredientUpdated);
 
                 // PG has no default flavor percentage: its cell is locked
                 theGrid.CurrentCell = pgRow.Cells["IngDefaultPercentage"];

@@ -80,6 +80,8 @@ namespace EJuiceCalculator
             TheBindingSource = new BindingSource();
             TheBindingSource.DataSource = IngBindingList;
             dataGridViewIng.DataSource = TheBindingSource;
+            // A committed cell edit counts as an update too (Mono raises no CellParsing event).
+            dataGridViewIng.CellValueChanged += (sender, e) => IngredientUpdated = true;
 
             // With a null NullValue, an empty date cell shows as blank rather than as placeholder
             // text.
