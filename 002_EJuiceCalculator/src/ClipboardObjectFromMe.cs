@@ -22,7 +22,6 @@ namespace EJuiceCalculator
             public List<string> CellValues = new List<string>();
         }
 
-        [NonSerialized]
         public List<ClipRow> TheRows = new List<ClipRow>();
         public int StartingRow;
         public int StartingCol;
