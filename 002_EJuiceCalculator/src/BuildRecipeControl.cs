@@ -128,11 +128,11 @@ namespace EJuiceCalculator
             }
             else if (this.ControlType == BuildRecipeControlTypeValues.PGEntry)
             {
-                typeValue = SelroFen.Ingredient.IngredientTypeValues.PG;
+                typeValue = SelroFen.Ingredient.IngredientTypeValues.PGEntry;
             }
             else if (this.ControlType == BuildRecipeControlTypeValues.VGEntry)
             {
-                typeValue = SelroFen.Ingredient.IngredientTypeValues.VG;
+                typeValue = SelroFen.Ingredient.IngredientTypeValues.VGEntry;
             }
             else
             {

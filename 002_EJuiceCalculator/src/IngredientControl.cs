@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using SelroFen;
 using System.Linq;
 using SelroFen.CommonFormsCode;
-using SimpleCalculators.Classes;
-using SelroFen.ExceptionForms;
-using DataGridViewTools;
 
 namespace EJuiceCalculator
 {
@@ -234,15 +231,15 @@ namespace EJuiceCalculator
             {
                 case IngredientControlTypeValues.Flavor:
                     if (DefaultOptions.CurrentOptions != null && DefaultOptions.CurrentOptions.AutoIncrementEntries != null)
-                        autoEntry = (from theEntry in DefaultOptions.CurrentOptions.AutoIncrementEntries where theEntry.FieldName == AutoIncrementEntry.FieldNameTypes.FlavorStrength select theEntry).FirstOrDefault();
+                        autoEntry = (from theEntry in DefaultOptions.CurrentOptions.AutoIncrementEntries where theEntry.FieldName == AutoIncrementEntry.FieldNameTypes.FlavorPercentage select theEntry).FirstOrDefault();
                     break;
                 case IngredientControlTypeValues.PGEntry:
                     if (DefaultOptions.CurrentOptions != null && DefaultOptions.CurrentOptions.AutoIncrementEntries != null)
-                        autoEntry = (from theEntry in DefaultOptions.CurrentOptions.AutoIncrementEntries where theEntry.FieldName == AutoIncrementEntry.FieldNameTypes.PG select theEntry).FirstOrDefault();
+                        autoEntry = (from theEntry in DefaultOptions.CurrentOptions.AutoIncrementEntries where theEntry.FieldName == AutoIncrementEntry.FieldNameTypes.PGPercentage select theEntry).FirstOrDefault();
                     break;
                 case IngredientControlTypeValues.VGEntry:
                     if (DefaultOptions.CurrentOptions != null && DefaultOptions.CurrentOptions.AutoIncrementEntries != null)
-                        autoEntry = (from theEntry in DefaultOptions.CurrentOptions.AutoIncrementEntries where theEntry.FieldName == AutoIncrementEntry.FieldNameTypes.VG select theEntry).FirstOrDefault();
+                        autoEntry = (from theEntry in DefaultOptions.CurrentOptions.AutoIncrementEntries where theEntry.FieldName == AutoIncrementEntry.FieldNameTypes.VGPercentage select theEntry).FirstOrDefault();
                     break;
             }
 
@@ -326,7 +323,7 @@ namespace EJuiceCalculator
                 this.labelGrams.Font = BoldFont;
                 labelAmountToAdd.Font = NonBoldFont;
             }
-            else if (preferredMixingMethod == DefaultOptions.PreferredMixingMethods.Percentage)
+            else if (preferredMixingMethod == DefaultOptions.PreferredMixingMethods.MLs)
             {
                 labelDrops.Font = NonBoldFont;
                 this.labelGrams.Font = NonBoldFont;
@@ -487,9 +484,9 @@ namespace EJuiceCalculator
             else if (ControlType == IngredientControlTypeValues.Nicotine)
                 IngType = Ingredient.IngredientTypeValues.Nicotine;
             else if (ControlType == IngredientControlTypeValues.PGEntry)
-                IngType = Ingredient.IngredientTypeValues.PG;
+                IngType = Ingredient.IngredientTypeValues.PGEntry;
             else if (ControlType == IngredientControlTypeValues.VGEntry)
-                IngType = Ingredient.IngredientTypeValues.VG;
+                IngType = Ingredient.IngredientTypeValues.VGEntry;
             else return;
 
             List<Ingredient> AvailableItems = (from theRecord in availableIngredients where theRecord.IngredientType == IngType select theRecord).ToList();

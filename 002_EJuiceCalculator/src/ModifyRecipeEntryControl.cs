@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SelroFen;
-using SelroFen.DefaultOptions;
+using static SelroFen.DefaultOptions;
 
 namespace EJuiceCalculator
 {
@@ -21,7 +21,7 @@ namespace EJuiceCalculator
 
         public static event PreferredMixingMethodChangedEventHandler PreferredChanged = null;
 
-        private static PreferredMixingMethods preferredMixingMethod = PreferredMixingMethods.DontCare;
+        private static PreferredMixingMethods preferredMixingMethod = PreferredMixingMethods.None;
 
         public static PreferredMixingMethods PreferredMixingMethod
         {
@@ -138,19 +138,19 @@ namespace EJuiceCalculator
                 BoldFont = new Font(labelGramsValue.Font, FontStyle.Bold);
             }
 
-            if (preferredMixingMethod == PreferredMixingMethods.DropsPreferred)
+            if (preferredMixingMethod == PreferredMixingMethods.Drops)
             {
                 labelDropsToAdd.Font = BoldFont;
                 labelGramsValue.Font = NonBoldFont;
                 labelMLtoAdd.Font = NonBoldFont;
             }
-            else if (preferredMixingMethod == PreferredMixingMethods.GramsPreferred)
+            else if (preferredMixingMethod == PreferredMixingMethods.Grams)
             {
                 labelDropsToAdd.Font = NonBoldFont;
                 labelGramsValue.Font = BoldFont;
                 labelMLtoAdd.Font = NonBoldFont;
             }
-            else if (preferredMixingMethod == PreferredMixingMethods.MLsPreferred)
+            else if (preferredMixingMethod == PreferredMixingMethods.MLs)
             {
                 labelDropsToAdd.Font = NonBoldFont;
                 labelGramsValue.Font = NonBoldFont;
@@ -278,7 +278,7 @@ namespace EJuiceCalculator
                         labelCurrentPercentage.Visible = false;
                         labelDesiredPercentage.Visible = false;
                         break;
-                    case Ingredient.IngredientTypeValues.PG:
+                    case Ingredient.IngredientTypeValues.PGEntry:
                         labelType.Text = "PG";
                         textBoxFlavorName.Text = CurrentRecipeEntry.RecipeIngredient.ToString();
                         // PG and VG show their share of the whole recipe. The desired spinner
@@ -292,7 +292,7 @@ namespace EJuiceCalculator
                         labelDesiredPercentage.Visible = false;
 
                         break;
-                    case Ingredient.IngredientTypeValues.VG:
+                    case Ingredient.IngredientTypeValues.VGEntry:
                         labelType.Text = "VG";
                         textBoxFlavorName.Text = CurrentRecipeEntry.RecipeIngredient.ToString();
                         numericUpDownCurrentPercentage.Value = CurrentRecipeEntry.RecipeTotalPercentageInRecipe * 100;
