@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using SelroFen;
 
 namespace EJuiceCalculator
 {
@@ -15,6 +16,21 @@ namespace EJuiceCalculator
         /// The values the arrows stop at; empty means the plain Increment is used
         /// </summary>
         private List<decimal> PresetValues = new List<decimal>();
+
+        /// <summary>
+        /// Takes the range, the arrow increment and the values to stop at from the user's auto
+        /// increment entry. A -1 increment or auto increment bound means "not set".
+        /// </summary>
+        public void SetPresets(AutoIncrementEntry theEntry)
+        {
+            Minimum = theEntry.MinValue;
+            Maximum = theEntry.MaxValue;
+            if (theEntry.ControlIncrementValue != -1)
+                Increment = theEntry.ControlIncrementValue;
+            PresetValues = theEntry.IncrementValues.Where(loopValue =>
+                (theEntry.MinAutoIncrementValue == -1 || loopValue >= theEntry.MinAutoIncrementValue) &&
+                (theEntry.MaxAutoIncrementValue == -1 || loopValue <= theEntry.MaxAutoIncrementValue)).ToList();
+        }
 
         public override void UpButton()
         {
