@@ -64,6 +64,13 @@ namespace EJuiceCalculator
         private List<IngredientControl> FlavorControls = new List<IngredientControl>();
 
         /// <summary>
+        /// Column headings over the rows, by the name of the row label they stand over; the
+        /// heading text is the label's own design-time text (PG%, VG%, ml, Drops, ...).
+        /// </summary>
+        private Dictionary<string, Label> ColumnHeadings = new Dictionary<string, Label>();
+        private static readonly string[] HeadingLabelNames = { "labelPGPercentage", "labelVGPercentage", "labelAmountToAdd", "labelDrops", "labelGrams", "labelTotalPercentage", "labelInvAmount" };
+
+        /// <summary>
         /// The detached notes window, while it is open.
         /// </summary>
         private Form NotesForm;
@@ -105,6 +112,14 @@ namespace EJuiceCalculator
             ingredientControlNicotine = CreateRow(IngredientControl.IngredientControlTypeValues.Nicotine);
             ingredientControlPG = CreateRow(IngredientControl.IngredientControlTypeValues.PGEntry);
             ingredientControlVG = CreateRow(IngredientControl.IngredientControlTypeValues.VGEntry);
+            foreach (string labelName in HeadingLabelNames)
+            {
+                Label theHeading = new Label();
+                theHeading.AutoSize = true;
+                theHeading.Text = ingredientControlNicotine.Controls[labelName].Text;
+                ColumnHeadings.Add(labelName, theHeading);
+                Controls.Add(theHeading);
+            }
             LayoutRows();
         }
 
@@ -131,6 +146,7 @@ namespace EJuiceCalculator
             OurDefaultOptions = ourDefaultOptions;
             foreach (IngredientControl theRow in AllRows())
                 ApplyOptions(theRow);
+            PlaceColumnHeadings();
 
             if (OurDefaultOptions == null || OurDefaultOptions.AutoIncrementEntries == null)
                 return;
@@ -428,6 +444,28 @@ namespace EJuiceCalculator
                 rowIndex++;
             }
             panelIngredients.AutoScrollPosition = new Point(panelIngredients.AutoScrollPosition.X, 0 - theScrollPosition);
+            PlaceColumnHeadings();
+        }
+
+        /// <summary>
+        /// Puts each column heading over its label in the rows, shown when the label is.
+        /// </summary>
+        private void PlaceColumnHeadings()
+        {
+            foreach (KeyValuePair<string, Label> theHeading in ColumnHeadings)
+            {
+                Control rowLabel = ingredientControlNicotine.Controls[theHeading.Key];
+                theHeading.Value.Location = new Point(panelIngredients.Left + ingredientControlNicotine.Left + rowLabel.Left, labelCreated.Top);
+                // The rows show grams, drops and inventory as the options say (HideValues)
+                bool shown = true;
+                if (OurDefaultOptions != null && theHeading.Key == "labelGrams")
+                    shown = !OurDefaultOptions.IngredientDefaultHideGrams;
+                else if (OurDefaultOptions != null && theHeading.Key == "labelDrops")
+                    shown = !OurDefaultOptions.IngredientDefaultHideDrops;
+                else if (OurDefaultOptions != null && theHeading.Key == "labelInvAmount")
+                    shown = OurDefaultOptions.ShowInventoryAmounts;
+                theHeading.Value.Visible = shown;
+            }
         }
 
         private void SetRowPercentage(IngredientControl theRow, decimal thePercentage)
@@ -649,8 +687,12 @@ namespace EJuiceCalculator
 
         private void panelIngredients_ClientSizeChanged(object sender, EventArgs e)
         {
+            // Also raised while InitializeComponent lays out, before the rows exist
+            if (ingredientControlNicotine == null)
+                return;
             foreach (IngredientControl theRow in AllRows())
                 theRow.Width = panelIngredients.ClientSize.Width;
+            PlaceColumnHeadings();
         }
 
         #endregion
@@ -718,6 +760,30 @@ namespace EJuiceCalculator
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.flowLayoutPanelTotals.SuspendLayout();
             this.SuspendLayout();
+            this.labelAmountToMake.Name = "labelAmountToMake";
+            this.numericUpDownAmountToMake.Name = "numericUpDownAmountToMake";
+            this.labelNicotineLevel.Name = "labelNicotineLevel";
+            this.numericUpDownNicotineLevel.Name = "numericUpDownNicotineLevel";
+            this.labelRating.Name = "labelRating";
+            this.numericUpDownRating.Name = "numericUpDownRating";
+            this.labelDaysToSteep.Name = "labelDaysToSteep";
+            this.numericUpDownDaysToSteep.Name = "numericUpDownDaysToSteep";
+            this.buttonAddIngredient.Name = "buttonAddIngredient";
+            this.labelCreated.Name = "labelCreated";
+            this.labelLastMade.Name = "labelLastMade";
+            this.panelIngredients.Name = "panelIngredients";
+            this.flowLayoutPanelTotals.Name = "flowLayoutPanelTotals";
+            this.labelTotalAmount.Name = "labelTotalAmount";
+            this.labelTotalNicotine.Name = "labelTotalNicotine";
+            this.labelTotalPG.Name = "labelTotalPG";
+            this.labelTotalVG.Name = "labelTotalVG";
+            this.labelTotalFlavor.Name = "labelTotalFlavor";
+            this.labelTotalCost.Name = "labelTotalCost";
+            this.labelTotalWeight.Name = "labelTotalWeight";
+            this.labelNotes.Name = "labelNotes";
+            this.textBoxNotes.Name = "textBoxNotes";
+            this.buttonDetach.Name = "buttonDetach";
+            this.pictureBox1.Name = "pictureBox1";
             // 
             // labelAmountToMake
             // 
@@ -842,6 +908,7 @@ namespace EJuiceCalculator
             this.pictureBox1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.pictureBox1.Location = new Point(770, 356);
             this.pictureBox1.Size = new Size(100, 90);
+            this.pictureBox1.Image = Properties.Resources.JuiceJPG;
             this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBox1.TabStop = false;
             // 
