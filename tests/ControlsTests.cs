@@ -1,7 +1,9 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using EJuiceCalculator;
+using SelroFen;
 using Xunit;
 
 namespace EJuiceCalculator.Tests
@@ -24,6 +26,24 @@ namespace EJuiceCalculator.Tests
                 Assert.Equal(new Point(60, 70), second.Location);
                 Assert.Equal(new Size(420, 330), second.Size);
                 second.Close();
+            }
+        }
+
+        [Fact]
+        public void MessageFilterKeepsTheWheelOffCustomNumericUpDownOnlyWhenTheOptionSaysSo()
+        {
+            DefaultOptions theOptions = new DefaultOptions();
+            MyMessageFilter theFilter = new MyMessageFilter(theOptions);
+            using (CustomNumericUpDown customUpDown = new CustomNumericUpDown())
+            using (NumericUpDown plainUpDown = new NumericUpDown())
+            {
+                Message customWheel = Message.Create(customUpDown.Handle, 0x020A, (IntPtr)(120 << 16), IntPtr.Zero);
+                Message plainWheel = Message.Create(plainUpDown.Handle, 0x020A, (IntPtr)(120 << 16), IntPtr.Zero);
+                Assert.False(theFilter.PreFilterMessage(ref customWheel));
+
+                theOptions.DisableCustomNumericUpDownMouseWheel = true;
+                Assert.True(theFilter.PreFilterMessage(ref customWheel));
+                Assert.False(theFilter.PreFilterMessage(ref plainWheel));
             }
         }
     }

@@ -5,7 +5,7 @@ namespace EJuiceCalculator
 {
     /// <summary>
     /// Application message filter that keeps the mouse wheel from changing the value of the
-    /// numeric controls (and the recipe's ingredient rows) when the options say so. It reads the
+    /// numeric controls (and the ingredient choice of the recipe's rows) when the options say so. It reads the
     /// options object it was given each time, so a change to the options applies at once.
     /// </summary>
     public class MyMessageFilter : IMessageFilter
@@ -39,7 +39,7 @@ namespace EJuiceCalculator
                 return true;
             if (OurDefaultOptions.DisableAllNumericUpDownMouseWheel && theControl is NumericUpDown)
                 return true;
-            if (OurDefaultOptions.DisableRecipeIngredientMouseWheel && theControl.Parent is IngredientControl)
+            if (OurDefaultOptions.DisableRecipeIngredientMouseWheel && theControl is RecipeEntryCombobox)
                 return true;
             return false;
         }
