@@ -379,7 +379,7 @@ namespace PrintPageDesigner
                                 {
                                     Text = "Nicotine";
                                 }
-                                else if (theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.PG)
+                                else if (theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.PGEntry)
                                 {
                                     Text = "PG";
                                 }
