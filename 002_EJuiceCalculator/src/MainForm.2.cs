@@ -11,7 +11,6 @@ using SelroFen;
 using SimpleCalculators;
 using CustomReportGenerator;
 using PrintPageDesigner;
-using PrintPageProject;
 using EJuiceCalculator.Properties;
 
 namespace EJuiceCalculator

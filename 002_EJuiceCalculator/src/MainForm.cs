@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using JuiceCalculator;
 using SelroFen;
-using PageDesignerClassLibrary;
 using SimpleCalculators;
 using System.Xml.Serialization;
 using System.IO;
