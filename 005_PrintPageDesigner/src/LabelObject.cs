@@ -272,7 +272,7 @@ namespace PrintPageDesigner
                                 Text = theRecipe.CalculatedCost.ToString("C");
                                 break;
                             case PictureObject.FieldTypes.RecipeFlavorPercentage:
-                                Text = theRecipe.CalculatedFlavorLevel.ToString("#0.00") + "%";
+                                Text = (theRecipe.CalculatedFlavorLevel * 100).ToString("#0.00") + "%";
                                 break;
                             case PictureObject.FieldTypes.RecipeGrams:
                                 bool tmpFlag;
@@ -292,7 +292,7 @@ namespace PrintPageDesigner
                                 Text = tmpAmount.ToString("###0.000") + " g";
                                 break;
                             case PictureObject.FieldTypes.RecipeIngredientPercentage:
-                                Text = theRecipe.AllIngredients[ingredientIndex].CalculatedTotalPercentage.ToString("#0.00") + "%";
+                                Text = (theRecipe.AllIngredients[ingredientIndex].CalculatedTotalPercentage * 100).ToString("#0.00") + "%";
                                 break;
                             case PictureObject.FieldTypes.RecipeName:
                                 Text = theRecipe.Name;
@@ -304,13 +304,13 @@ namespace PrintPageDesigner
                                 Text = theRecipe.Notes;
                                 break;
                             case PictureObject.FieldTypes.RecipePGLevel:
-                                Text = theRecipe.CalculatedPGLevel.ToString("#0.00") + " mg";
+                                Text = (theRecipe.CalculatedPGLevel * 100).ToString("#0.00") + "%";
                                 break;
                             case PictureObject.FieldTypes.RecipeRating:
                                 Text = theRecipe.RecipeRating.ToString("0");
                                 break;
                             case PictureObject.FieldTypes.RecipeVGLevel:
-                                Text = theRecipe.CalculatedVGLevel.ToString("#0.00") + "%";
+                                Text = (theRecipe.CalculatedVGLevel * 100).ToString("#0.00") + "%";
                                 break;
                             case PictureObject.FieldTypes.RecipeVolume:
                                 Text = theRecipe.CalculatedAmountToMake.ToString("###0.000") + " ml";
@@ -325,7 +325,7 @@ namespace PrintPageDesigner
                                 Text = theRecipe.AllIngredients[ingredientIndex].CalculatedGrams.ToString("###0.000") + " g";
                                 break;
                             case PictureObject.FieldTypes.IngredientDefaultPercentage:
-                                Text = theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultPercentage.ToString("#0.00") + "%";
+                                Text = (theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultPercentage * 100).ToString("#0.00") + "%";
                                 break;
                             case PictureObject.FieldTypes.IngredientDropsPerML:
                                 Text = theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultDropsPerML.ToString("0") + " Drops";
@@ -353,7 +353,7 @@ namespace PrintPageDesigner
                                 Text = theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultNotes;
                                 break;
                             case PictureObject.FieldTypes.IngredientPGLevel:
-                                Text = theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultPGPercentage.ToString("#0.00") + "%";
+                                Text = (theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultPGPercentage * 100).ToString("#0.00") + "%";
                                 break;
                             case PictureObject.FieldTypes.IngredientTotalCost:
                                 Text = theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.Cost.ToString("C");
@@ -389,7 +389,7 @@ namespace PrintPageDesigner
                                 }
                                 break;
                             case PictureObject.FieldTypes.IngredientVGLevel:
-                                Text = theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultVGPercentage.ToString("#0.00") + "%";
+                                Text = (theRecipe.AllIngredients[ingredientIndex].RecipeIngredient.DefaultVGPercentage * 100).ToString("#0.00") + "%";
                                 break;
                             default:
                                 Text = "Unknown";

@@ -187,7 +187,8 @@ namespace CustomReportGenerator
     }
 
     /// <summary>
-    /// One column of a report: its header and the recipe or ingredient value it shows.
+    /// One column of a report: its header and the recipe or ingredient value it shows. Levels and
+    /// percentages are written as percent (70.00 for 70%).
     /// </summary>
     public class CustomReportColumn
     {
@@ -236,7 +237,7 @@ namespace CustomReportGenerator
                 switch (Field)
                 {
                     case PictureObject.FieldTypes.RecipeIngredientPercentage:
-                        return theEntry.CalculatedTotalPercentage.ToString("#0.00");
+                        return (theEntry.CalculatedTotalPercentage * 100).ToString("#0.00");
                     case PictureObject.FieldTypes.IngredientAmountToAdd:
                         return theEntry.CalculatedAmountToAdd.ToString("###0.000");
                     case PictureObject.FieldTypes.IngredientDropsToAdd:
@@ -250,9 +251,9 @@ namespace CustomReportGenerator
                     case PictureObject.FieldTypes.IngredientType:
                         return theIngredient.IngredientType.ToString();
                     case PictureObject.FieldTypes.IngredientPGLevel:
-                        return theIngredient.DefaultPGPercentage.ToString("#0.00");
+                        return (theIngredient.DefaultPGPercentage * 100).ToString("#0.00");
                     case PictureObject.FieldTypes.IngredientVGLevel:
-                        return theIngredient.DefaultVGPercentage.ToString("#0.00");
+                        return (theIngredient.DefaultVGPercentage * 100).ToString("#0.00");
                     case PictureObject.FieldTypes.IngredientTotalCost:
                         return theIngredient.Cost.ToString("0.00");
                     case PictureObject.FieldTypes.IngredientTotalCostML:
@@ -262,7 +263,7 @@ namespace CustomReportGenerator
                     case PictureObject.FieldTypes.IngredientDropsPerML:
                         return theIngredient.DefaultDropsPerML.ToString("0");
                     case PictureObject.FieldTypes.IngredientDefaultPercentage:
-                        return theIngredient.DefaultPercentage.ToString("#0.00");
+                        return (theIngredient.DefaultPercentage * 100).ToString("#0.00");
                     case PictureObject.FieldTypes.IngredientGramsPerML:
                         return theIngredient.DefaultGramsPerML.ToString("###0.000");
                     case PictureObject.FieldTypes.IngredientNotes:
@@ -281,11 +282,11 @@ namespace CustomReportGenerator
                 case PictureObject.FieldTypes.RecipeNotes:
                     return theRecipe.Notes;
                 case PictureObject.FieldTypes.RecipePGLevel:
-                    return theRecipe.CalculatedPGLevel.ToString("#0.00");
+                    return (theRecipe.CalculatedPGLevel * 100).ToString("#0.00");
                 case PictureObject.FieldTypes.RecipeVGLevel:
-                    return theRecipe.CalculatedVGLevel.ToString("#0.00");
+                    return (theRecipe.CalculatedVGLevel * 100).ToString("#0.00");
                 case PictureObject.FieldTypes.RecipeFlavorPercentage:
-                    return theRecipe.CalculatedFlavorLevel.ToString("#0.00");
+                    return (theRecipe.CalculatedFlavorLevel * 100).ToString("#0.00");
                 case PictureObject.FieldTypes.RecipeVolume:
                     return theRecipe.CalculatedAmountToMake.ToString("###0.000");
                 case PictureObject.FieldTypes.RecipeCost:
