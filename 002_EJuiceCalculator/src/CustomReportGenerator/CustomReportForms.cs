@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using SelroFen;
 using PrintPageDesigner;
@@ -159,12 +158,9 @@ namespace CustomReportGenerator
             Text = "Define column data";
             Load += new EventHandler(CustomDefineColumnForm_Load);
 
-            // Recipe and ingredient values share some labels ("Name"), so each is shown with its
-            // kind.
             foreach (PictureObject.FieldTypes theField in CustomReportColumn.AllFields)
             {
-                comboBoxField.Items.Add((PictureObject.IngredientFields.Contains(theField) ? "Ingredient - " : "Recipe - ")
-                    + PictureObject.GetFieldLabel(theField));
+                comboBoxField.Items.Add(CustomReportColumn.GetFieldName(theField));
             }
             comboBoxField.SelectedIndex = Math.Max(0, Array.IndexOf(CustomReportColumn.AllFields, TheColumn.Field));
             textBoxHeader.Text = TheColumn.Header;

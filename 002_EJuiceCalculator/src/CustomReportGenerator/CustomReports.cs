@@ -303,9 +303,18 @@ namespace CustomReportGenerator
             return "";
         }
 
+        /// <summary>
+        /// The value's label with its kind, since recipe and ingredient values share some labels
+        /// ("Name").
+        /// </summary>
+        public static string GetFieldName(PictureObject.FieldTypes theField)
+        {
+            return (PictureObject.IngredientFields.Contains(theField) ? "Ingredient - " : "Recipe - ") + PictureObject.GetFieldLabel(theField);
+        }
+
         public override string ToString()
         {
-            return Header + " (" + PictureObject.GetFieldLabel(Field) + ")";
+            return Header + " (" + GetFieldName(Field) + ")";
         }
     }
 }
