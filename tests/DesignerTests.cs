@@ -157,5 +157,30 @@ namespace EJuiceCalculator.Tests
                 Assert.Equal(new[] { "Recipe\tNotes", "Cherry Cola\tSteep a week", "Lemon\tShake well" }, File.ReadAllLines(textFile));
             });
         }
+
+        [Fact]
+        public void ReportWithAnIngredientColumnWritesALinePerIngredient()
+        {
+            Recipe recipe = new Recipe(new Ingredient[0]);
+            recipe.Name = "Base";
+            CustomReport report = new CustomReport("Ingredients");
+            report.Columns.Add(new CustomReportColumn("Recipe", PictureObject.FieldTypes.RecipeName));
+            report.Columns.Add(new CustomReportColumn("Ingredient", PictureObject.FieldTypes.IngredientName));
+            string textFile = Path.GetTempFileName();
+
+            report.CreateTextFile(textFile, new[] { recipe });
+
+            Assert.Equal(new[] { "Recipe\tIngredient", "Base\t" + recipe.AllIngredients[0].RecipeIngredient.Name,
+                "Base\t" + recipe.AllIngredients[1].RecipeIngredient.Name }, File.ReadAllLines(textFile));
+        }
+
+        [Fact]
+        public void FileThatIsNotAReportFileIsNotValid()
+        {
+            string otherFile = Path.GetTempFileName();
+            File.WriteAllText(otherFile, "<PageDefinitions />");
+
+            Assert.False(CustomReports.IsReportFileValid(otherFile));
+        }
     }
 }
