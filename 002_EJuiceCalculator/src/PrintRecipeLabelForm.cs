@@ -241,7 +241,7 @@ namespace EJuiceCalculator
             // The white rectangle is the label's real width and height in the sheet's units, drawn
             // from the top-left corner, so a large label can be clipped by the picture box.
             RectangleF panel1 = new RectangleF
-                    (0, 0, SelectedEntry.LabelWidth, SelectedEntry.LabelHeight);
+                    (0, 0, (float)SelectedEntry.LabelWidth, (float)SelectedEntry.LabelHeight);
 
             SolidBrush brush2 = new SolidBrush(Color.White);
             e.Graphics.FillRectangle(brush2, panel1);
