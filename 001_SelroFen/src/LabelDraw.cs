@@ -28,7 +28,7 @@ namespace SelroFen
             float lineHeight = theFont.GetHeight(g);
             float yPos = labelRectangle.Top;
 
-            using (StringFormat theFormat = new StringFormat(StringFormatFlags.NoWrap))
+            using (StringFormat theFormat = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
             {
                 theFormat.Alignment = CenterText ? StringAlignment.Center : StringAlignment.Near;
                 theFormat.Trimming = StringTrimming.EllipsisCharacter;

@@ -647,7 +647,7 @@ namespace SelroFen
 			StringFormat stringFormat = new StringFormat();
 			// NoWrap keeps each part on one line; LineLimit drops any line that would only partly
 			// fit the layout rectangle.
-			stringFormat.FormatFlags = StringFormatFlags.LineLimit | StringFormatFlags.NoWrap;
+			stringFormat.FormatFlags = StringFormatFlags.LineLimit | StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
 			foreach (PrintLineInfo theLine in printInfo.OurLines)
 			{
 				//get left x position

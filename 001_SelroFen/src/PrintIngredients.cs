@@ -19,6 +19,9 @@ namespace SelroFen
 		private Font theFont;
 		private Font theBoldFont;
 		private Brush theBrush;
+		// Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
+		// away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
+		private StringFormat noClip = new StringFormat( StringFormatFlags.NoClip );
 		/// <summary>
 		/// Row index that carries over between PrintPage calls, so each new page resumes at the
 		/// first ingredient that did not fit. It starts at zero and is never reset.
@@ -179,7 +182,7 @@ printTheNotes = false;
 			// The first row starts two bold line heights below the top margin, which leaves room
 			// for the header row.
 			Single yPos = topMargin + ( ( Single )theBoldFont.Height * 2 );
-			StringFormat centeredString = new StringFormat();
+			StringFormat centeredString = new StringFormat(StringFormatFlags.NoClip);
 			centeredString.Alignment = StringAlignment.Center;
 
 			while( iIndex < OurIngredients.Count )
@@ -206,7 +209,7 @@ if( ( yPos + notesSize.Height ) > documentHeight  && printTheNotes)
 
 				//	Print flavor name
 				RectangleF tempRectangle = new RectangleF( XNameLocation, yPos, XNameWidth, nameSize.Height );
-				graphics.DrawString( tempIngredient.ToString(), theFont, theBrush, tempRectangle );
+				graphics.DrawString( tempIngredient.ToString(), theFont, theBrush, tempRectangle, noClip );
 
 				//	Print Ingredient Type
 				tempRectangle = new RectangleF( XTypeLocation, yPos, XTypeWidth, ( Single )theFont.Height );
@@ -256,7 +259,7 @@ graphics.DrawString( tempIngredient.DefaultMGNicotineLevel.ToString( "0" ), theF
 				tempRectangle = new RectangleF( XNotesLocation, yPos, XNotesWidth, notesSize.Height );
 				if( printTheNotes )
 				{
-					graphics.DrawString( OurIngredients[iIndex].DefaultNotes, theFont, theBrush, tempRectangle );
+					graphics.DrawString( OurIngredients[iIndex].DefaultNotes, theFont, theBrush, tempRectangle, noClip );
 				}
 
 				//	Get the height of the name or note printed into a variable
@@ -372,11 +375,11 @@ if( notesSize.Height > nameHeight && printTheNotes)
 			// of the printable area.
 			XNotesWidth = ( documentWidth - XNotesLocation );
 
-			StringFormat centeredString = new StringFormat();
+			StringFormat centeredString = new StringFormat(StringFormatFlags.NoClip);
 			centeredString.Alignment = StringAlignment.Center;
 
 			RectangleF tempRectangle = new RectangleF( XNameLocation, topMargin, XNameWidth, ( Single )theBoldFont.Height );
-			g.DrawString( "Ingredient Name", theBoldFont, theBrush, tempRectangle );
+			g.DrawString( "Ingredient Name", theBoldFont, theBrush, tempRectangle, noClip );
 
 			tempRectangle = new RectangleF( XTypeLocation, topMargin, XTypeWidth, ( Single )theBoldFont.Height );
 			g.DrawString( "Type", theBoldFont, theBrush, tempRectangle, centeredString );
@@ -408,7 +411,7 @@ if( notesSize.Height > nameHeight && printTheNotes)
 			tempRectangle = new RectangleF( XNotesLocation, topMargin, XNotesWidth, ( Single )theBoldFont.Height );
 			if( printTheNotes )
 			{
-				g.DrawString( "Notes", theBoldFont, theBrush, tempRectangle );
+				g.DrawString( "Notes", theBoldFont, theBrush, tempRectangle, noClip );
 			}
 		}
 	}

@@ -301,7 +301,7 @@ namespace SelroFen
         layoutRect = new RectangleF(ingNamePosition, yPos, ingNameSize, lineHeight * linesFitted);
       }
       yPos = yPos + yAdjustment;
-      g.DrawString(printMe, theFont, theBrush, layoutRect);
+      g.DrawString(printMe, theFont, theBrush, layoutRect, noClip);
       PercentLocation.PrintDecimalValue(theIngredient.CalculatedTotalPercentage * 100, yPos);
       if (DropsLocation != null)
         DropsLocation.PrintDecimalValue(theIngredient.CalculatedDrops, yPos);
@@ -593,7 +593,7 @@ namespace SelroFen
 
         layoutRect = new RectangleF(ingNamePosition, pageYPos, layoutSize.Width, layoutSize.Height);
 
-        g.DrawString(notesString, theFont, theBrush, layoutRect);
+        g.DrawString(notesString, theFont, theBrush, layoutRect, noClip);
         pageYPos = pageYPos + printSize.Height;
 
         if (charactersFitted < notesString.Length)
@@ -675,7 +675,7 @@ namespace SelroFen
 
           layoutRect = new RectangleF(ingNamePosition, pageYPos, layoutSize.Width, layoutSize.Height);
 
-          g.DrawString(notesString, theFont, theBrush, layoutRect);
+          g.DrawString(notesString, theFont, theBrush, layoutRect, noClip);
           pageYPos = pageYPos + printSize.Height;
 
           if (charactersFitted < notesString.Length)
@@ -730,6 +730,9 @@ namespace SelroFen
     Font theBoldFont;
     Brush theBrush;
     Brush theRedBrush;
+    // Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
+    // away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
+    StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);
     
     Single leftMargin;      
     Single topMargin;       

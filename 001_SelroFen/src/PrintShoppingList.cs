@@ -13,6 +13,9 @@ namespace SelroFen
         private Brush theBrush;
         private Font theFont;
         private Font theBoldFont;
+        // Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
+        // away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
+        private StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);
 
         // data about the print document
         private float leftMargin, topMargin;
@@ -138,9 +141,9 @@ namespace SelroFen
             float theY = topMargin + (2 * theBoldFont.Height);
 
             // get the stringFormat classes we need
-            StringFormat right = new StringFormat();
+            StringFormat right = new StringFormat(StringFormatFlags.NoClip);
             right.Alignment = StringAlignment.Center;
-            StringFormat left = new StringFormat();
+            StringFormat left = new StringFormat(StringFormatFlags.NoClip);
             left.Alignment = StringAlignment.Far;
 
             // Guarantees at least one row per page, so a row taller than the printable area still
@@ -171,12 +174,12 @@ namespace SelroFen
                 // Vendor
 
                 printArea = new RectangleF(XVendorNameLocation, theY, XVendorNameWidth, vendorSize.Height);
-                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].Vendor.ToString()), theFont, theBrush, printArea);
+                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].Vendor.ToString()), theFont, theBrush, printArea, noClip);
 
 
                 // ItemName
                 printArea = new RectangleF(XItemNameLocation, theY, XItemNameWidth, itemNameSize.Height);
-                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].ItemName.ToString()), theFont, theBrush, printArea);
+                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].ItemName.ToString()), theFont, theBrush, printArea, noClip);
 
                 // Quantity
 
@@ -229,7 +232,7 @@ namespace SelroFen
             // The label's right edge meets the total column, so "Grand Total" reads directly left
             // of the sum.
             printArea = new RectangleF(XTotalLocation - theWidth, (theY + 1), theWidth, theBoldFont.Height);
-            g.DrawString("Grand Total  ", theBoldFont, theBrush, printArea);
+            g.DrawString("Grand Total  ", theBoldFont, theBrush, printArea, noClip);
 
             string total2 = (grandTotal).ToString("#,##0.00");
 
@@ -263,16 +266,16 @@ namespace SelroFen
             XTotalWidth = g.MeasureString("  999,999.99  ", theBoldFont).Width;
             XTotalLocation = XCostLocation + XCostWidth + space;
 
-            StringFormat right = new StringFormat();
+            StringFormat right = new StringFormat(StringFormatFlags.NoClip);
             right.Alignment = StringAlignment.Center;
-            StringFormat left = new StringFormat();
+            StringFormat left = new StringFormat(StringFormatFlags.NoClip);
             left.Alignment = StringAlignment.Far;
 
             RectangleF printArea = new RectangleF(XVendorNameLocation, topMargin, XVendorNameWidth, theBoldFont.Height);
-            g.DrawString("Vendor", theBoldFont, theBrush, printArea);
+            g.DrawString("Vendor", theBoldFont, theBrush, printArea, noClip);
 
             printArea = new RectangleF(XItemNameLocation, topMargin, XItemNameWidth, theBoldFont.Height);
-            g.DrawString("Item name", theBoldFont, theBrush, printArea);
+            g.DrawString("Item name", theBoldFont, theBrush, printArea, noClip);
 
             printArea = new RectangleF(XQuantityLocation, topMargin, XQuantityWidth, theBoldFont.Height);
             g.DrawString("Quantity", theBoldFont, theBrush, printArea, right);

@@ -264,6 +264,9 @@ namespace SelroFen
         private Font theFont;
         private Font theBoldFont;
         private Brush theBrush;
+        // Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
+        // away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
+        private StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);
         // our data - we'll show more than we currently need so we can figure out options
         private JuiceData OurJuiceData;
         private List<Ingredient> OurIngredients;
@@ -389,7 +392,7 @@ namespace SelroFen
             // header row.
             float yPosition = topMargin + 2 * theBoldFont.Height;
             // string alignment for manufacturer, etc.
-            StringFormat stringFormat = new StringFormat();
+            StringFormat stringFormat = new StringFormat(StringFormatFlags.NoClip);
             stringFormat.Alignment = StringAlignment.Center;
             while (iIndex < OurIngredients.Count)
             {
@@ -405,7 +408,7 @@ namespace SelroFen
                     return;
                 }
                 RectangleF rec1 = new RectangleF(XNameLocation, yPosition, XNameWidth, maxSize.Height);
-                g.DrawString(OurIngredients[iIndex].Name, theFont, theBrush, rec1);
+                g.DrawString(OurIngredients[iIndex].Name, theFont, theBrush, rec1, noClip);
                 // the manufacturer
                 rec1 = new RectangleF(XManufacturerLocation, yPosition, XManufacturerWidth, theFont.Height);
                 string manText = "";
@@ -438,10 +441,10 @@ namespace SelroFen
         private void PrintHeaders(Graphics g)
         {
             CalculateLocations(g);
-            StringFormat stringFormat = new StringFormat();
+            StringFormat stringFormat = new StringFormat(StringFormatFlags.NoClip);
             stringFormat.Alignment = StringAlignment.Center;
             RectangleF rec1 = new RectangleF(XNameLocation, topMargin, XNameWidth, theBoldFont.Height);
-            g.DrawString("Ingredient Name", theBoldFont, theBrush, rec1);
+            g.DrawString("Ingredient Name", theBoldFont, theBrush, rec1, noClip);
             rec1 = new RectangleF(XManufacturerLocation, topMargin, XManufacturerWidth, theBoldFont.Height);
             g.DrawString("Manufacturer", theBoldFont, theBrush, rec1, stringFormat);
             rec1 = new RectangleF(XInvenLocation, topMargin, XInvenWidth, theBoldFont.Height);

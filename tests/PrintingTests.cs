@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using SelroFen;
+using Xunit;
+
+namespace EJuiceCalculator.Tests
+{
+    /// <summary>
+    /// The printing windows are modal and every job lands as a PDF in $HOME/PDF through the
+    /// CUPS PDF queue, so these tests run on their own, never beside other tests' windows.
+    /// </summary>
+    [CollectionDefinition("Printing", DisableParallelization = true)]
+    public class PrintingCollection { }
+
+    /// <summary>
+    /// The print jobs: recipes (printed and previewed), ingredients, inventory, shopping list,
+    /// labels, the label designs kept between runs, and the custom Word report.
+    /// </summary>
+    [Collection("Printing")]
+    public class PrintingTests
+    {
+        private static readonly string PdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+        private readonly DefaultOptions Options = new DefaultOptions { DefaultPrintFont = "Arial", DefaultPrintSize = "10", PrintSingleSpace = true };
+        private readonly JuiceData Data;
+
+        public PrintingTests()
+        {
+            if (DefaultOptions.CurrentOptions == null)
+                DefaultOptions.CurrentOptions = Options;
+            RecipeEntry.SetPGVGCalculationMethod(false);
+            Recipe.SetPGVGCalculationMethod(false);
+            Data = new JuiceData(true, Options);
+            Data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Nicotine) { Name = "Nic 100" });
+            Data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Strawberry", AmountInInventory = 125 });
+            Data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Vanilla", AmountInInventory = 40 });
+        }
+
+        /// <summary>
+        /// 30 ml at 3 mg/ml, 30/70 PG/VG, Strawberry 10% (3 ml) and Vanilla 5% (1.5 ml).
+        /// </summary>
+        private Recipe NewRecipe(string name)
+        {
+            Recipe recipe = new Recipe(Data.AllAvailableIngredients);
+            recipe.Name = name;
+            recipe.DefaultAmountToMake = 30;
+            recipe.DefaultNicotineLevel = 3;
+            recipe.PGEntry.RecipeTotalPercentageInRecipe = 0.3m;
+            recipe.VGEntry.RecipeTotalPercentageInRecipe = 0.7m;
+            recipe.AddNewIngredient(new RecipeEntry(Data.AllAvailableIngredients.Single(i => i.Name == "Nic 100")));
+            recipe.AddNewIngredient(new RecipeEntry(Data.AllAvailableIngredients.Single(i => i.Name == "Strawberry")) { RecipePercentage = 0.10m });
+            recipe.AddNewIngredient(new RecipeEntry(Data.AllAvailableIngredients.Single(i => i.Name == "Vanilla")) { RecipePercentage = 0.05m });
+            Data.AddNewRecipe(recipe);
+            recipe.CalculateRecipe();
+            return recipe;
+        }
+
+        /// <summary>
+        /// Runs the job on this thread while a timer answers each window it opens: answer gets the
+        /// first say, then a print preview prints and closes, and any other modal window (the print
+        /// dialog) is accepted. After a minute every open modal window is closed so no test hangs.
+        /// </summary>
+        private static void AnswerWindows(Action job, Func<Form, bool> answer = null)
+        {
+            DateTime giveUp = DateTime.Now.AddSeconds(60);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible || !form.Modal)
+                        continue;
+                    if (DateTime.Now > giveUp)
+                        form.Close();
+                    else if (answer != null && answer(form))
+                        continue;
+                    else if (form is CoolPrintPreviewDialog)
+                    {
+                        ToolStripItem print = form.Controls.OfType<ToolStrip>().Single().Items["buttonPrint"];
+                        if (!print.Enabled)
+                            continue;
+                        print.PerformClick();
+                        form.Close();
+                    }
+                    else if (form.AcceptButton != null)
+                        form.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                job();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs the job and returns the text of the PDF files it printed. The queue names its
+        /// files after the job's title, so a new job may overwrite an older file of that name.
+        /// </summary>
+        private static string PrintedText(Action job, Func<Form, bool> answer = null)
+        {
+            Directory.CreateDirectory(PdfFolder);
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            AnswerWindows(job, answer);
+
+            List<string> printed = new List<string>();
+            for (DateTime giveUp = DateTime.Now.AddSeconds(60); DateTime.Now < giveUp; Thread.Sleep(500))
+            {
+                printed = Directory.GetFiles(PdfFolder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= started).ToList();
+                if (printed.Count > 0 && Run("lpstat", "-o").Trim() == "")
+                    break;
+            }
+            Thread.Sleep(500);
+            return string.Concat(printed.Select(f => Run("pdftotext", "\"" + f + "\" -")));
+        }
+
+        private static string Run(string program, string arguments)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        [Fact]
+        public void PrintRecipeGivesAPageWithTheNameAndEachAmount()
+        {
+            Recipe recipe = NewRecipe("Berry Cream");
+
+            string text = PrintedText(() => new PrintRecipe(recipe, Options));
+
+            Assert.Contains("Berry Cream", text);
+            foreach (string amount in new[] { "0.900 ml", "3.000 ml", "1.500 ml", "3.600 ml", "21.000 ml" })
+                Assert.Contains(amount, text);
+        }
+
+        [Fact]
+        public void PrintRecipePreviewPrintsFromThePreviewWindow()
+        {
+            Recipe recipe = NewRecipe("Preview Cream");
+            bool previewed = false;
+
+            string text = PrintedText(() => new PrintRecipe(recipe, Options, true), form => { previewed |= form is CoolPrintPreviewDialog; return false; });
+
+            Assert.True(previewed);
+            Assert.Contains("Preview Cream", text);
+            Assert.Contains("Strawberry", text);
+        }
+
+        [Fact]
+        public void PrintAllRecipesPrintsEachRecipeOnItsOwnPage()
+        {
+            List<Recipe> recipes = new List<Recipe> { NewRecipe("First Mix"), NewRecipe("Second Mix") };
+
+            string text = PrintedText(() => new PrintRecipe(recipes, Options));
+
+            string[] pages = text.Split('\f');
+            Assert.Contains(pages, page => page.Contains("First Mix") && !page.Contains("Second Mix"));
+            Assert.Contains(pages, page => page.Contains("Second Mix") && !page.Contains("First Mix"));
+        }
+
+        [Fact]
+        public void PrintIngredientsListsEveryIngredient()
+        {
+            string text = PrintedText(() => new PrintIngredients(Options, Data));
+
+            Assert.Contains("Ingredient Name", text);
+            foreach (string name in new[] { "Nic 100", "Strawberry", "Vanilla" })
+                Assert.Contains(name, text);
+        }
+
+        [Fact]
+        public void PrintInventoryListsTheLargestStockFirst()
+        {
+            string text = PrintedText(() => new PrintIngredientInventory(Options, Data));
+
+            Assert.Contains("125.0", text);
+            Assert.True(text.IndexOf("Strawberry") < text.IndexOf("Vanilla"));
+        }
+
+        [Fact]
+        public void PrintShoppingListGivesEachItemAndTheGrandTotal()
+        {
+            ShoppingList list = new ShoppingList { AllItems = new List<ShoppingItem>(), AllVendors = new List<string>() };
+            list.AllItems.Add(new ShoppingItem { Vendor = "Flavor Shop", ItemName = "Bottles", Quantity = 3, CostPerItem = 1.25m });
+            list.AllItems.Add(new ShoppingItem { Vendor = "Flavor Shop", ItemName = "Gloves", Quantity = 2, CostPerItem = 4.00m });
+
+            string text = PrintedText(() => new PrintShoppingList(list, Options));
+
+            Assert.Contains("Bottles", text);
+            Assert.Contains("Gloves", text);
+            Assert.Contains("11.75", text);
+        }
+    }
+}
