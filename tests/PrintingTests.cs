@@ -22,11 +22,12 @@ namespace EJuiceCalculator.Tests
     /// labels, the label designs kept between runs, and the custom Word report.
     /// </summary>
     [Collection("Printing")]
-    public class PrintingTests
+    public class PrintingTests : IDisposable
     {
         private static readonly string PdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
         private readonly DefaultOptions Options = new DefaultOptions { DefaultPrintFont = "Arial", DefaultPrintSize = "10", PrintSingleSpace = true };
         private readonly JuiceData Data;
+        private readonly string TempFolder = Path.Combine(Path.GetTempPath(), "PrintingTests_" + Guid.NewGuid().ToString("N"));
 
         public PrintingTests()
         {
@@ -38,6 +39,30 @@ namespace EJuiceCalculator.Tests
             Data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Nicotine) { Name = "Nic 100" });
             Data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Strawberry", AmountInInventory = 125 });
             Data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Vanilla", AmountInInventory = 40 });
+            // The label designs, sheets and options are kept in the portable folder.
+            Directory.CreateDirectory(TempFolder);
+            DefaultOptions.PortablePathName = TempFolder;
+            DefaultOptions.PortableMode = true;
+        }
+
+        public void Dispose()
+        {
+            DefaultOptions.PortableMode = false;
+            DefaultOptions.PortablePathName = "";
+            // The file names start with a backslash, which is part of the name off Windows.
+            foreach (string file in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(TempFolder) + "*"))
+                File.Delete(file);
+            Directory.Delete(TempFolder, true);
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static int Count(string text, string part)
+        {
+            return (text.Length - text.Replace(part, "").Length) / part.Length;
         }
 
         /// <summary>
@@ -201,6 +226,100 @@ namespace EJuiceCalculator.Tests
             Assert.Contains("Bottles", text);
             Assert.Contains("Gloves", text);
             Assert.Contains("11.75", text);
+        }
+    
+        [Fact]
+        public void PrintLabelPrintsOneLabelForTheRecipe()
+        {
+            Recipe recipe = NewRecipe("Label Mix");
+            string text = "";
+
+            AnswerWindows(() =>
+            {
+                PrintRecipeLabelForm form = new PrintRecipeLabelForm(recipe, Options);
+                form.Show();
+                Find<NumericUpDown>(form, "numericUpDownRow").Value = 2;
+                text = PrintedText(() => Find<Button>(form, "buttonPrint").PerformClick());
+                form.Close();
+            });
+
+            Assert.Equal(1, Count(text, "Label Mix"));
+        }
+
+        [Fact]
+        public void LabelSheetPlacesEveryLabelAndStartsANewSheetWhenOneIsFull()
+        {
+            PrintLabelEntry fourPerSheet = PrintLabelEntry.GetDefaultDefinitions().Single(entry => entry.LabelName == "Avery5168");
+            LabelSet labels = new LabelSet(fourPerSheet, new System.Drawing.Font("Arial", 10));
+            for (int i = 1; i <= 5; i++)
+            {
+                LabelDraw label = new LabelDraw();
+                label.AddTextLine("Label" + i + "#");
+                labels.AddLabel(label);
+            }
+
+            string[] pages = PrintedText(() => labels.Print()).Split('\f').Where(page => page.Trim() != "").ToArray();
+
+            Assert.Equal(2, pages.Length);
+            Assert.Equal(4, Count(pages[0], "#"));
+            Assert.Equal(1, Count(pages[1], "#"));
+            for (int i = 1; i <= 5; i++)
+                Assert.Equal(1, Count(string.Concat(pages), "Label" + i + "#"));
+        }
+
+        [Fact]
+        public void PrintLabelAdvancedPrintsEachQueuedLabel()
+        {
+            Recipe recipe = NewRecipe("Queued Mix");
+            Options.AdvPrintPrinterName = "PDF";
+            Options.RememberPrintAdvUseLandscape = true;
+            string text = "";
+
+            AnswerWindows(() =>
+            {
+                PrintLabelsForm form = new PrintLabelsForm(Data, recipe, Options);
+                form.Show();
+                Assert.True(Find<CheckBox>(form, "checkBoxUseDefaults").Checked);
+                for (int row = 1; row <= 3; row++)
+                {
+                    Find<NumericUpDown>(form, "numericUpDownRow").Value = row;
+                    Find<Button>(form, "buttonAddToList").PerformClick();
+                }
+                text = PrintedText(() => Find<Button>(form, "buttonPrint").PerformClick());
+                form.Close();
+            });
+
+            Assert.Equal(3, Count(text, "Queued Mix"));
+        }
+
+        [Fact]
+        public void NewLabelDesignAndSheetTypeAreKeptBetweenRuns()
+        {
+            Func<Form, bool> giveName = form =>
+            {
+                if (!(form is GetNewLabelNameForm))
+                    return false;
+                Find<TextBox>(form, "textBoxName").Text = form.Text == "Label name" ? "Shelf label" : "Tiny sheet";
+                form.AcceptButton.PerformClick();
+                return true;
+            };
+
+            AnswerWindows(() =>
+            {
+                LabelDesignerForm designer = new LabelDesignerForm(Options, Data, NewRecipe("Design Mix"), null, null, null, null);
+                designer.Show();
+                Find<Button>(designer, "buttonCreateNew").PerformClick();
+                designer.Close();
+
+                LabelLayoutForm layout = new LabelLayoutForm(LabelSheetDefinitions.LoadDefaults(), Options);
+                layout.Show();
+                Find<Button>(layout, "buttonCreate").PerformClick();
+                Find<NumericUpDown>(layout, "numericUpDownRows").Value = 4;
+                layout.Close();
+            }, giveName);
+
+            Assert.Contains(LabelDefinitions.LoadDefaults().AllLabelEntries, entry => entry.Name == "Shelf label");
+            Assert.Equal(4, LabelSheetDefinitions.LoadDefaults().AllLabelSheetNames.Single(entry => entry.LabelName == "Tiny sheet").TotalRows);
         }
     }
 }
