@@ -5,6 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 using SelroFen;
 using Xunit;
 
@@ -320,6 +323,38 @@ namespace EJuiceCalculator.Tests
 
             Assert.Contains(LabelDefinitions.LoadDefaults().AllLabelEntries, entry => entry.Name == "Shelf label");
             Assert.Equal(4, LabelSheetDefinitions.LoadDefaults().AllLabelSheetNames.Single(entry => entry.LabelName == "Tiny sheet").TotalRows);
+        }
+    
+        private static W.SimpleField MergeField(string name)
+        {
+            return new W.SimpleField(new W.Run(new W.Text("<" + name + ">"))) { Instruction = " MERGEFIELD " + name + " " };
+        }
+
+        [Fact]
+        public void CustomReportFillsTheTemplateMergeFieldsWithTheRecipe()
+        {
+            Recipe recipe = NewRecipe("Report Mix");
+            string template = Path.Combine(TempFolder, "Template.docx");
+            using (WordprocessingDocument document = WordprocessingDocument.Create(template, WordprocessingDocumentType.Document))
+            {
+                document.AddMainDocumentPart().Document = new W.Document(new W.Body(
+                    new W.Paragraph(MergeField("RecipeName")),
+                    new W.Table(new W.TableRow(new W.TableCell(new W.Paragraph(MergeField("IngName"))), new W.TableCell(new W.Paragraph(MergeField("IngVolume")))))));
+            }
+            DateTime started = DateTime.Now.AddSeconds(-1);
+
+            // No program here opens .docx files, so the report's "no viewer" message is answered.
+            AnswerWindows(() => new OpenXMLPrinter(template).PrintRecipe(recipe));
+
+            string report = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.docx").Where(f => f.LastWriteTime >= started).OrderBy(f => f.LastWriteTime).Last().FullName;
+            using (WordprocessingDocument document = WordprocessingDocument.Open(report, false))
+            {
+                W.Body body = document.MainDocumentPart.Document.Body;
+                Assert.Equal("Report Mix", body.Elements<W.Paragraph>().First().InnerText);
+                List<string> rows = body.Descendants<W.TableRow>().Select(row => string.Join("|", row.Elements<W.TableCell>().Select(cell => cell.InnerText))).ToList();
+                Assert.Equal(new[] { "Nic 100|0.900 ml", "PG|3.600 ml", "VG|21.000 ml", "Strawberry|3.000 ml", "Vanilla|1.500 ml" }, rows);
+            }
+            File.Delete(report);
         }
     }
 }
