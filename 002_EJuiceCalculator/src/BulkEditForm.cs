@@ -70,6 +70,12 @@ namespace EJuiceCalculator
 
             // The grid binds to a sortable wrapper over the shared ingredient list, so
             // column-header sorting works.
+            // Each bound column takes the type of its Ingredient property (Mono leaves it unset and
+            // its rows keep the type their column had when they were made),
+            // so pasted text is converted to that type.
+            foreach (DataGridViewColumn GridCol in dataGridViewIng.Columns)
+                if (GridCol.DataPropertyName != "" && (GridCol.ValueType == null || GridCol.ValueType == typeof(object)))
+                    GridCol.ValueType = GridCol.CellTemplate.ValueType = TypeDescriptor.GetProperties(typeof(Ingredient))[GridCol.DataPropertyName]?.PropertyType;
             IngBindingList = new SortableBindingList<Ingredient>(OurJuiceData.AllAvailableIngredients);
             TheBindingSource = new BindingSource();
             TheBindingSource.DataSource = IngBindingList;
@@ -378,7 +384,7 @@ namespace EJuiceCalculator
             if (!(dataGridViewIng.Rows[e.RowIndex].DataBoundItem == null))
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                     if (((Ingredient)dataGridViewIng.Rows[e.RowIndex].DataBoundItem).IngredientType !=
-                            Ingredient.IngredientTypeValues.NONE)
+                            Ingredient.IngredientTypeValues.Flavor)
                         if (dataGridViewIng.Columns[e.ColumnIndex].Name == "IngDefaultPercentage") return;
 
             if (e.FormattedValue == null || ((string)e.FormattedValue).Trim() == "")
@@ -848,6 +854,9 @@ namespace EJuiceCalculator
                 if (ConvertToDecimalFirstForPercentage)
                     dataGridViewIng[colIndex, rowIndex].Value =
                         (decimal)dataGridViewIng[colIndex, rowIndex].Value / 100M;
+                // The open editor is given the pasted value (Mono keeps the old text otherwise
+                // and EndEdit writes it back).
+                dataGridViewIng.RefreshEdit();
             }
             catch { return false; }
             return true;
