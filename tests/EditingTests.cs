@@ -1,0 +1,206 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SelroFen;
+using Xunit;
+
+namespace EJuiceCalculator.Tests
+{
+    /// <summary>
+    /// The recipe editing windows, created and driven as the main window opens them, on data made
+    /// here: 30 ml at 3 mg/ml, 70/30 VG/PG, Strawberry 10% and Vanilla 5%.
+    /// </summary>
+    public class EditingTests
+    {
+        private readonly DefaultOptions Options = new DefaultOptions();
+
+        public EditingTests()
+        {
+            // Ingredient.ToString reads the current options.
+            if (DefaultOptions.CurrentOptions == null)
+                DefaultOptions.CurrentOptions = Options;
+            RecipeEntry.SetPGVGCalculationMethod(false);
+            Recipe.SetPGVGCalculationMethod(false);
+            MyFormClass.LocationsFileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName(), "WindowLocations.xml");
+        }
+
+        private JuiceData NewJuiceData()
+        {
+            JuiceData juiceData = new JuiceData(true, Options);
+            juiceData.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Nicotine) { Name = "Nic 100", AmountInInventory = 50 });
+            juiceData.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Strawberry" });
+            juiceData.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Vanilla" });
+            juiceData.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Cream" });
+            return juiceData;
+        }
+
+        private static Ingredient Find(JuiceData juiceData, string name)
+        {
+            return juiceData.AllAvailableIngredients.Single(theIng => theIng.Name == name);
+        }
+
+        private static Recipe NewRecipe(JuiceData juiceData, string name, params string[] flavors)
+        {
+            Recipe recipe = new Recipe(juiceData.AllAvailableIngredients);
+            recipe.Name = name;
+            recipe.DefaultAmountToMake = 30;
+            recipe.DefaultNicotineLevel = 3;
+            recipe.PGEntry.RecipeTotalPercentageInRecipe = 0.3m;
+            recipe.VGEntry.RecipeTotalPercentageInRecipe = 0.7m;
+            recipe.AddNewIngredient(new RecipeEntry(Find(juiceData, "Nic 100")));
+            decimal percentage = 0.10m;
+            foreach (string flavor in flavors)
+            {
+                recipe.AddNewIngredient(new RecipeEntry(Find(juiceData, flavor)) { RecipePercentage = percentage });
+                percentage -= 0.05m;
+            }
+            juiceData.AddNewRecipe(recipe);
+            recipe.CalculateRecipe();
+            return recipe;
+        }
+
+        private static decimal AmountOf(Recipe recipe, string ingredientName)
+        {
+            return recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == ingredientName).CalculatedAmountToAdd;
+        }
+
+        private static T Control<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Control parent, string buttonName)
+        {
+            Control<Button>(parent, buttonName).PerformClick();
+        }
+
+        /// <summary>
+        /// 15% of flavor set to 30%: Strawberry 20% of 30 ml = 6 ml, Vanilla 10% = 3 ml.
+        /// </summary>
+        [Fact]
+        public void AdjustedTotalFlavorGivesTheNewMlOfEachFlavor()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+
+            using (AdjustTotalFlavorForm form = new AdjustTotalFlavorForm(recipe))
+            {
+                form.Show();
+                Control<NumericUpDown>(form, "numericUpDownNewTotal").Value = 30;
+                Click(form, "buttonSave");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.Equal(6m, AmountOf(recipe, "Strawberry"));
+            Assert.Equal(3m, AmountOf(recipe, "Vanilla"));
+            Assert.Equal(0.3m, recipe.CalculatedFlavorLevel);
+        }
+
+        [Fact]
+        public void EditedFlavorPercentagesGoIntoTheRecipe()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+
+            using (AdjustFlavorPercentages form = new AdjustFlavorPercentages(recipe))
+            {
+                form.Show();
+                Control<NumericUpDown>(form, "numericUpDownFlavor1").Value = 8;
+                Click(form, "buttonSave");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.Equal(3m, AmountOf(recipe, "Strawberry"));
+            Assert.Equal(2.4m, AmountOf(recipe, "Vanilla"));
+        }
+
+        /// <summary>
+        /// Vanilla is in two of three recipes; all recipes get Cream in its place at the same
+        /// percentage, the third recipe is left as it was.
+        /// </summary>
+        [Fact]
+        public void FindAndReplaceSwapsTheIngredientInEveryRecipeThatUsedItAndNoOther()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe first = NewRecipe(juiceData, "First", "Strawberry", "Vanilla");
+            Recipe second = NewRecipe(juiceData, "Second", "Vanilla");
+            Recipe third = NewRecipe(juiceData, "Third", "Strawberry");
+            Ingredient vanilla = Find(juiceData, "Vanilla");
+            Ingredient cream = Find(juiceData, "Cream");
+
+            using (SearchAndReplaceForm form = new SearchAndReplaceForm(juiceData, vanilla))
+            {
+                form.Show();
+                Control<ComboBox>(form, "comboBoxReplace").SelectedItem = cream;
+                Click(form, "buttonReplace");
+                Assert.True(form.UpdatesMade);
+            }
+
+            Assert.DoesNotContain(juiceData.AllRecipes, theRecipe => theRecipe.AllIngredients.Any(theEntry => theEntry.RecipeIngredient == vanilla));
+            Assert.Equal(0.05m, first.AllIngredients.Single(theEntry => theEntry.RecipeIngredient == cream).RecipePercentage);
+            Assert.Equal(0.10m, second.AllIngredients.Single(theEntry => theEntry.RecipeIngredient == cream).RecipePercentage);
+            Assert.DoesNotContain(third.AllIngredients, theEntry => theEntry.RecipeIngredient == cream);
+        }
+
+        /// <summary>
+        /// 10 ml of 100 mg/ml to 20 mg/ml: 40 ml of diluent, 50 ml made at 20 mg/ml, half of it
+        /// VG when diluted with VG only.
+        /// </summary>
+        [Fact]
+        public void DilutedNicotineIngredientHasTheStrengthAskedFor()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Ingredient nic = Find(juiceData, "Nic 100");
+
+            using (DiluteNicForm form = new DiluteNicForm(juiceData))
+            {
+                form.Show();
+                Control<NumericUpDown>(form, "numericUpDownAmount").Value = 10;
+                Control<NumericUpDown>(form, "numericUpDownTargetStrength").Value = 20;
+                Control<NumericUpDown>(form, "numericUpDownDiluentVG").Value = 100;
+                Control<TextBox>(form, "textBoxNewName").Text = "Nic 20";
+                Click(form, "buttonSave");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Ingredient diluted = Find(juiceData, "Nic 20");
+            Assert.Equal(Ingredient.IngredientTypeValues.Nicotine, diluted.IngredientType);
+            Assert.Equal(20m, diluted.DefaultMGNicotineLevel);
+            Assert.Equal(50m, diluted.AmountInInventory);
+            Assert.Equal(0.8m, diluted.DefaultVGPercentage);
+            Assert.Equal(40m, nic.AmountInInventory);
+        }
+
+        /// <summary>
+        /// The base holds the flavors 2:1 and the new recipe, using it at 15%, makes the same
+        /// amounts of PG, VG and nicotine as the original.
+        /// </summary>
+        [Fact]
+        public void FlavorBaseBecomesOneIngredientAndARecipeThatUsesIt()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Find(juiceData, "Vanilla").DefaultVGPercentage = 1;
+            Find(juiceData, "Vanilla").DefaultPGPercentage = 0;
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+
+            using (FlavorBaseForm form = new FlavorBaseForm(recipe, Options, juiceData))
+            {
+                form.Show();
+                Control<TextBox>(form, "textBoxIngredientName").Text = "Berry Base";
+                Click(form, "buttonSaveIngredient");
+                Control<TextBox>(form, "textBoxRecipeName").Text = "Berry from base";
+                Click(form, "buttonSaveRecipe");
+                Assert.True(form.UpdatesMade);
+                Assert.Equal("Berry from base", form.TheRecipe.Name);
+            }
+
+            Ingredient theBase = Find(juiceData, "Berry Base");
+            Assert.Equal(1m / 3m, theBase.DefaultVGPercentage, 10);
+            Recipe fromBase = juiceData.AllRecipes.Single(theRecipe => theRecipe.Name == "Berry from base");
+            Assert.Equal(new[] { "Berry Base" }, fromBase.AllIngredients.Where(theEntry => theEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor).Select(theEntry => theEntry.RecipeIngredient.Name));
+            Assert.Equal(4.5m, AmountOf(fromBase, "Berry Base"), 10);
+            Assert.Equal(recipe.CalculatedVGLevel, fromBase.CalculatedVGLevel, 10);
+            Assert.Equal(recipe.CalculatedNicLevel, fromBase.CalculatedNicLevel, 10);
+        }
+    }
+}
