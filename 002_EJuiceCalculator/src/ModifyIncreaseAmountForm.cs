@@ -20,7 +20,7 @@ namespace EJuiceCalculator
 
             foreach (RecipeEntry recipeEntry in theRecipe.AllIngredients)
             {
-                if (recipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavour)
+                if (recipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor)
                 {
                     comboBoxIngredient.Items.Add(recipeEntry);
                 }

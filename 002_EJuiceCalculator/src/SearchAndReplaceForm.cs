@@ -57,7 +57,8 @@ namespace EJuiceCalculator
 
 			if (findIngredient != null)
 			{
-				foreach (Ingredient theIngredient in OurJuiceData.AllAvailableIngredients)
+				// Deactivated ingredients are not offered as replacements.
+				foreach (Ingredient theIngredient in OurJuiceData.GetActiveIngredients((Recipe)null))
 				{
 					if (theIngredient != findIngredient && theIngredient.IngredientType == findIngredient.IngredientType)
 						comboBoxReplace.Items.Add(theIngredient);
