@@ -6,7 +6,7 @@ using SelroFen;
 
 namespace EJuiceCalculator
 {
-	public class CombineRecipesForm : MyFormClass
+	public partial class CombineRecipesForm : MyFormClass
 	{
 		#region Constructors
 		/// <summary>
@@ -173,11 +173,11 @@ namespace EJuiceCalculator
 			NewRecipe.Name = textBoxNewRecipe.Text.Trim();
 
 			RecipeEntry firstNICEntry = (from nicEntry in recipe1.AllIngredients
-										 where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.NIC
+										 where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Nicotine
 										 select nicEntry).FirstOrDefault();
 
 			RecipeEntry secondNICEntry = (from nicEntry in recipe2.AllIngredients
-										  where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.NIC
+										  where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Nicotine
 										  select nicEntry).FirstOrDefault();
 
 			if (firstNICEntry != null)
@@ -227,7 +227,7 @@ namespace EJuiceCalculator
 			//Add first levels to New Recipe
 			foreach (RecipeEntry rEntry in recipe1.AllIngredients)
 			{
-				if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.RE &&
+				if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor &&
 					(rEntry.CalculatedAmountToAdd != 0))
 				{
 					RecipeEntry nEntry = (from xEntry in NewRecipe.AllIngredients
@@ -254,7 +254,7 @@ namespace EJuiceCalculator
 			//Add second levels to New Recipe
 			foreach (RecipeEntry rEntry in recipe2.AllIngredients)
 			{
-				if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.RE &&
+				if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor &&
 					(rEntry.CalculatedAmountToAdd != 0))
 				{
 					RecipeEntry nEntry = (from xEntry in NewRecipe.AllIngredients
@@ -297,11 +297,11 @@ namespace EJuiceCalculator
 
 			if (recipe1 != null)
 				firstNICEntry = (from nicEntry in recipe1.AllIngredients
-								 where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.NIC
+								 where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Nicotine
 								 select nicEntry).FirstOrDefault();
 			if (recipe2 != null)
 				secondNICEntry = (from nicEntry in recipe2.AllIngredients
-								  where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.NIC
+								  where nicEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Nicotine
 								  select nicEntry).FirstOrDefault();
 
 			// A new entry is made from the same ingredient, so the blend does not share
@@ -333,7 +333,7 @@ namespace EJuiceCalculator
 					// Only RE-type ingredients with a non-zero percentage are carried over. An
 					// ingredient used by both recipes gets a single entry, found by matching its
 					// ToString text.
-					if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.RE &&
+					if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor &&
 						(rEntry.RecipePercentage != 0))
 					{
 						RecipeEntry nEntry = (from xEntry in NewRecipe.AllIngredients
@@ -357,7 +357,7 @@ namespace EJuiceCalculator
 			{
 				foreach (RecipeEntry rEntry in recipe2.AllIngredients)
 				{
-					if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.RE &&
+					if (rEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor &&
 						(rEntry.RecipePercentage != 0))
 					{
 						RecipeEntry nEntry = (from xEntry in NewRecipe.AllIngredients
