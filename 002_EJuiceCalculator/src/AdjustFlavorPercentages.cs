@@ -25,9 +25,12 @@ namespace EJuiceCalculator
 			FlavorEntries = TheRecipe.AllIngredients.Where(theEntry => theEntry.RecipeIngredient != null && theEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor).ToList();
 
 			// One row a flavor: its name and its percentage of the recipe.
-			tableLayoutPanelFlavors.RowCount = FlavorEntries.Count;
+			// The rows take the height they need; a last empty row takes up the rest.
+			tableLayoutPanelFlavors.RowCount = FlavorEntries.Count + 1;
 			for (int i = 0; i < FlavorEntries.Count; i++)
 			{
+				tableLayoutPanelFlavors.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+
 				Label theLabel = new Label();
 				theLabel.AutoSize = true;
 				theLabel.Anchor = AnchorStyles.Left;
@@ -46,6 +49,7 @@ namespace EJuiceCalculator
 				tableLayoutPanelFlavors.Controls.Add(theLabel, 0, i);
 				tableLayoutPanelFlavors.Controls.Add(theBox, 1, i);
 			}
+			tableLayoutPanelFlavors.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
 			UpdateTotal();
 		}
 
