@@ -202,5 +202,39 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(recipe.CalculatedVGLevel, fromBase.CalculatedVGLevel, 10);
             Assert.Equal(recipe.CalculatedNicLevel, fromBase.CalculatedNicLevel, 10);
         }
+        /// <summary>
+        /// Max VG leaves no room for the PG base: all 24.6 ml not taken by nicotine and flavors
+        /// is VG.
+        /// </summary>
+        [Fact]
+        public void MaxVGPutsAllTheBaseIntoVG()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+
+            recipe.SetRecipeToMaxPGVG(true);
+
+            Assert.Equal(0m, recipe.PGEntry.CalculatedAmountToAdd);
+            Assert.Equal(24.6m, recipe.VGEntry.CalculatedAmountToAdd);
+        }
+
+        /// <summary>
+        /// "vanilla" and "Vanilla" become one ingredient, and the recipe that used the one
+        /// removed uses the one kept.
+        /// </summary>
+        [Fact]
+        public void SameNameIngredientsAreMergedIntoOne()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Ingredient lowerCase = new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "vanilla" };
+            juiceData.AddNewIngredient(lowerCase);
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry");
+            recipe.AddNewIngredient(new RecipeEntry(lowerCase) { RecipePercentage = 0.02m });
+
+            juiceData.CombineDuplicateIngredients();
+
+            Ingredient kept = juiceData.AllAvailableIngredients.Single(theIng => theIng.Name.ToUpper() == "VANILLA");
+            Assert.Same(kept, recipe.AllIngredients.Last().RecipeIngredient);
+        }
     }
 }
