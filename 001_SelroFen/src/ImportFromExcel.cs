@@ -24,7 +24,7 @@ namespace SelroFen
             string theExePath = Application.ExecutablePath;
 
             string theFolderPath = Path.GetDirectoryName(theExePath);
-            string theSomethingPath = theFolderPath + @"\" + TemplateFileName;
+            string theSomethingPath = Path.Combine(theFolderPath, TemplateFileName);
 
             Process.Start(theSomethingPath);
 

@@ -113,7 +113,7 @@ namespace EJuiceCalculator
         {
             foreach (RecipeEntry thisRecipeEntry in theRecipe.AllIngredients)
             {
-                if (thisRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.VGPG)
+                if (thisRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.VGEntry)
                 {
                     // Only VGPG base ingredients are considered; each one goes on the list when
                     // stock is zero or below its threshold.

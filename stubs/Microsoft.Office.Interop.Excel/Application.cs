@@ -39,16 +39,54 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Open(string Filename)
         {
-            Workbook theBook = new Workbook(this, Filename);
+            Workbook theBook = new Workbook(this, Filename, null);
             Opened.Add(theBook);
             return theBook;
+        }
+
+        /// <summary>A new workbook: a copy of the Template file when one is given, else one empty sheet. It has no file until SaveAs.</summary>
+        public Workbook Add(object Template = null)
+        {
+            string theTemplate = Template as string;
+            byte[] theBytes;
+            if (theTemplate != null)
+            {
+                try
+                {
+                    theBytes = File.ReadAllBytes(theTemplate);
+                }
+                catch (System.Exception e)
+                {
+                    throw new COMException("Excel cannot open the file '" + theTemplate + "': " + e.Message);
+                }
+            }
+            else
+                theBytes = EmptyWorkbook();
+            Workbook theBook = new Workbook(this, null, theBytes);
+            Opened.Add(theBook);
+            return theBook;
+        }
+
+        private static byte[] EmptyWorkbook()
+        {
+            using (MemoryStream theStream = new MemoryStream())
+            {
+                using (SpreadsheetDocument theDocument = SpreadsheetDocument.Create(theStream, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+                {
+                    WorkbookPart thePart = theDocument.AddWorkbookPart();
+                    WorksheetPart theSheetPart = thePart.AddNewPart<WorksheetPart>();
+                    theSheetPart.Worksheet = new X.Worksheet(new X.SheetData());
+                    thePart.Workbook = new X.Workbook(new X.Sheets(new X.Sheet { Id = thePart.GetIdOfPart(theSheetPart), SheetId = 1, Name = "Sheet1" }));
+                }
+                return theStream.ToArray();
+            }
         }
     }
 
     public class Workbook
     {
         private readonly Workbooks Owner;
-        private readonly string FileName;
+        private string FileName;
         private readonly MemoryStream Stream = new MemoryStream();
         internal readonly SpreadsheetDocument Document;
         internal readonly List<string> SharedStrings = new List<string>();
@@ -56,14 +94,14 @@ namespace Microsoft.Office.Interop.Excel
         private int SavedSharedStrings;
         private StyleEditor styles;
 
-        internal Workbook(Workbooks owner, string fileName)
+        internal Workbook(Workbooks owner, string fileName, byte[] content)
         {
             Owner = owner;
-            FileName = Path.GetFullPath(fileName);
+            FileName = fileName == null ? null : Path.GetFullPath(fileName);
             // The file is worked on in memory, as Excel does, so it is not held open.
             try
             {
-                byte[] theBytes = File.ReadAllBytes(FileName);
+                byte[] theBytes = content ?? File.ReadAllBytes(FileName);
                 Stream.Write(theBytes, 0, theBytes.Length);
                 Document = SpreadsheetDocument.Open(Stream, true);
             }
@@ -122,6 +160,15 @@ namespace Microsoft.Office.Interop.Excel
                 File.WriteAllBytes(Filename as string ?? FileName, Stream.ToArray());
             Stream.Dispose();
             Owner.Opened.Remove(this);
+        }
+
+        /// <summary>Saves the workbook to the file named, which from then on is its own file.</summary>
+        public void SaveAs(object Filename)
+        {
+            SaveParts();
+            Document.Save();
+            FileName = Path.GetFullPath((string)Filename);
+            File.WriteAllBytes(FileName, Stream.ToArray());
         }
 
         private void SaveParts()

@@ -83,6 +83,7 @@ namespace Microsoft.Office.Interop.Excel
         public object Value2
         {
             get { return Read(GetValue2); }
+            set { Write(value); }
         }
 
         /// <summary>Value[RangeValueDataType] = ...: one value for every cell, or an array laid over the block.</summary>

@@ -44,11 +44,68 @@ namespace Microsoft.Office.Interop.Excel
         {
             Owner = owner;
             Part = part;
-            Name = name;
+            this.name = name;
             Load();
         }
 
-        public string Name { get; private set; }
+        private string name;
+
+        /// <summary>Excel refuses a name that is empty, longer than 31 characters, holds : \ / ? * [ or ], or another sheet has.</summary>
+        public string Name
+        {
+            get { return name; }
+            set
+            {
+                if (value == name)
+                    return;
+                if (string.IsNullOrEmpty(value) || value.Length > 31 || value.IndexOfAny(new[] { ':', '\\', '/', '?', '*', '[', ']' }) >= 0
+                    || Owner.Worksheets.Items.Any(s => s != this && string.Equals(s.Name, value, StringComparison.OrdinalIgnoreCase)))
+                    throw new System.Runtime.InteropServices.COMException("You typed an invalid name for a sheet or chart.");
+                SheetElement.Name = value;
+                name = value;
+            }
+        }
+
+        private X.Sheet SheetElement
+        {
+            get
+            {
+                string theId = Owner.Document.WorkbookPart.GetIdOfPart(Part);
+                return Owner.Document.WorkbookPart.Workbook.Sheets.Elements<X.Sheet>().First(s => s.Id == theId);
+            }
+        }
+
+        /// <summary>Puts a copy of this sheet before or after another sheet, named as Excel does ("Recipe (2)").</summary>
+        public void Copy(object Before = null, object After = null)
+        {
+            Save();
+            WorkbookPart theBook = Owner.Document.WorkbookPart;
+            WorksheetPart theCopyPart = theBook.AddNewPart<WorksheetPart>();
+            theCopyPart.Worksheet = (X.Worksheet)Part.Worksheet.CloneNode(true);
+            string theName = name;
+            for (int i = 2; Owner.Worksheets.Items.Any(s => string.Equals(s.Name, theName, StringComparison.OrdinalIgnoreCase)); i++)
+                theName = name + " (" + i + ")";
+            X.Sheets theSheets = theBook.Workbook.Sheets;
+            X.Sheet theSheet = new X.Sheet { Id = theBook.GetIdOfPart(theCopyPart), Name = theName,
+                SheetId = theSheets.Elements<X.Sheet>().Max(s => s.SheetId.Value) + 1 };
+            Worksheet thePlace = (Worksheet)(After ?? Before ?? this);
+            if (Before != null)
+                theSheets.InsertBefore(theSheet, thePlace.SheetElement);
+            else
+                theSheets.InsertAfter(theSheet, thePlace.SheetElement);
+            Worksheet theCopy = new Worksheet(Owner, theCopyPart, theName);
+            Owner.Worksheets.Items.Insert(Owner.Worksheets.Items.IndexOf(thePlace) + (Before != null ? 0 : 1), theCopy);
+        }
+
+        /// <summary>Removes the sheet from its workbook.</summary>
+        public void Delete()
+        {
+            if (Owner.Worksheets.Items.Count == 1)
+                throw new System.Runtime.InteropServices.COMException("A workbook must contain at least one visible worksheet.");
+            SheetElement.Remove();
+            Owner.Document.WorkbookPart.DeletePart(Part);
+            Owner.Worksheets.Items.Remove(this);
+        }
 
         public Range Cells
         {
