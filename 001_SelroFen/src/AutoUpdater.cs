@@ -12,7 +12,8 @@ namespace SelroFen
 {
 	public class AutoUpdater
 	{
-		private const string WebSiteURL = "http://downloads.example/app/";
+		// EJUICE_DOWNLOAD_SITE points the download site elsewhere (e.g. the stand-in in stubs/StarterKitSite)
+		internal static string WebSiteURL { get { return Environment.GetEnvironmentVariable("EJUICE_DOWNLOAD_SITE") ?? "http://downloads.example/app/"; } }
 		private const string TempSubDir = @"JuiceCalculator\";
 		private const string VersionFileName = "Version.txt";
 		private const int VersionFileTimeout = 60;
