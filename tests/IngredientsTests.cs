@@ -17,11 +17,13 @@ namespace EJuiceCalculator.Tests
     {
         private readonly string ShoppingFile = ShoppingList.GetAppDataPath() + "\\ShoppingList.xml";
         private readonly byte[] SavedShoppingFile;
-        private readonly DefaultOptions Options = DefaultOptions.LoadDefaults();
+        private readonly DefaultOptions Options = new DefaultOptions();
         private readonly JuiceData Data;
 
         public IngredientsTests()
         {
+            if (DefaultOptions.CurrentOptions == null)
+                DefaultOptions.CurrentOptions = Options;
             SavedShoppingFile = File.Exists(ShoppingFile) ? File.ReadAllBytes(ShoppingFile) : null;
             ShoppingList emptyList = ShoppingList.LoadList(true);
             emptyList.ClearAllItems();
@@ -55,7 +57,7 @@ namespace EJuiceCalculator.Tests
         {
             Ingredient strawberry = AddFlavor("Strawberry", "TPA", 5, 10);
             Ingredient pg = Data.AllAvailableIngredients.First(theIng => theIng.IngredientType == Ingredient.IngredientTypeValues.PGEntry);
-            using (BulkEditForm bulkEdit = new BulkEditForm(Data, Options))
+            using (BulkEditForm bulkEdit = new BulkEditForm(Data, Options) { SaveRestoreLocation = false })
             {
                 bulkEdit.Show();
                 Assert.False(bulkEdit.IngredientUpdated);
@@ -86,7 +88,7 @@ namespace EJuiceCalculator.Tests
             Ingredient strawberry = AddFlavor("Strawberry", "TPA", 11, 10);
             Ingredient vanilla = AddFlavor("Vanilla", "TPA", 25, 10);
             Ingredient cream = AddFlavor("Cream", "TPA", 3, 10);
-            using (BulkEditForm bulkEdit = new BulkEditForm(Data, Options))
+            using (BulkEditForm bulkEdit = new BulkEditForm(Data, Options) { SaveRestoreLocation = false })
             {
                 bulkEdit.Show();
                 DataGridView theGrid = (DataGridView)bulkEdit.Controls.Find("dataGridViewIng", true)[0];
@@ -133,7 +135,7 @@ namespace EJuiceCalculator.Tests
             AddFlavor("Vanilla", "CAP", 25, 10);
             AddFlavor("Cream", "CAP", 0, 0);
 
-            using (ShoppingForm shopForm = new ShoppingForm(Data))
+            using (ShoppingForm shopForm = new ShoppingForm(Data) { SaveRestoreLocation = false })
             {
                 shopForm.Show();
                 Click(shopForm, "buttonAddUnderThreshold_Click");
