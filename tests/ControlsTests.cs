@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using EJuiceCalculator;
 using SelroFen;
@@ -46,5 +47,48 @@ namespace EJuiceCalculator.Tests
                 Assert.False(theFilter.PreFilterMessage(ref plainWheel));
             }
         }
+
+        // RecipeControl is left out of the build until IngredientControl compiles, which waits on
+        // AddIngredientForm (IngredientControl opens it to add a nicotine); then drop this #if.
+#if RECIPECONTROL_IN_BUILD
+        [Fact]
+        public void RecipeControlShowsTheRecipeAndRecalculatesWhenAFlavorPercentageChanges()
+        {
+            DefaultOptions.CurrentOptions = new DefaultOptions();
+            JuiceData juiceData = new JuiceData(true, DefaultOptions.CurrentOptions);
+            Ingredient nicotine = new Ingredient(Ingredient.IngredientTypeValues.Nicotine, null) { Name = "Nic" };
+            Ingredient strawberry = new Ingredient(Ingredient.IngredientTypeValues.Flavor, null) { Name = "Strawberry" };
+            juiceData.AddNewIngredient(nicotine);
+            juiceData.AddNewIngredient(strawberry);
+            Recipe theRecipe = new Recipe(juiceData.AllAvailableIngredients) { Name = "Test", DefaultAmountToMake = 100, DefaultNicotineLevel = 3 };
+            theRecipe.PGEntry.RecipeTotalPercentageInRecipe = 0.3m;
+            theRecipe.VGEntry.RecipeTotalPercentageInRecipe = 0.7m;
+            theRecipe.AddNewIngredient(new RecipeEntry(nicotine));
+            theRecipe.AddNewIngredient(new RecipeEntry(strawberry) { RecipePercentage = 0.1m });
+
+            using (Form theForm = new Form { Size = new Size(1000, 500) })
+            {
+                RecipeControl recipeControl = new RecipeControl { Dock = DockStyle.Fill };
+                theForm.Controls.Add(recipeControl);
+                recipeControl.SetDefaultOptions(DefaultOptions.CurrentOptions);
+                theForm.Show();
+                recipeControl.AssociateRecipeToControl(juiceData, theRecipe);
+
+                IngredientControl[] rows = recipeControl.Controls.Find("panelIngredients", false)[0].Controls.OfType<IngredientControl>().ToArray();
+                Assert.Equal(4, rows.Length);
+                IngredientControl flavorRow = rows.Single(theRow => theRow.ControlType == IngredientControl.IngredientControlTypeValues.Flavor);
+                Assert.Same(strawberry, flavorRow.CurrentlyActiveItem.RecipeIngredient);
+                Assert.Equal("10.000", flavorRow.Controls["labelAmountToAdd"].Text);
+
+                flavorRow.numericUpDownPercentage.Value = 20;
+
+                Assert.Equal("20.000", flavorRow.Controls["labelAmountToAdd"].Text);
+                Assert.Equal("Flavor 20.00%", recipeControl.Controls.Find("labelTotalFlavor", true)[0].Text);
+                Assert.Equal("Total 100.00 ml", recipeControl.Controls.Find("labelTotalAmount", true)[0].Text);
+                Assert.True(recipeControl.ChangesWereMade);
+                theForm.Close();
+            }
+        }
+#endif
     }
 }
