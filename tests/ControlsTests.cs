@@ -48,9 +48,6 @@ namespace EJuiceCalculator.Tests
             }
         }
 
-        // RecipeControl is left out of the build until IngredientControl compiles, which waits on
-        // AddIngredientForm (IngredientControl opens it to add a nicotine); then drop this #if.
-#if RECIPECONTROL_IN_BUILD
         [Fact]
         public void RecipeControlShowsTheRecipeAndRecalculatesWhenAFlavorPercentageChanges()
         {
@@ -89,6 +86,5 @@ namespace EJuiceCalculator.Tests
                 theForm.Close();
             }
         }
-#endif
     }
 }
