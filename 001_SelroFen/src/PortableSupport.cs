@@ -17,18 +17,20 @@ namespace SelroFen
         private static string[]
             EXEFolderFiles = new string[] 
             {
-                "SelroFen.dll",
                 "EJuiceCalculator.exe",
-                "EjuiceCalculator.exe.config",
-                "EjuiceTemplate.xlt",
-                "ExcelHelper.dll",
-                "FileMaintenance.exe",
-                "FileMaintenance.exe.config",
+                "EjuiceTemplate.xlsx",
+                "ImportTemplate.xltx",
                 "Juice Calculator.chm",
-                "PrintPageDesigner.dll",
                 "ReadMe.txt",
-                "Sample.jpg",
-                "SimpleCalculators.dll"
+                "DocumentFormat.OpenXml.dll",
+                "Microsoft.Office.Interop.Excel.dll",
+                "Microsoft.Office.Interop.Word.dll",
+                "System.Deployment.dll",
+                "System.Resources.Extensions.dll",
+                "System.Buffers.dll",
+                "System.Memory.dll",
+                "System.Numerics.Vectors.dll",
+                "System.Runtime.CompilerServices.Unsafe.dll"
             };
 
         // this list has to be updated every time a new file is added or removed from the Data Directory
@@ -41,7 +43,10 @@ namespace SelroFen
                 "LabelSheetDefinitions.xml",
                 "PageDefinitions.xml",
                 "PageLayout.xml",
-                "PrintLayouts.xml"
+                "PrintLayouts.xml",
+                "CustomReports.xml",
+                "ShoppingList.xml",
+                "SteepingRecipes.xml"
             };
 
         /// <summary>
