@@ -236,5 +236,119 @@ namespace EJuiceCalculator.Tests
             Ingredient kept = juiceData.AllAvailableIngredients.Single(theIng => theIng.Name.ToUpper() == "VANILLA");
             Assert.Same(kept, recipe.AllIngredients.Last().RecipeIngredient);
         }
+        /// <summary>
+        /// Built from Berry's own amounts with 3 ml more VG: 33 ml, the same 90 mg of nicotine
+        /// and 9 ml of PG, and the recipe makes those amounts again.
+        /// </summary>
+        [Fact]
+        public void RecipeBuiltFromIngredientAmountsMakesThoseAmounts()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+            Recipe saved;
+
+            using (BuildRecipeForm form = new BuildRecipeForm(juiceData, Options, "Berry"))
+            {
+                form.Show();
+                BuildRecipeControl vgRow = Control<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<BuildRecipeControl>()
+                    .Single(theRow => theRow.ControlType == BuildRecipeControl.BuildRecipeControlTypeValues.VGEntry);
+                vgRow.SetIngredientVolume(24);
+                Control<TextBox>(form, "textBoxName").Text = "Berry built";
+                Click(form, "buttonSave");
+                Assert.True(form.ChangesWereMade);
+                saved = form.SavedRecipe;
+            }
+
+            Assert.Contains(saved, juiceData.AllRecipes);
+            Assert.Equal(33m, saved.DefaultAmountToMake);
+            Assert.Equal(90m / 33m, saved.DefaultNicotineLevel, 10);
+            Assert.Equal(3m / 33m, saved.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage, 10);
+            Assert.Equal(24m, saved.VGEntry.CalculatedAmountToAdd, 10);
+            Assert.Equal(3.6m, saved.PGEntry.CalculatedAmountToAdd, 10);
+            Assert.Equal(0.9m, saved.NicotineEntry.CalculatedAmountToAdd, 10);
+            Assert.Equal(30m, recipe.DefaultAmountToMake);
+        }
+
+        /// <summary>
+        /// Strawberry raised from 10% to 20% in a bottle already mixed, saved as a new recipe:
+        /// nothing has to come out of the bottle, and the recipe it came from is unchanged.
+        /// </summary>
+        [Fact]
+        public void ModifiedRecipeIsSavedAsANewRecipeNeedingOnlyAdditions()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+
+            using (ModifyRecipeForm form = new ModifyRecipeForm(juiceData, recipe, Options))
+            {
+                form.Show();
+                ModifyRecipeEntryControl strawberryRow = Control<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<ModifyRecipeEntryControl>()
+                    .Single(theRow => theRow.CurrentRecipeEntry != null && theRow.CurrentRecipeEntry.RecipeIngredient.Name == "Strawberry");
+                strawberryRow.UpdateDesiredPercentageValue(0.20m, false);
+                Control<TextBox>(form, "textBoxNewName").Text = "Berry 20";
+                Click(form, "buttonSaveAs");
+                Assert.True(form.ChangesWereSaved);
+                Assert.Equal("Berry 20", form.LastSavedRecipe.Name);
+                form.Close();
+            }
+
+            Recipe saved = juiceData.AllRecipes.Single(theRecipe => theRecipe.Name == "Berry 20");
+            saved.CalculateRecipe();
+            recipe.CalculateRecipe();
+            Assert.Equal(0.20m, saved.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
+            Assert.Equal(0.10m, recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
+            foreach (RecipeEntry theEntry in recipe.AllIngredients)
+                Assert.True(AmountOf(saved, theEntry.RecipeIngredient.Name) >= theEntry.CalculatedAmountToAdd - 0.0001m, theEntry.ToString());
+        }
+
+        /// <summary>
+        /// Copy: the new name passes the recipe window's check, and the copy is a recipe of its
+        /// own (a change to it leaves the recipe it came from as it was).
+        /// </summary>
+        [Fact]
+        public void CopiedRecipeIsARecipeOfItsOwn()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+            string newName;
+
+            using (NewRecipeForm form = new NewRecipeForm(Options, juiceData.AllRecipes, false, recipe))
+            {
+                form.Show();
+                form.textBoxName.Text = " Berry copy ";
+                Click(form, "buttonOK");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                newName = form.textBoxName.Text.Trim();
+            }
+            Recipe copy = recipe.CloneEntry();
+            copy.Name = newName;
+            juiceData.AddNewRecipe(copy);
+            copy.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage = 0.2m;
+
+            Assert.Equal(new[] { "Berry", "Berry copy" }, juiceData.AllRecipes.Select(theRecipe => theRecipe.Name));
+            Assert.Equal(0.1m, recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
+        }
+
+        /// <summary>
+        /// Rename: the recipe being renamed doesn't count as a duplicate of its own name.
+        /// </summary>
+        [Fact]
+        public void RecipeCanBeRenamedToItsOwnNameInOtherLetters()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry");
+            NewRecipe(juiceData, "Apple", "Vanilla");
+
+            using (NewRecipeForm form = new NewRecipeForm(Options, juiceData.AllRecipes, true, recipe))
+            {
+                form.Show();
+                form.textBoxName.Text = "BERRY";
+                Click(form, "buttonOK");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                juiceData.RenameRecipe(recipe.Name, form.textBoxName.Text.Trim());
+            }
+
+            Assert.Equal("BERRY", recipe.Name);
+        }
     }
 }

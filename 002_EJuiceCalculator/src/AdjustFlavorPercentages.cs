@@ -88,6 +88,13 @@ namespace EJuiceCalculator
 
 		private void AdjustFlavorPercentages_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdjustSave, buttonSave_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdjustExit, buttonExit_Click)
+			};
+			new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.AdjustFlavorPercentages, theEntries);
 		}
 
 		#region InitializeComponent

@@ -92,6 +92,13 @@ namespace EJuiceCalculator
 
 		private void AdjustTotalFlavorForm_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdjustTotalSave, buttonSave_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.AdjustTotalCancel, buttonCancel_Click)
+			};
+			new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.AdjustTotalFlavorPercentages, theEntries);
 		}
 
 		#region InitializeComponent

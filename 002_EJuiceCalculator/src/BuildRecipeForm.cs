@@ -242,6 +242,14 @@ namespace EJuiceCalculator
 
 		private void BuildRecipeForm_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.BuildAdd, buttonAdd_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.BuildSave, buttonSave_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.BuildExit, buttonExit_Click)
+			};
+			new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.BuildRecipeWindow, theEntries);
 		}
 
 		#region InitializeComponent

@@ -131,6 +131,13 @@ namespace EJuiceCalculator
 
 		private void DiluteNicForm_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.DiluteSave, buttonSave_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.DiluteExit, buttonExit_Click)
+			};
+			new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.DiluteNicWindow, theEntries);
 		}
 
 		#region InitializeComponent

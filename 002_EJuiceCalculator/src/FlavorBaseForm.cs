@@ -145,6 +145,14 @@ namespace EJuiceCalculator
 
 		private void FlavorBaseForm_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CreateSaveIngredient, buttonSaveIngredient_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CreateSaveRecipe, buttonSaveRecipe_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.CreateExit, buttonExit_Click)
+			};
+			new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.CreateFlavorBase, theEntries);
 		}
 
 		#region InitializeComponent

@@ -255,6 +255,16 @@ namespace EJuiceCalculator
 
 		private void ModifyRecipeForm_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ModifyAddIngredient, buttonAddIngredient_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ModifyCalculate, buttonCalculate_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ModifySaveAs, buttonSaveAs_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ModifyPrint, buttonPrint_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.ModifyExit, buttonExit_Click)
+			};
+			new HotKeyMonitor(this, OurDefaultOptions, HotKeyDefinitions.WindowTypes.ModifyRecipeWindow, theEntries);
 		}
 
 		#region InitializeComponent

@@ -152,6 +152,13 @@ namespace EJuiceCalculator
 
 		private void SearchAndReplaceForm_Load(object sender, EventArgs e)
 		{
+			// The window's hot keys run the same handlers as its buttons.
+			HotKeyFunctionEntry[] theEntries =
+			{
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SearchReplace, buttonReplace_Click),
+				new HotKeyFunctionEntry(HotKeyDefinitions.KeyFunctions.SearchExit, buttonExit_Click)
+			};
+			new HotKeyMonitor(this, DefaultOptions.CurrentOptions, HotKeyDefinitions.WindowTypes.SearchReplaceWindow, theEntries);
 		}
 
 		#region InitializeComponent
