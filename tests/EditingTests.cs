@@ -350,5 +350,36 @@ namespace EJuiceCalculator.Tests
 
             Assert.Equal("BERRY", recipe.Name);
         }
+        /// <summary>
+        /// 10 ml of A (Strawberry 10%) and 20 ml of B (Vanilla 10%), both 3 mg/ml: 30 ml holding
+        /// 1 ml of Strawberry and 2 ml of Vanilla, still at 3 mg/ml.
+        /// </summary>
+        [Fact]
+        public void MergedRecipeHoldsBothRecipesInTheAmountsAsked()
+        {
+            JuiceData juiceData = NewJuiceData();
+            NewRecipe(juiceData, "A", "Strawberry");
+            NewRecipe(juiceData, "B", "Vanilla");
+            Recipe merged;
+
+            using (CombineRecipesForm form = new CombineRecipesForm(juiceData, Options))
+            {
+                form.Show();
+                Control<NumericUpDown>(form, "numericUpDownmls1").Value = 10;
+                Control<NumericUpDown>(form, "numericUpDownmls2").Value = 20;
+                Control<TextBox>(form, "textBoxNewRecipe").Text = "A and B";
+                ToolStrip toolStrip = Control<ToolStrip>(form, "toolStrip1");
+                toolStrip.Items["toolStripButtonSave"].PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                merged = form.NewRecipe;
+            }
+
+            Assert.Contains(merged, juiceData.AllRecipes);
+            merged.CalculateRecipe();
+            Assert.Equal(30m, merged.CalculatedAmountToMake);
+            Assert.Equal(3m, merged.CalculatedNicLevel, 10);
+            Assert.Equal(1m, AmountOf(merged, "Strawberry"), 10);
+            Assert.Equal(2m, AmountOf(merged, "Vanilla"), 10);
+        }
     }
 }
