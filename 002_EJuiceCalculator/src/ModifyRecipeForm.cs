@@ -189,15 +189,17 @@ namespace EJuiceCalculator
 		}
 
 		/// <summary>
-		/// Raises an ingredient's desired percentage by the increase worked out in
-		/// ModifyIncreaseAmountForm.
+		/// Sets an ingredient's desired percentage to what it becomes when the amount worked out in
+		/// ModifyIncreaseAmountForm is added: percentageValue is the added amount's share of the new
+		/// total, so the ingredient already in the bottle keeps 1 - percentageValue of its share.
+		/// 3 ml added to 30 ml holding 10% gives 9.09% + 10% x 30/33 = 18.18%.
 		/// </summary>
 		private void IncreaseAmount_RecipeChanged(RecipeEntry updatedRecipeEntry, decimal percentageValue)
 		{
 			ModifyRecipeEntryControl theRow = AllRows().FirstOrDefault(loopRow => loopRow.CurrentRecipeEntry == updatedRecipeEntry);
 			if (theRow == null)
 				return;
-			theRow.UpdateDesiredPercentageValue(updatedRecipeEntry.RecipePercentage + percentageValue, false);
+			theRow.UpdateDesiredPercentageValue(updatedRecipeEntry.RecipePercentage * (1 - percentageValue) + percentageValue, false);
 		}
 
 		private void buttonCalculate_Click(object sender, EventArgs e)
