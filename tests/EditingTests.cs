@@ -143,8 +143,8 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
-        /// 10 ml of 100 mg/ml to 20 mg/ml: 40 ml of diluent, 50 ml made at 20 mg/ml, half of it
-        /// VG when diluted with VG only.
+        /// 10 ml of 100 mg/ml (all PG) to 20 mg/ml with VG: 40 ml of VG, 50 ml made at 20 mg/ml
+        /// and 80% VG; the 10 ml used leave the stock of the nicotine diluted.
         /// </summary>
         [Fact]
         public void DilutedNicotineIngredientHasTheStrengthAskedFor()
