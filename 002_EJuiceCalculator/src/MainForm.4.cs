@@ -108,7 +108,7 @@ namespace EJuiceCalculator
             // updates. The new version takes effect only after the application restarts.
             results = inst.InstallTheUpdates(out msg);
 
-            if (results != ClickOnceInstaller.ClickOnceResults.UpdatesInstalled)
+            if (results != ClickOnceInstaller.ClickOnceResults.UpdateComplete)
             {
                 msg = "Error encountered\nError code = " + results.ToString() + "\nMessage = " + msg;
                 MessageBox.Show(msg, "Error installing updates", MessageBoxButtons.OK, MessageBoxIcon.Error);
