@@ -73,6 +73,71 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(before, options.RecipeDefaultAmountToMake);
         }
 
+        /// <summary>
+        /// Answers the message boxes the next clicks raise with the given button, so none blocks.
+        /// </summary>
+        private static Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.DialogResult = answer;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // a backup's name as the main window gives it when it backs up on closing
+        private static string BackupName(string fileName, DateTime when)
+        {
+            return Path.GetFileNameWithoutExtension(fileName) + when.ToString("_Backup_MMddyyyy_hhmmss") + ".xml";
+        }
+
+        [Fact]
+        public void RestoreFormOpensABackedUpJuiceFileAndRestoresBackedUpOptions()
+        {
+            DefaultOptions options = DefaultOptions.LoadDefaults();
+            options.BackupDirectoryName = Path.Combine(TempFolder, "backups");
+            Directory.CreateDirectory(options.BackupDirectoryName);
+            string juiceBackup = Path.Combine(options.BackupDirectoryName, BackupName("Recipes.xml", DateTime.Now));
+            Assert.True(new JuiceData(true, options).SaveData(juiceBackup));
+            options.RecipeDefaultAmountToMake = 120;
+            Assert.True(options.SaveData());
+            File.Copy(DefaultOptions.GetPathName(), Path.Combine(options.BackupDirectoryName, BackupName("DefaultOptions.xml", DateTime.Now)));
+            options.RecipeDefaultAmountToMake = 30;
+
+            using (RestoreForm form = new RestoreForm(options))
+            using (Timer timer = AnswerMessageBoxes(DialogResult.OK))
+            {
+                form.Show();
+                Assert.Equal(Path.GetFileName(juiceBackup), Control<ComboBox>(form, "comboBoxJuiceData").Text);
+                Control<Button>(form, "buttonOpenJuiceData").PerformClick();
+                Control<Button>(form, "buttonRestoreOptions").PerformClick();
+
+                Assert.Equal(Path.GetFileName(juiceBackup), Path.GetFileName(form.OpenedJuiceFile));
+                Assert.Equal(120m, form.OpenedOptions.RecipeDefaultAmountToMake);
+            }
+        }
+
+        [Fact]
+        public void OldBackupsAreDeletedButTheNewestOfEachFileIsKept()
+        {
+            DefaultOptions options = new DefaultOptions();
+            options.BackupDirectoryName = TempFolder;
+            options.BackupAutoDeleteDays = 30;
+            string[] juice = { BackupName("Recipes.xml", DateTime.Now.AddDays(-60)), BackupName("Recipes.xml", DateTime.Now.AddDays(-40)),
+                BackupName("Recipes.xml", DateTime.Now.AddDays(-1)) };
+            string oldLabels = BackupName("LabelDefinitions.xml", DateTime.Now.AddDays(-60));
+            foreach (string name in juice.Concat(new[] { oldLabels }))
+                File.WriteAllText(Path.Combine(TempFolder, name), "<x/>");
+
+            Assert.Null(RestoreForm.AutoDeleteOldBackups(options));
+
+            Assert.Equal(new[] { juice[2], oldLabels }.OrderBy(n => n),
+                Directory.GetFiles(TempFolder, "*_Backup_*").Select(Path.GetFileName).OrderBy(n => n));
+        }
+
         private static int FreePort()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
