@@ -8,13 +8,16 @@ using System.Windows.Forms;
 using SelroFen;
 using Xunit;
 
+// Test classes share static state (DefaultOptions.PortableMode/PortablePathName, which several set to
+// a data folder of their own, and EJUICE_DOWNLOAD_SITE), so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EJuiceCalculator.Tests
 {
     /// <summary>
     /// Options, backups and restore, and the update check. The data files go to a folder of the
     /// test's own (the portable folder); the update check asks the download-site stand-in.
     /// </summary>
-    [Collection("DownloadSite")]
     public class OptionsTests : IDisposable
     {
         private readonly string TempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
