@@ -123,6 +123,41 @@ namespace EJuiceCalculator.Tests
             }
         }
 
+        // MainForm is brought into the build by the main window's branch; then drop this #if.
+#if MAINFORM_IN_BUILD
+        [Fact]
+        public void MainWindowBacksUpTheJuiceFileWhenItClosesAndRestoreFormOpensTheBackup()
+        {
+            MyFormClass.LocationsFileName = Path.Combine(TempFolder, "WindowLocations.xml");
+            DefaultOptions options = DefaultOptions.LoadDefaults();
+            string juiceFile = Path.Combine(TempFolder, "Recipes.xml");
+            Assert.True(new JuiceData(true, options).SaveData(juiceFile));
+            options.LastOpenedFile = juiceFile;
+            options.AutoCheckForUpdates = false;
+            options.BackupType = DefaultOptions.BackupTypes.ProgramExit;
+            options.BackupDirectoryName = Path.Combine(TempFolder, "backups");
+            Directory.CreateDirectory(options.BackupDirectoryName);
+            Assert.True(options.SaveData());
+
+            using (Timer timer = AnswerMessageBoxes(DialogResult.OK))
+            {
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    main.Close();
+                }
+                string backup = Directory.GetFiles(options.BackupDirectoryName, "Recipes_Backup_*.xml").Single();
+
+                using (RestoreForm form = new RestoreForm(DefaultOptions.LoadDefaults()))
+                {
+                    form.Show();
+                    Control<Button>(form, "buttonOpenJuiceData").PerformClick();
+                    Assert.Equal(Path.GetFileName(backup), Path.GetFileName(form.OpenedJuiceFile));
+                }
+            }
+        }
+#endif
+
         [Fact]
         public void OldBackupsAreDeletedButTheNewestOfEachFileIsKept()
         {
