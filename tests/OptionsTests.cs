@@ -134,10 +134,13 @@ namespace EJuiceCalculator.Tests
             Assert.True(new JuiceData(true, options).SaveData(juiceFile));
             options.LastOpenedFile = juiceFile;
             options.AutoCheckForUpdates = false;
-            options.BackupType = DefaultOptions.BackupTypes.ProgramExit;
-            options.BackupDirectoryName = Path.Combine(TempFolder, "backups");
-            Directory.CreateDirectory(options.BackupDirectoryName);
-            Assert.True(options.SaveData());
+            using (BackupOptions backupOptions = new BackupOptions(options))
+            {
+                backupOptions.Show();
+                Control<RadioButton>(backupOptions, "radioButtonProgramExit").Checked = true;
+                Control<TextBox>(backupOptions, "textBoxBackupDirectory").Text = Path.Combine(TempFolder, "backups");
+                Control<Button>(backupOptions, "buttonSave").PerformClick();
+            }
 
             using (Timer timer = AnswerMessageBoxes(DialogResult.OK))
             {
