@@ -12,6 +12,10 @@ using Xunit;
 
 namespace EJuiceCalculator.Tests
 {
+    /// <summary>
+    /// Prints and keeps its files in the portable folder, so it runs with the printing tests.
+    /// </summary>
+    [Collection("Printing")]
     public class DesignerTests
     {
         /// <summary>
@@ -58,18 +62,22 @@ namespace EJuiceCalculator.Tests
             {
                 DefaultOptions.PortableMode = oldMode;
                 DefaultOptions.PortablePathName = oldPath;
+                // The data file names start with a backslash, which is part of the name off Windows.
+                foreach (string file in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(folder) + "*"))
+                    File.Delete(file);
+                Directory.Delete(folder, true);
             }
         }
 
         /// <summary>
-        /// Answers the next modal dialog (the printer choice) with its OK button.
+        /// Answers the printer choice dialog with its OK button.
         /// </summary>
         private static void AcceptNextDialog()
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Print");
                 if (dialog == null) return;
                 timer.Stop();
                 dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
@@ -172,6 +180,7 @@ namespace EJuiceCalculator.Tests
 
             Assert.Equal(new[] { "Recipe\tIngredient", "Base\t" + recipe.AllIngredients[0].RecipeIngredient.Name,
                 "Base\t" + recipe.AllIngredients[1].RecipeIngredient.Name }, File.ReadAllLines(textFile));
+            File.Delete(textFile);
         }
 
         [Fact]
@@ -181,6 +190,7 @@ namespace EJuiceCalculator.Tests
             File.WriteAllText(otherFile, "<PageDefinitions />");
 
             Assert.False(CustomReports.IsReportFileValid(otherFile));
+            File.Delete(otherFile);
         }
     }
 }
