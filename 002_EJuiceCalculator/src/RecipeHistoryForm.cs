@@ -90,7 +90,7 @@ namespace EJuiceCalculator
             // Groups "made" entries by calendar day; only days with more than one such entry are
             // kept.
             var dups = (from fItem in theRecipe.TheHistory.HistoryEntries
-                        where fItem.HistoryEvent == RecipeHistoryEntry.EntryTypes.MadeRecipe
+                        where fItem.HistoryEvent == RecipeHistoryEntry.EntryTypes.LastMade
                         group fItem by fItem.TheDate.Date into groupedRecords
                         where groupedRecords.Count() > 1
                         select new { Dups = groupedRecords.ToList() }).ToList();
