@@ -145,5 +145,40 @@ namespace EJuiceCalculator.Tests
                 SteepingRecipes.PortableMode = oldMode;
             }
         }
+
+        [Fact]
+        public void NicotineNeededFollowsTheDailyUseOfBaseNicotine()
+        {
+            using (NeedNicForm theForm = new NeedNicForm())
+            {
+                theForm.Show();
+                Find<NumericUpDown>(theForm, "customNumericUpDownRate").Value = 35;     // ml a week
+                Find<NumericUpDown>(theForm, "customNumericUpDownMG").Value = 6;
+                Find<NumericUpDown>(theForm, "customNumericUpDownNicLvl").Value = 100;
+                Find<NumericUpDown>(theForm, "customNumericUpDownInv").Value = 1;       // liter
+                Find<NumericUpDown>(theForm, "customNumericUpDownToLast").Value = 1;    // year
+                Find<Button>(theForm, "buttonCalculate").PerformClick();
+
+                Assert.Equal((3333.33).ToString("#,##0.00"), Find<Label>(theForm, "labelDays").Text);
+                Assert.Equal((109.57).ToString("#,##0.00"), Find<Label>(theForm, "labelMLs").Text);
+                theForm.Close();
+            }
+        }
+
+        [Fact]
+        public void HistoryShowsARecipeMadeTwiceOnOneDayOnce()
+        {
+            Recipe theRecipe = new Recipe { Name = "Custard", TheHistory = new RecipeHistory() };
+            DateTime madeOn = new DateTime(2024, 5, 10, 9, 0, 0);
+            theRecipe.TheHistory.UpdateLastMadeHistory(madeOn);
+            theRecipe.TheHistory.UpdatePrintedHistory(madeOn);
+            theRecipe.TheHistory.UpdateLastMadeHistory(madeOn.AddHours(8));
+
+            using (RecipeHistoryForm theForm = new RecipeHistoryForm(theRecipe))
+            {
+                Assert.Equal(new[] { 1, 2 }, theRecipe.TheHistory.HistoryEntries.Select(theEntry => theEntry.SeqNumber));
+                theForm.Close();
+            }
+        }
     }
 }

@@ -83,13 +83,13 @@ namespace EJuiceCalculator
 				NewColumn("Recipe", null, 180),
 				NewColumn("Category", null, 90),
 				NewColumn("Rating", "0", 50),
-				NewColumn("Amount (ml)", "0.00", 70),
-				NewColumn("Nicotine (mg/ml)", "0.00", 70),
+				NewColumn("Amount (ml)", "0.00", 75),
+				NewColumn("Nicotine (mg/ml)", "0.00", 100),
 				NewColumn("PG %", "0.00", 55),
 				NewColumn("VG %", "0.00", 55),
 				NewColumn("Flavor %", "0.00", 60),
 				NewColumn("Cost", null, 60),
-				NewColumn("Days to steep", "0", 55),
+				NewColumn("Days to steep", "0", 85),
 				NewColumn("Created", "d", 75),
 				NewColumn("Last made", "d", 75)});
 			this.dataGridViewRecipes.Location = new System.Drawing.Point(12, 12);
