@@ -63,17 +63,17 @@ namespace EJuiceCalculator
 
             // The options' sort order replaces the default name order built above. Name is the
             // tie-breaker so equal ratings or dates still list in a stable order.
-            if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.ByRating)
+            if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.Ratings)
             {
                 tempRecipe = tempRecipe.OrderByDescending(theRecipe => theRecipe.RecipeRating)
                     .ThenBy(theRecipe => theRecipe.Name).ToList();
             }
-            else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.ByCreatedDate)
+            else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.RecipeCreateDate)
             {
                 tempRecipe = tempRecipe.OrderByDescending(theRecipe => theRecipe.RecipeCreatedDate)
                     .ThenBy(theRecipe => theRecipe.Name).ToList();
             }
-            else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.ByLastMadeDate)
+            else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.RecipeLastMadeDate)
             {
                 // Only the calendar day of LastMadeDate is used as the sort key, so recipes made
                 // on the same day fall back to name order, whatever the time. A null date is kept
@@ -434,10 +434,10 @@ namespace EJuiceCalculator
             newRecipe.DefaultNicotineLevel = OurDefaultOptions.RecipeDefaultTargetNicotine;
             newRecipe.PGEntry.RecipeTotalPercentageInRecipe = OurDefaultOptions.RecipeDefaultPGPercentage;
             newRecipe.VGEntry.RecipeTotalPercentageInRecipe = OurDefaultOptions.RecipeDefaultVGPercentage;
-            if (OurDefaultOptions.RecipeDefaultPrecedence == DefaultOptions.RecipePrecedenceValues.DefaultPGVG)
-                newRecipe.DefaultPGVGPrecedence = Recipe.PGVGPrecedenceValues.DefaultPGVG;
+            if (OurDefaultOptions.RecipeDefaultPrecedence == DefaultOptions.RecipePrecedenceValues.PG)
+                newRecipe.DefaultPGVGPrecedence = Recipe.PGVGPrecedenceValues.PGFirst;
             else
-                newRecipe.DefaultPGVGPrecedence = Recipe.PGVGPrecedenceValues.DefaultVGPG;
+                newRecipe.DefaultPGVGPrecedence = Recipe.PGVGPrecedenceValues.VGFirst;
 
             // The template is found by exact name match. The first match wins if names repeat.
             Recipe bestTemplate = null;
@@ -464,8 +464,8 @@ namespace EJuiceCalculator
                 {
                     // PG and VG base entries are not copied, because the new recipe already has
                     // its own PGEntry and VGEntry from the defaults set above.
-                    if (tempRecipeEntry.RecipeIngredient.IngredientType != Ingredient.IngredientTypeValues.PGIngredientInBase
-                            && tempRecipeEntry.RecipeIngredient.IngredientType != Ingredient.IngredientTypeValues.VGIngredientInBase)
+                    if (tempRecipeEntry.RecipeIngredient.IngredientType != Ingredient.IngredientTypeValues.PGEntry
+                            && tempRecipeEntry.RecipeIngredient.IngredientType != Ingredient.IngredientTypeValues.VGEntry)
                     {
                         RecipeEntry newEntry = tempRecipeEntry.CloneEntry();
                         newRecipe.AddNewIngredient(newEntry);

@@ -214,20 +214,20 @@ namespace EJuiceCalculator
             // Only the item matching the stored order is checked. None is shown as name order.
             switch (OurDefaultOptions.OrderBy)
             {
-                case DefaultOptions.OrderByValues.RatingOnly:
+                case DefaultOptions.OrderByValues.Ratings:
                     recipesInOrderOfRatingToolStripMenuItem.Checked = true;
                     break;
 
-                case DefaultOptions.OrderByValues.CreateDate:
+                case DefaultOptions.OrderByValues.RecipeCreateDate:
                     recipesInCreateDateOrderToolStripMenuItem.Checked = true;
                     break;
 
-                case DefaultOptions.OrderByValues.LastMadeDate:
+                case DefaultOptions.OrderByValues.RecipeLastMadeDate:
                     recipesInLastMadeDateOrderToolStripMenuItem.Checked = true;
                     break;
 
                 case DefaultOptions.OrderByValues.None:
-                case DefaultOptions.OrderByValues.NameOnly:
+                case DefaultOptions.OrderByValues.Name:
                     recipesInNameOrderToolStripMenuItem.Checked = true;
                     break;
             }
@@ -657,7 +657,7 @@ namespace EJuiceCalculator
             bool NicotinePresent = false;
             foreach (Ingredient i in juiceData.AllAvailableIngredients)
             {
-                if (i.IngredientType == Ingredient.IngredientTypeValues.nicotine)
+                if (i.IngredientType == Ingredient.IngredientTypeValues.Nicotine)
                 {
                     NicotinePresent = true;
                     break;
@@ -761,13 +761,13 @@ namespace EJuiceCalculator
             {
                 RecipeSortOrderItems = new List<ToolStripMenuItem>();
                 RecipeSortOrderItems.Add(recipesInOrderOfRatingToolStripMenuItem);
-                recipesInOrderOfRatingToolStripMenuItem.Tag = DefaultOptions.OrderByValues.RatingOnly;
+                recipesInOrderOfRatingToolStripMenuItem.Tag = DefaultOptions.OrderByValues.Ratings;
                 RecipeSortOrderItems.Add(recipesInNameOrderToolStripMenuItem);
-                recipesInNameOrderToolStripMenuItem.Tag = DefaultOptions.OrderByValues.NameOnly;
+                recipesInNameOrderToolStripMenuItem.Tag = DefaultOptions.OrderByValues.Name;
                 RecipeSortOrderItems.Add(recipesInCreateDateOrderToolStripMenuItem);
-                recipesInCreateDateOrderToolStripMenuItem.Tag = DefaultOptions.OrderByValues.CreateDate;
+                recipesInCreateDateOrderToolStripMenuItem.Tag = DefaultOptions.OrderByValues.RecipeCreateDate;
                 RecipeSortOrderItems.Add(recipesInLastMadeDateOrderToolStripMenuItem);
-                recipesInLastMadeDateOrderToolStripMenuItem.Tag = DefaultOptions.OrderByValues.LastMadeDate;
+                recipesInLastMadeDateOrderToolStripMenuItem.Tag = DefaultOptions.OrderByValues.RecipeLastMadeDate;
             }
 
             ToolStripMenuItem chosen = ToolStripCheckmarkProcessor((ToolStripMenuItem)sender, RecipeSortOrderItems);

@@ -92,12 +92,12 @@ namespace EJuiceCalculator
 
             SelroFen.ClickOnceInstaller.ClickOnceResults results = inst.CheckForUpdates(out msg);
 
-            if (results == ClickOnceInstaller.ClickOnceResults.AppIsUpToDate)
+            if (results == ClickOnceInstaller.ClickOnceResults.UpToDate)
             {
                 MessageBox.Show("Application is up to date, no updates available", "No updates needed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            else if (results != ClickOnceInstaller.ClickOnceResults.AvailableUpdatesFound && results != ClickOnceInstaller.ClickOnceResults.MandatoryUpdatesFound)
+            else if (results != ClickOnceInstaller.ClickOnceResults.UpdateAvailable && results != ClickOnceInstaller.ClickOnceResults.UpdateRequired)
             {
                 msg = "Error encountered\nError code = " + results.ToString() + "\nMessage = " + msg;
                 MessageBox.Show(msg, "Error checking for updates", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -195,11 +195,11 @@ namespace EJuiceCalculator
                 ChangeIngredientManufacturerChecks.Add(manufacturerNameIngredientNameToolStripMenuItem1);
                 ChangeIngredientManufacturerChecks.Add(dontDisplayManufacturerNameToolStripMenuItem);
 
-                ingredientNameManufacturerNameToolStripMenuItem.Tag = DefaultOptions.IngredientDisplayStyles.IngredientNameManufacturerName;
-                manufacturerNameIngredientNameToolStripMenuItem.Tag = DefaultOptions.IngredientDisplayStyles.ManufacturerNameIngredientName;
-                ingredientNameManufacturerNameToolStripMenuItem1.Tag = DefaultOptions.IngredientDisplayStyles.IngredientNameManufacturerNameColonSeparator;
-                manufacturerNameIngredientNameToolStripMenuItem1.Tag = DefaultOptions.IngredientDisplayStyles.ManufacturerNameIngredientNameColonSeparator;
-                dontDisplayManufacturerNameToolStripMenuItem.Tag = DefaultOptions.IngredientDisplayStyles.IngredientNameOnlyNoManufacturerName;
+                ingredientNameManufacturerNameToolStripMenuItem.Tag = DefaultOptions.IngredientDisplayStyles.TrailingParens;
+                manufacturerNameIngredientNameToolStripMenuItem.Tag = DefaultOptions.IngredientDisplayStyles.LeadingParens;
+                ingredientNameManufacturerNameToolStripMenuItem1.Tag = DefaultOptions.IngredientDisplayStyles.TrailingDash;
+                manufacturerNameIngredientNameToolStripMenuItem1.Tag = DefaultOptions.IngredientDisplayStyles.LeadingDash;
+                dontDisplayManufacturerNameToolStripMenuItem.Tag = DefaultOptions.IngredientDisplayStyles.None;
             }
 
             ToolStripMenuItem selectedItem = this.ToolStripCheckmarkProcessor((ToolStripMenuItem)sender, ChangeIngredientManufacturerChecks);
@@ -246,9 +246,9 @@ namespace EJuiceCalculator
                 IngredientSortOrderItems.Add(manufacturerIngredientToolStripMenuItem);
                 IngredientSortOrderItems.Add(displayValueToolStripMenuItem);
 
-                ingredientManufacturerToolStripMenuItem.Tag = DefaultOptions.IngredientSortOptions.IngredientSortManufacturer;
-                manufacturerIngredientToolStripMenuItem.Tag = DefaultOptions.IngredientSortOptions.ManufacturerSortIngredient;
-                displayValueToolStripMenuItem.Tag = DefaultOptions.IngredientSortOptions.DisplayValueSortAZ;
+                ingredientManufacturerToolStripMenuItem.Tag = DefaultOptions.IngredientSortOptions.IngredientManufacturer;
+                manufacturerIngredientToolStripMenuItem.Tag = DefaultOptions.IngredientSortOptions.ManufacturerIngredient;
+                displayValueToolStripMenuItem.Tag = DefaultOptions.IngredientSortOptions.IngredientDisplayValue;
             }
 
 
@@ -327,11 +327,11 @@ namespace EJuiceCalculator
             {
                 OrderMenuItemsList = new List<ToolStripMenuItem>();
                 OrderMenuItemsList.Add(orderEnteredToolStripMenuItem);
-                orderEnteredToolStripMenuItem.Tag = DefaultOptions.SortRecipeIngredientTypes.OrderEnteredSortNoAdditionalColor;
+                orderEnteredToolStripMenuItem.Tag = DefaultOptions.SortRecipeIngredientTypes.OrderAddedToRecipe;
                 OrderMenuItemsList.Add(ingredientNameToolStripMenuItem);
-                ingredientNameToolStripMenuItem.Tag = DefaultOptions.SortRecipeIngredientTypes.NameSortNoAdditionalColor;
+                ingredientNameToolStripMenuItem.Tag = DefaultOptions.SortRecipeIngredientTypes.OrderByName;
                 OrderMenuItemsList.Add(ingredientPercentageToolStripMenuItem);
-                ingredientPercentageToolStripMenuItem.Tag = DefaultOptions.SortRecipeIngredientTypes.PercentageSortNoAdditionalColor;
+                ingredientPercentageToolStripMenuItem.Tag = DefaultOptions.SortRecipeIngredientTypes.OrderByPercentage;
             }
 
             ToolStripMenuItem selectedItem = this.ToolStripCheckmarkProcessor((ToolStripMenuItem)sender, OrderMenuItemsList);
@@ -865,33 +865,33 @@ namespace EJuiceCalculator
         private void copyRecipeToClipboardAsHTMLToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each copy command passes the selected recipe without checking that one is selected.
-            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.CopyHowHTML, (Recipe)comboBoxRecipes.SelectedItem);
+            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.HTML, (Recipe)comboBoxRecipes.SelectedItem);
             cpy.PutDataInClipboard();
         }
 
         private void copyRecipeToClipboardAsHTMLTextToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.CopyHowText, (Recipe)comboBoxRecipes.SelectedItem);
+            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.HTMLText, (Recipe)comboBoxRecipes.SelectedItem);
             cpy.PutDataInClipboard();
         }
 
 
         private void testToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.CopyHowTabDelimited, (Recipe)comboBoxRecipes.SelectedItem);
+            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.BBCode, (Recipe)comboBoxRecipes.SelectedItem);
             cpy.PutDataInClipboard();
 
         }
 
         private void testToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.CopyHowXML, (Recipe)comboBoxRecipes.SelectedItem);
+            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.Markdown, (Recipe)comboBoxRecipes.SelectedItem);
             cpy.PutDataInClipboard();
         }
 
         private void copyRecipeToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.CopyHowRecipeObjectSerialized, (Recipe)comboBoxRecipes.SelectedItem);
+            CopyToClipboard cpy = new CopyToClipboard(CopyToClipboard.CopyHowValues.Text, (Recipe)comboBoxRecipes.SelectedItem);
             cpy.PutDataInClipboard();
         }
 

@@ -89,7 +89,7 @@ namespace EJuiceCalculator
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            CopyToClipboard Copy = new CopyToClipboard(CopyToClipboard.CopyHowValues.TableFormatWithNoEmpty, (Recipe)comboBoxRecipes.SelectedItem);
+            CopyToClipboard Copy = new CopyToClipboard(CopyToClipboard.CopyHowValues.TextSimple, (Recipe)comboBoxRecipes.SelectedItem);
             Copy.PutDataInClipboard();
         }
 

@@ -294,11 +294,11 @@ namespace EJuiceCalculator {
 
             // Exactly one recipe sort item is ticked. Any OrderBy value other than name, rating or
             // last made falls back to create-date order.
-            if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.OrderByName) {
+            if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.Name) {
                 recipesInNameOrderToolStripMenuItem.Checked = true;
-            } else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.OrderByRating) {
+            } else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.Ratings) {
                 recipesInOrderOfRatingToolStripMenuItem.Checked = true;
-            } else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.OrderByLastMade) {
+            } else if (OurDefaultOptions.OrderBy == DefaultOptions.OrderByValues.RecipeLastMadeDate) {
                 recipesInLastMadeDateOrderToolStripMenuItem.Checked = true;
             } else {
                 recipesInCreateDateOrderToolStripMenuItem.Checked = true;
@@ -338,19 +338,19 @@ namespace EJuiceCalculator {
 
             // Which order to display Ingredient Manufacturer
             switch (OurDefaultOptions.IngredientDisplayStyle) {
-                case DefaultOptions.IngredientDisplayStyles.ManufacturerIngredientSplit:
+                case DefaultOptions.IngredientDisplayStyles.LeadingParens:
                     manufacturerNameIngredientNameToolStripMenuItem.Checked = true;
                     changeIngredientManufacturerNameView_Click(manufacturerNameIngredientNameToolStripMenuItem, null);
                     break;
-                case DefaultOptions.IngredientDisplayStyles.IngredientManufacturerSplit:
+                case DefaultOptions.IngredientDisplayStyles.TrailingParens:
                     ingredientNameManufacturerNameToolStripMenuItem.Checked = true;
                     changeIngredientManufacturerNameView_Click(ingredientNameManufacturerNameToolStripMenuItem, null);
                     break;
-                case DefaultOptions.IngredientDisplayStyles.ManufacturerIngredients:
+                case DefaultOptions.IngredientDisplayStyles.LeadingDash:
                     manufacturerNameIngredientNameToolStripMenuItem1.Checked = true;
                     changeIngredientManufacturerNameView_Click(manufacturerNameIngredientNameToolStripMenuItem1, null);
                     break;
-                case DefaultOptions.IngredientDisplayStyles.IngredientsManufacturer:
+                case DefaultOptions.IngredientDisplayStyles.TrailingDash:
                     ingredientNameManufacturerNameToolStripMenuItem1.Checked = true;
                     changeIngredientManufacturerNameView_Click(ingredientNameManufacturerNameToolStripMenuItem1, null);
                     break;
@@ -379,7 +379,7 @@ namespace EJuiceCalculator {
                 ingredientManufacturerToolStripMenuItem.Checked = true;
             } else if (OurDefaultOptions.IngredientSortOption == DefaultOptions.IngredientSortOptions.ManufacturerIngredient) {
                 manufacturerIngredientToolStripMenuItem.Checked = true;
-            } else if (OurDefaultOptions.IngredientSortOption == DefaultOptions.IngredientSortOptions.Value) {
+            } else if (OurDefaultOptions.IngredientSortOption == DefaultOptions.IngredientSortOptions.IngredientDisplayValue) {
                 displayValueToolStripMenuItem.Checked = true;
             } else {
                 ingredientManufacturerToolStripMenuItem.Checked = true;
@@ -387,13 +387,13 @@ namespace EJuiceCalculator {
 
             // An unknown value leaves every ingredient sort item unticked.
             switch (OurDefaultOptions.SortRecipeIngredientsBy) {
-                case DefaultOptions.SortRecipeIngredientTypes.OrderEntered:
+                case DefaultOptions.SortRecipeIngredientTypes.OrderAddedToRecipe:
                     orderEnteredToolStripMenuItem.Checked = true;
                     break;
-                case DefaultOptions.SortRecipeIngredientTypes.IngredientName:
+                case DefaultOptions.SortRecipeIngredientTypes.OrderByName:
                     ingredientNameToolStripMenuItem.Checked = true;
                     break;
-                case DefaultOptions.SortRecipeIngredientTypes.IngredientPercentage:
+                case DefaultOptions.SortRecipeIngredientTypes.OrderByPercentage:
                     ingredientPercentageToolStripMenuItem.Checked = true;
                     break;
                 default:
