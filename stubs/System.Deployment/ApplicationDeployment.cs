@@ -17,7 +17,7 @@ namespace System.Deployment.Application
         /// <summary>Like ClickOnce outside a deployment: there is no current deployment.</summary>
         public static ApplicationDeployment CurrentDeployment
         {
-            get { throw new InvalidDeploymentException("Application identity is not set."); }
+            get { throw new InvalidDeploymentException("Application identity is not set: the application is not network-deployed."); }
         }
 
         public UpdateCheckInfo CheckForDetailedUpdate()
