@@ -99,9 +99,9 @@ namespace SelroFen
             
             foreach (FileInfo aFile in files)
             {
-                // Concatenating the FileInfo uses its text form, which gives the file name here
-                // because it came from GetFiles with a pattern.
-                string outFileName = initialFolderName + @"\" + aFile;
+                // The file's full name: the text form of a FileInfo is only its name on .NET
+                // Framework but the whole path on Mono.
+                string outFileName = aFile.FullName;
                 
                 if (LoadTheRecipe(theRecipeCollection,outFileName) != null)
                 {
