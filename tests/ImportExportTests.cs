@@ -11,10 +11,6 @@ using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 using S = DocumentFormat.OpenXml.Spreadsheet;
 
-// Windows on several test threads at once trip up Mono's Windows Forms (random failures and hangs,
-// above all while a modal window runs its loop), so the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace EJuiceCalculator.Tests
 {
     /// <summary>
