@@ -168,7 +168,7 @@ namespace EJuiceCalculator
             // directory is used.
             if (OurDefaultOptions.LastOpenedFile != "" && Directory.Exists (Path.GetDirectoryName(OurDefaultOptions.LastOpenedFile)) == true)
             {
-                dirName = Settings.Default.LastOpenedFile;
+                dirName = Path.GetDirectoryName(OurDefaultOptions.LastOpenedFile);
             }
 
             

@@ -39,7 +39,7 @@ namespace EJuiceCalculator
             // The dialog starts in the folder of the last opened file, but only when that folder
             // still exists. Otherwise it falls back to the default directory.
             if (OurDefaultOptions.LastOpenedFile != "" && Directory.Exists(Path.GetDirectoryName(OurDefaultOptions.LastOpenedFile)))
-                StartingDirectory = Properties.Settings.Default.LastOpenedFile;
+                StartingDirectory = Path.GetDirectoryName(OurDefaultOptions.LastOpenedFile);
 
             String OutputName = JuiceData.GetOpenFileName(StartingDirectory, "Word documents (*.docx, .dotx)|*.docx;*.dotx");
             // An empty name means the user cancelled the file dialog, so nothing is printed.
