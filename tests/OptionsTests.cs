@@ -123,8 +123,6 @@ namespace EJuiceCalculator.Tests
             }
         }
 
-        // MainForm is brought into the build by the main window's branch; then drop this #if.
-#if MAINFORM_IN_BUILD
         [Fact]
         public void MainWindowBacksUpTheJuiceFileWhenItClosesAndRestoreFormOpensTheBackup()
         {
@@ -159,7 +157,6 @@ namespace EJuiceCalculator.Tests
                 }
             }
         }
-#endif
 
         [Fact]
         public void OldBackupsAreDeletedButTheNewestOfEachFileIsKept()
