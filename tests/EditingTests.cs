@@ -270,8 +270,9 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
-        /// Strawberry raised from 10% to 20% in a bottle already mixed, saved as a new recipe:
-        /// nothing has to come out of the bottle, and the recipe it came from is unchanged.
+        /// Strawberry raised from 10% to 25% in a bottle already mixed, saved as a new recipe:
+        /// flavors and nicotine then hold more than the 30% PG, yet nothing (not the PG base
+        /// either) has to come out of the bottle, and the recipe it came from is unchanged.
         /// </summary>
         [Fact]
         public void ModifiedRecipeIsSavedAsANewRecipeNeedingOnlyAdditions()
@@ -284,18 +285,18 @@ namespace EJuiceCalculator.Tests
                 form.Show();
                 ModifyRecipeEntryControl strawberryRow = Control<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<ModifyRecipeEntryControl>()
                     .Single(theRow => theRow.CurrentRecipeEntry != null && theRow.CurrentRecipeEntry.RecipeIngredient.Name == "Strawberry");
-                strawberryRow.UpdateDesiredPercentageValue(0.20m, false);
-                Control<TextBox>(form, "textBoxNewName").Text = "Berry 20";
+                strawberryRow.UpdateDesiredPercentageValue(0.25m, false);
+                Control<TextBox>(form, "textBoxNewName").Text = "Berry 25";
                 Click(form, "buttonSaveAs");
                 Assert.True(form.ChangesWereSaved);
-                Assert.Equal("Berry 20", form.LastSavedRecipe.Name);
+                Assert.Equal("Berry 25", form.LastSavedRecipe.Name);
                 form.Close();
             }
 
-            Recipe saved = juiceData.AllRecipes.Single(theRecipe => theRecipe.Name == "Berry 20");
+            Recipe saved = juiceData.AllRecipes.Single(theRecipe => theRecipe.Name == "Berry 25");
             saved.CalculateRecipe();
             recipe.CalculateRecipe();
-            Assert.Equal(0.20m, saved.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
+            Assert.Equal(0.25m, saved.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
             Assert.Equal(0.10m, recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
             foreach (RecipeEntry theEntry in recipe.AllIngredients)
                 Assert.True(AmountOf(saved, theEntry.RecipeIngredient.Name) >= theEntry.CalculatedAmountToAdd - 0.0001m, theEntry.ToString());

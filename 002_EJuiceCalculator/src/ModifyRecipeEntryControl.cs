@@ -444,13 +444,15 @@ namespace EJuiceCalculator
                 // Current amount is higher than desired. Do some checks.
                 decimal TmpPercent = DesiredRecipe.PGEntry.CalculatedAmountToAdd / DesiredRecipe.DefaultAmountToMake;
                 // A zero share cannot be reached by growing the batch. The desired PG percentage
-                // is reset to the level the recipe actually calculates to.
+                // is reset to the level the recipe actually calculates to, plus the PG base
+                // already in the bottle, which can't be taken out.
                 if (TmpPercent == 0)
                 {
-                    // If the desired level could not be met. Reset it to the calculated level.
-                    string logMessage = "Desired PG percentage could not be met and was adjusted to " + DesiredRecipe.CalculatedPGLevel.ToString("0.0%");
+                    // If the desired level could not be met. Reset it to the calculated level plus the PG already in the bottle.
+                    DesiredRecipe.PGEntry.RecipeTotalPercentageInRecipe = DesiredRecipe.CalculatedPGLevel + CurrentRecipe.PGEntry.CalculatedAmountToAdd / DesiredRecipe.CalculatedAmountToMake;
+                    DesiredRecipe.VGEntry.RecipeTotalPercentageInRecipe = 1 - DesiredRecipe.PGEntry.RecipeTotalPercentageInRecipe;
+                    string logMessage = "Desired PG percentage could not be met and was adjusted to " + DesiredRecipe.PGEntry.RecipeTotalPercentageInRecipe.ToString("0.0%");
                     LogMessage(logMessage);
-                    DesiredRecipe.PGEntry.RecipeTotalPercentageInRecipe = DesiredRecipe.CalculatedPGLevel;
                     DesiredRecipe.CalculateRecipe();
                 }
                 else
@@ -482,10 +484,11 @@ namespace EJuiceCalculator
                 decimal TmpPercent = DesiredRecipe.VGEntry.CalculatedAmountToAdd / DesiredRecipe.DefaultAmountToMake;
                 if (TmpPercent == 0)
                 {
-                    // If the desired level could not be met. Reset it to the calculated level.
-                    string logMessage = "Desired VG percentage could not be met and was adjusted to " + DesiredRecipe.CalculatedVGLevel.ToString("0.0%");
+                    // If the desired level could not be met. Reset it to the calculated level plus the VG already in the bottle.
+                    DesiredRecipe.VGEntry.RecipeTotalPercentageInRecipe = DesiredRecipe.CalculatedVGLevel + CurrentRecipe.VGEntry.CalculatedAmountToAdd / DesiredRecipe.CalculatedAmountToMake;
+                    DesiredRecipe.PGEntry.RecipeTotalPercentageInRecipe = 1 - DesiredRecipe.VGEntry.RecipeTotalPercentageInRecipe;
+                    string logMessage = "Desired VG percentage could not be met and was adjusted to " + DesiredRecipe.VGEntry.RecipeTotalPercentageInRecipe.ToString("0.0%");
                     LogMessage(logMessage);
-                    DesiredRecipe.VGEntry.RecipeTotalPercentageInRecipe = DesiredRecipe.CalculatedVGLevel;
                     DesiredRecipe.CalculateRecipe();
                 }
                 else
