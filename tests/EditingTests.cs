@@ -219,6 +219,24 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
+        /// 12 ml of Strawberry in stock, 10% of the recipe: the amount to make grows to 120 ml.
+        /// </summary>
+        [Fact]
+        public void AdjustToInventoryUsesAllOfTheScarcestIngredient()
+        {
+            JuiceData juiceData = NewJuiceData();
+            foreach (Ingredient theIng in juiceData.AllAvailableIngredients)
+                theIng.AmountInInventory = 1000;
+            Find(juiceData, "Strawberry").AmountInInventory = 12;
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+
+            recipe.AdjustRecipeBasedOnInventory(out bool changed);
+
+            Assert.True(changed);
+            Assert.Equal(120m, recipe.DefaultAmountToMake);
+        }
+
+        /// <summary>
         /// "vanilla" and "Vanilla" become one ingredient, and the recipe that used the one
         /// removed uses the one kept.
         /// </summary>

@@ -292,8 +292,9 @@ namespace SelroFen
         }
 
         /// <summary>
-        /// Lowers the amount to make to what the inventory allows. Returns the message to show;
-        /// changed tells whether the amount was changed.
+        /// Sets the amount to make to what uses all the inventory of the scarcest ingredient
+        /// (lower or higher). Returns the message to show; changed tells whether the amount was
+        /// changed.
         /// </summary>
         public string AdjustRecipeBasedOnInventory(out bool changed)
         {
@@ -302,7 +303,7 @@ namespace SelroFen
 
             // Every amount grows in step with the amount to make, so the scarcest ingredient gives
             // the share of the recipe that can be made.
-            decimal lowestRatio = 1;
+            decimal lowestRatio = decimal.MaxValue;
             RecipeEntry limitingEntry = null;
             foreach (RecipeEntry theEntry in AllIngredients)
             {
