@@ -305,6 +305,7 @@ namespace EJuiceCalculator
             string temp = ((Recipe)comboBoxRecipes.SelectedItem).AdjustRecipeBasedOnInventory(out changed);
             if (changed)
                 comboBoxRecipes_SelectedIndexChanged(sender, e);
+            ChangesWereMade |= changed;
 
             MessageBoxIcon icon = MessageBoxIcon.Error;
             if (changed)
