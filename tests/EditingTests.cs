@@ -237,6 +237,22 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
+        /// The weight (the merge window's grams per ml) is that of the amount to make, also for a
+        /// recipe not calculated since it was loaded or changed.
+        /// </summary>
+        [Fact]
+        public void WeightFollowsTheAmountToMake()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry");
+            decimal weight30 = recipe.GetTotalWeight(out bool ok);
+
+            recipe.DefaultAmountToMake = 60;
+
+            Assert.Equal(2 * weight30, recipe.GetTotalWeight(out ok));
+        }
+
+        /// <summary>
         /// "vanilla" and "Vanilla" become one ingredient, and the recipe that used the one
         /// removed uses the one kept.
         /// </summary>

@@ -241,11 +241,12 @@ namespace SelroFen
         }
 
         /// <summary>
-        /// Weight in grams of the calculated recipe. ok is false when an ingredient in use has no
-        /// grams per ml.
+        /// Weight in grams of the recipe's amount to make. ok is false when an ingredient in use
+        /// has no grams per ml.
         /// </summary>
         public decimal GetTotalWeight(out bool ok)
         {
+            CalculateRecipe();
             ok = true;
             decimal totalWeight = 0;
 
