@@ -337,6 +337,29 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
+        /// The modify window's Calculate: 3.6 g of Strawberry at 1.2 g/ml is 3 ml, so added to
+        /// 30 ml it is 3/33 of the bottle.
+        /// </summary>
+        [Fact]
+        public void IncreaseInGramsIsTurnedIntoMl()
+        {
+            JuiceData juiceData = NewJuiceData();
+            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry");
+            Find(juiceData, "Strawberry").DefaultGramsPerML = 1.2m;
+            decimal share = 0;
+
+            using (ModifyIncreaseAmountForm form = new ModifyIncreaseAmountForm(recipe, (theEntry, theShare) => share = theShare))
+            {
+                form.Show();
+                Control<RadioButton>(form, "radioButtonGrams").Checked = true;
+                Control<NumericUpDown>(form, "numericUpDownAmoundAdded").Value = 3.6m;
+                Click(form, "buttonApply");
+            }
+
+            Assert.Equal(3m / 33m, share, 4);
+        }
+
+        /// <summary>
         /// Copy: the new name passes the recipe window's check, and the copy is a recipe of its
         /// own (a change to it leaves the recipe it came from as it was).
         /// </summary>

@@ -51,8 +51,8 @@ namespace EJuiceCalculator
             }
             else if (radioButtonGrams.Checked == true)
             {
-                // Grams are converted by multiplying by DefaultGramsPerML.
-                amountToIncreaseInMls = numericUpDownAmoundAdded.Value * SelectedIngredient.RecipeIngredient.DefaultGramsPerML;
+                // Grams are converted by dividing by DefaultGramsPerML.
+                amountToIncreaseInMls = numericUpDownAmoundAdded.Value / SelectedIngredient.RecipeIngredient.DefaultGramsPerML;
             }
             else
             {
