@@ -95,7 +95,24 @@ namespace EJuiceCalculator
         private void viewReadMeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             String theFile = System.Windows.Forms.Application.StartupPath + "\\ReadMe.txt";
-            Process.Start(theFile);
+            OpenWithShell(theFile);
+        }
+
+        /// <summary>
+        /// Opens a document or web address the way the desktop does. Mono on Linux no longer hands
+        /// a non-program file or an address to the desktop's opener (it fails with "Access denied"),
+        /// so there xdg-open is started with it, a path written with backslashes turned round first.
+        /// </summary>
+        private static void OpenWithShell(string fileOrAddress)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                Process.Start(fileOrAddress);
+                return;
+            }
+            if (!fileOrAddress.Contains("://"))
+                fileOrAddress = fileOrAddress.Replace('\\', '/');
+            Process.Start(new ProcessStartInfo("xdg-open", "\"" + fileOrAddress + "\"") { UseShellExecute = false });
         }
 
         private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -303,7 +320,7 @@ namespace EJuiceCalculator
         private void displayHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             String theFile = System.Windows.Forms.Application.StartupPath + "\\Juice Calculator.chm";
-            Process.Start(theFile);
+            OpenWithShell(theFile);
         }
 
         private void importMixFileStripMenuItem3_Click(object sender, EventArgs e)
@@ -608,12 +625,12 @@ namespace EJuiceCalculator
 
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("https://drive.google.com/folderview?id=EXAMPLE_FOLDER_ID&usp=sharing");
+            OpenWithShell("https://drive.google.com/folderview?id=EXAMPLE_FOLDER_ID&usp=sharing");
         }
 
         private void checkForUpdatesDropBoxToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("https://www.dropbox.com/sh/EXAMPLE_SHARE_ID");
+            OpenWithShell("https://www.dropbox.com/sh/EXAMPLE_SHARE_ID");
         }
 
         private void searchForRecipesToolStripMenuItem_Click(object sender, EventArgs e)
