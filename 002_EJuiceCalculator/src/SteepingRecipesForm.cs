@@ -93,7 +93,7 @@ namespace EJuiceCalculator
 			this.listViewSteeping.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.listViewSteeping.Columns.Add("Recipe", 200);
 			this.listViewSteeping.Columns.Add("Started", 80);
-			this.listViewSteeping.Columns.Add("Days to steep", 80);
+			this.listViewSteeping.Columns.Add("Days to steep", 90);
 			this.listViewSteeping.Columns.Add("Done on", 80);
 			this.listViewSteeping.Columns.Add("Days left", 80);
 			this.listViewSteeping.FullRowSelect = true;
