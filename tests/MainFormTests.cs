@@ -36,7 +36,7 @@ namespace EJuiceCalculator.Tests
             JuiceData data = new JuiceData(true, options);
             foreach (Ingredient baseIng in data.AllAvailableIngredients)
                 baseIng.AmountInInventory = 1000;
-            data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Strawberry", AmountInInventory = 100 });
+            data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor, new Manufacturer("TPA")) { Name = "Strawberry", AmountInInventory = 100 });
             data.AddNewIngredient(new Ingredient(Ingredient.IngredientTypeValues.Flavor) { Name = "Vanilla", AmountInInventory = 0 });
             AddRecipe(data, "Apple Pie", "Bakery", 2, new DateTime(2024, 3, 1), "Vanilla");
             AddRecipe(data, "Berry Cream", "Fruit", 5, new DateTime(2024, 1, 1), "Strawberry");
@@ -203,6 +203,21 @@ namespace EJuiceCalculator.Tests
 
             available.Checked = false;
             Assert.Equal(3, RecipeList().Length);
+        }
+
+        [Fact]
+        public void ViewMenuSetsHowIngredientsShowAndSort()
+        {
+            StartMainWindow();
+
+            Item("manufacturerNameIngredientNameToolStripMenuItem").PerformClick();
+            Ingredient strawberry = SelectedRecipe().AllIngredients.Single(e => e.RecipeIngredient.Name == "Strawberry").RecipeIngredient;
+            Assert.Equal("(TPA) Strawberry", strawberry.ToString());
+            Assert.False(((ToolStripMenuItem)Item("ingredientNameManufacturerNameToolStripMenuItem")).Checked);
+
+            Item("manufacturerIngredientToolStripMenuItem").PerformClick();
+            Assert.Equal(DefaultOptions.IngredientSortOptions.ManufacturerIngredient, DefaultOptions.CurrentOptions.IngredientSortOption);
+            Assert.False(((ToolStripMenuItem)Item("ingredientManufacturerToolStripMenuItem")).Checked);
         }
 
         [Fact]
