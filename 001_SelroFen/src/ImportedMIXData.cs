@@ -90,7 +90,7 @@ namespace SelroFen
             
             if (files.Length == 0)
             {
-                MessageBox.Show("No .REC files found in the directory", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No .MIX files found in the directory", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
 
@@ -482,8 +482,7 @@ namespace SelroFen
             }
             else
             {
-                // The enum name is passed here, not the path it refers to.
-                theDialog.SelectedPath = System.Environment.SpecialFolder.Personal.ToString();
+                theDialog.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             }
 
 
