@@ -250,6 +250,21 @@ namespace EJuiceCalculator.Tests
         }
 
         [Fact]
+        public void LabelSampleShowsTheRecipeInAVisibleColour()
+        {
+            // A label colour that was never chosen is saved and loaded back as Color.Empty.
+            PrintRecipeLabelForm form = new PrintRecipeLabelForm(NewRecipe("Sample Mix"), Options);
+            form.Show();
+            PictureBox sample = Find<PictureBox>(form, "pictureBoxDemo");
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(sample.Width, sample.Height))
+            {
+                sample.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, shot.Width, shot.Height));
+                form.Close();
+                Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height), i => shot.GetPixel(i % shot.Width, i / shot.Width).GetBrightness() < 0.3f);
+            }
+        }
+
+        [Fact]
         public void LabelSheetPlacesEveryLabelAndStartsANewSheetWhenOneIsFull()
         {
             PrintLabelEntry fourPerSheet = PrintLabelEntry.GetDefaultDefinitions().Single(entry => entry.LabelName == "Avery5168");

@@ -58,7 +58,9 @@ namespace EJuiceCalculator
                             fontDialog1.Font = tempFont;
                         }
                 }
-            fontDialog1.Color = SheetDefinitions.LabelPrintLastColor;
+            // A colour never saved loads as Color.Empty (invisible text); the dialog's own colour stays then.
+            if (!SheetDefinitions.LabelPrintLastColor.IsEmpty)
+                fontDialog1.Color = SheetDefinitions.LabelPrintLastColor;
             SelectedFont = fontDialog1.Font;
             FontColor = fontDialog1.Color;
             textBoxFontName.Text = FontToString();
