@@ -788,60 +788,60 @@ namespace EJuiceCalculator
             // labelAmountToMake
             // 
             this.labelAmountToMake.AutoSize = true;
-            this.labelAmountToMake.Location = new Point(3, 7);
+            this.labelAmountToMake.Location = new Point(3, 50);
             this.labelAmountToMake.Text = "Amount to make (ml)";
             // 
             // numericUpDownAmountToMake
             // 
             this.numericUpDownAmountToMake.DecimalPlaces = 2;
             this.numericUpDownAmountToMake.Maximum = 1000000;
-            this.numericUpDownAmountToMake.Location = new Point(115, 4);
+            this.numericUpDownAmountToMake.Location = new Point(115, 47);
             this.numericUpDownAmountToMake.Size = new Size(80, 20);
             this.numericUpDownAmountToMake.ValueChanged += new EventHandler(this.numericUpDownAmountToMake_ValueChanged);
             // 
             // labelNicotineLevel
             // 
             this.labelNicotineLevel.AutoSize = true;
-            this.labelNicotineLevel.Location = new Point(210, 7);
+            this.labelNicotineLevel.Location = new Point(210, 50);
             this.labelNicotineLevel.Text = "Target nicotine (mg/ml)";
             // 
             // numericUpDownNicotineLevel
             // 
             this.numericUpDownNicotineLevel.DecimalPlaces = 2;
             this.numericUpDownNicotineLevel.Maximum = 1000;
-            this.numericUpDownNicotineLevel.Location = new Point(335, 4);
+            this.numericUpDownNicotineLevel.Location = new Point(335, 47);
             this.numericUpDownNicotineLevel.Size = new Size(70, 20);
             this.numericUpDownNicotineLevel.ValueChanged += new EventHandler(this.numericUpDownNicotineLevel_ValueChanged);
             // 
             // labelRating
             // 
             this.labelRating.AutoSize = true;
-            this.labelRating.Location = new Point(420, 7);
+            this.labelRating.Location = new Point(420, 50);
             this.labelRating.Text = "Rating";
             // 
             // numericUpDownRating
             // 
             this.numericUpDownRating.Maximum = 5;
-            this.numericUpDownRating.Location = new Point(462, 4);
+            this.numericUpDownRating.Location = new Point(462, 47);
             this.numericUpDownRating.Size = new Size(40, 20);
             this.numericUpDownRating.ValueChanged += new EventHandler(this.numericUpDownRating_ValueChanged);
             // 
             // labelDaysToSteep
             // 
             this.labelDaysToSteep.AutoSize = true;
-            this.labelDaysToSteep.Location = new Point(517, 7);
+            this.labelDaysToSteep.Location = new Point(517, 50);
             this.labelDaysToSteep.Text = "Days to steep";
             // 
             // numericUpDownDaysToSteep
             // 
             this.numericUpDownDaysToSteep.Maximum = 3650;
-            this.numericUpDownDaysToSteep.Location = new Point(595, 4);
+            this.numericUpDownDaysToSteep.Location = new Point(595, 47);
             this.numericUpDownDaysToSteep.Size = new Size(55, 20);
             this.numericUpDownDaysToSteep.ValueChanged += new EventHandler(this.numericUpDownDaysToSteep_ValueChanged);
             // 
             // buttonAddIngredient
             // 
-            this.buttonAddIngredient.Location = new Point(665, 2);
+            this.buttonAddIngredient.Location = new Point(665, 45);
             this.buttonAddIngredient.Size = new Size(100, 23);
             this.buttonAddIngredient.Text = "Add ingredient";
             this.buttonAddIngredient.UseVisualStyleBackColor = true;
@@ -850,19 +850,19 @@ namespace EJuiceCalculator
             // labelCreated
             // 
             this.labelCreated.AutoSize = true;
-            this.labelCreated.Location = new Point(3, 31);
+            this.labelCreated.Location = new Point(3, 74);
             // 
             // labelLastMade
             // 
             this.labelLastMade.AutoSize = true;
-            this.labelLastMade.Location = new Point(210, 31);
+            this.labelLastMade.Location = new Point(210, 74);
             // 
             // panelIngredients
             // 
             this.panelIngredients.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panelIngredients.AutoScroll = true;
-            this.panelIngredients.Location = new Point(0, 50);
-            this.panelIngredients.Size = new Size(870, 280);
+            this.panelIngredients.Location = new Point(0, 93);
+            this.panelIngredients.Size = new Size(870, 237);
             this.panelIngredients.ClientSizeChanged += new EventHandler(this.panelIngredients_ClientSizeChanged);
             // 
             // flowLayoutPanelTotals
