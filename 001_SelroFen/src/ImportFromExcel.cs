@@ -26,7 +26,7 @@ namespace SelroFen
             string theFolderPath = Path.GetDirectoryName(theExePath);
             string theSomethingPath = Path.Combine(theFolderPath, TemplateFileName);
 
-            Process.Start(theSomethingPath);
+            Shell.Open(theSomethingPath);
 
         }
         

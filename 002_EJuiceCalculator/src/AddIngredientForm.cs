@@ -1961,7 +1961,7 @@ namespace EJuiceCalculator
 		{
 		
 			// The link text is passed to the shell, which opens it with its associated program.
-			System.Diagnostics.Process.Start(e.LinkText);
+			Shell.Open(e.LinkText);
 		}
 
 		private void toolStripButtonManufacturer_Click(object sender, EventArgs e)

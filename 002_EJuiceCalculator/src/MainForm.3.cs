@@ -95,7 +95,7 @@ namespace EJuiceCalculator
         private void viewReadMeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             String theFile = System.Windows.Forms.Application.StartupPath + "\\ReadMe.txt";
-            OpenWithShell(theFile);
+            Shell.Open(theFile);
         }
 
         /// <summary>
@@ -103,18 +103,6 @@ namespace EJuiceCalculator
         /// a non-program file or an address to the desktop's opener (it fails with "Access denied"),
         /// so there xdg-open is started with it, a path written with backslashes turned round first.
         /// </summary>
-        private static void OpenWithShell(string fileOrAddress)
-        {
-            if (Environment.OSVersion.Platform != PlatformID.Unix)
-            {
-                Process.Start(fileOrAddress);
-                return;
-            }
-            if (!fileOrAddress.Contains("://"))
-                fileOrAddress = fileOrAddress.Replace('\\', '/');
-            Process.Start(new ProcessStartInfo("xdg-open", "\"" + fileOrAddress + "\"") { UseShellExecute = false });
-        }
-
         private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             About aboutForm = new About();
@@ -320,7 +308,7 @@ namespace EJuiceCalculator
         private void displayHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             String theFile = System.Windows.Forms.Application.StartupPath + "\\Juice Calculator.chm";
-            OpenWithShell(theFile);
+            Shell.Open(theFile);
         }
 
         private void importMixFileStripMenuItem3_Click(object sender, EventArgs e)
@@ -625,12 +613,12 @@ namespace EJuiceCalculator
 
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenWithShell("https://drive.google.com/folderview?id=EXAMPLE_FOLDER_ID&usp=sharing");
+            Shell.Open("https://drive.google.com/folderview?id=EXAMPLE_FOLDER_ID&usp=sharing");
         }
 
         private void checkForUpdatesDropBoxToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenWithShell("https://www.dropbox.com/sh/EXAMPLE_SHARE_ID");
+            Shell.Open("https://www.dropbox.com/sh/EXAMPLE_SHARE_ID");
         }
 
         private void searchForRecipesToolStripMenuItem_Click(object sender, EventArgs e)

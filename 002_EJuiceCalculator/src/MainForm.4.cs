@@ -523,7 +523,7 @@ namespace EJuiceCalculator
             url += "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + businessID + "&lc=" + country;
             url += "&item_name=" + item + "&currency_code=" + currency + "&bn=PP%2dDonationsBF";
 
-            OpenWithShell(url);
+            Shell.Open(url);
         }
 
         private void printIngredientsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -48,7 +48,7 @@ namespace EJuiceCalculator
 			TheHelper.CloseOpenedDocument(false);
 			try
 			{
-				System.Diagnostics.Process.Start(TempPath);
+				SelroFen.Shell.Open(TempPath);
 			}
 			catch
 			{
