@@ -190,12 +190,14 @@ namespace EJuiceCalculator.Tests
         public void PrintAllRecipesPrintsEachRecipeOnItsOwnPage()
         {
             List<Recipe> recipes = new List<Recipe> { NewRecipe("First Mix"), NewRecipe("Second Mix") };
+            // As loaded from a file and never shown: no amounts until the print calculates them.
+            recipes[1].AllIngredients.ForEach(entry => entry.CalculatedAmountToAdd = 0);
 
             string text = PrintedText(() => new PrintRecipe(recipes, Options));
 
             string[] pages = text.Split('\f');
             Assert.Contains(pages, page => page.Contains("First Mix") && !page.Contains("Second Mix"));
-            Assert.Contains(pages, page => page.Contains("Second Mix") && !page.Contains("First Mix"));
+            Assert.Contains(pages, page => page.Contains("Second Mix") && !page.Contains("First Mix") && page.Contains("3.000 ml"));
         }
 
         [Fact]

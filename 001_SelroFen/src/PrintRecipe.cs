@@ -75,6 +75,8 @@ namespace SelroFen
     /// </summary>
     void PrepareRecipe(Recipe recipeToPrint)
     {
+      // A recipe that was loaded but never shown holds no amounts until it is calculated.
+      recipeToPrint.CalculateRecipe();
       theRecipe = recipeToPrint;
       OrderedEntries = new List<RecipeEntry>();
       nextRecipeIndex = 0;
