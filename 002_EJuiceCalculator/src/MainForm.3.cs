@@ -98,11 +98,6 @@ namespace EJuiceCalculator
             Shell.Open(theFile);
         }
 
-        /// <summary>
-        /// Opens a document or web address the way the desktop does. Mono on Linux no longer hands
-        /// a non-program file or an address to the desktop's opener (it fails with "Access denied"),
-        /// so there xdg-open is started with it, a path written with backslashes turned round first.
-        /// </summary>
         private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             About aboutForm = new About();
