@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml;
@@ -133,7 +135,7 @@ namespace EJuiceCalculator.Tests
         /// Runs the job and returns the text of the PDF files it printed. The queue names its
         /// files after the job's title, so a new job may overwrite an older file of that name.
         /// </summary>
-        private static string PrintedText(Action job, Func<Form, bool> answer = null)
+        private static string PrintedText(Action job, Func<Form, bool> answer = null, string pdftotextOptions = "")
         {
             Directory.CreateDirectory(PdfFolder);
             DateTime started = DateTime.Now.AddSeconds(-1);
@@ -147,7 +149,7 @@ namespace EJuiceCalculator.Tests
                     break;
             }
             Thread.Sleep(500);
-            return string.Concat(printed.Select(f => Run("pdftotext", "\"" + f + "\" -")));
+            return string.Concat(printed.Select(f => Run("pdftotext", pdftotextOptions + " \"" + f + "\" -")));
         }
 
         private static string Run(string program, string arguments)
@@ -208,6 +210,19 @@ namespace EJuiceCalculator.Tests
             Assert.Contains("Ingredient Name", text);
             foreach (string name in new[] { "Nic 100", "Strawberry", "Vanilla" })
                 Assert.Contains(name, text);
+        }
+
+        [Fact]
+        public void PrintedTextLandsAtThePageMarginLikeTheLines()
+        {
+            // The margins are 1 inch, 72 points. Text placed in points instead of 1/100 inch
+            // would start at 100 points, and the right-hand columns would run off the page.
+            string words = PrintedText(() => new PrintIngredients(Options, Data), null, "-bbox");
+
+            Match heading = Regex.Match(words, "<word xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>Ingredient</word>");
+            Assert.True(heading.Success, words);
+            Assert.InRange(double.Parse(heading.Groups[1].Value, CultureInfo.InvariantCulture), 71, 73);
+            Assert.InRange(double.Parse(heading.Groups[2].Value, CultureInfo.InvariantCulture), 68, 76);
         }
 
         [Fact]
@@ -310,6 +325,8 @@ namespace EJuiceCalculator.Tests
             });
 
             Assert.Equal(3, Count(text, "Queued Mix"));
+            // The parts of one line are kept apart by a space: "Pg/Vg = 30/70" then "3.0mg".
+            Assert.Contains("30/70 3.0mg", text);
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace SelroFen
 
         public void DrawLabel(Graphics g, Font theFont, Brush theBrush, RectangleF labelRectangle)
         {
-            float lineHeight = theFont.GetHeight(g);
+            float lineHeight = PrinterPage.GetHeight(theFont, g);
             float yPos = labelRectangle.Top;
 
             using (StringFormat theFormat = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))

@@ -47,6 +47,7 @@ namespace SelroFen
         }
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
+            PrinterPage.Prepare(this, e.Graphics);
             base.OnPrintPage(e);
             float PrintPosX = 0;
             float PrintPosY = 0;

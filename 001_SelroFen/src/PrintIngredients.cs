@@ -156,6 +156,7 @@ printTheNotes = false;
 		private void PrintDocument_PrintPageEvent( Object sender, PrintPageEventArgs e )
 		{
 			Graphics graphics = e.Graphics;
+			PrinterPage.Prepare( sender, graphics );
 			leftMargin = e.PageSettings.Margins.Left;
 			topMargin = e.PageSettings.Margins.Top;
 
@@ -174,7 +175,7 @@ printTheNotes = false;
 				documentHeight = ( e.PageSettings.PaperSize.Height - e.PageSettings.HardMarginY - topMargin );
 			}
 
-			lineHeight = theFont.GetHeight( graphics );
+			lineHeight = PrinterPage.GetHeight( theFont, graphics );
 			// Headers are drawn again on every page. This must follow the width calculation,
 			// because the notes column width depends on documentWidth.
 			PrintHeaders( graphics );

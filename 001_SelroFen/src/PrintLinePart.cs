@@ -81,7 +81,7 @@ namespace SelroFen
             // The old font is disposed only after its replacement exists.
             this.TextFont.Dispose();
             this.TextFont = newFont;
-            SizeF sizeValue = this.GraphicsObject.MeasureString(this.TheText, this.TextFont);
+            SizeF sizeValue = this.MeasureText();
             this.TextHeight = sizeValue.Height;
             this.TextWidth = sizeValue.Width;
             return true;
@@ -90,9 +90,20 @@ namespace SelroFen
         public void AddTrailingSpace()
         {
             this.TheText += " ";
-            SizeF sizeValue = this.GraphicsObject.MeasureString(this.TheText, this.TextFont);
+            SizeF sizeValue = this.MeasureText();
             this.TextHeight = sizeValue.Height;
             this.TextWidth = sizeValue.Width;
+        }
+
+        // MeasureString leaves trailing spaces out unless told to count them, and the space that
+        // AddTrailingSpace adds must count toward the width, also after AdjustFont.
+        private SizeF MeasureText()
+        {
+            using (StringFormat withSpaces = new StringFormat(StringFormat.GenericDefault))
+            {
+                withSpaces.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+                return this.GraphicsObject.MeasureString(this.TheText, this.TextFont, new PointF(0, 0), withSpaces);
+            }
         }
     }
 }

@@ -285,6 +285,7 @@ namespace SelroFen
         private void PrintDocument_PrintPageEvent(Object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            PrinterPage.Prepare(sender, g);
             leftMargin = e.MarginBounds.Left;
             topMargin = e.MarginBounds.Top;
             documentWidth = e.MarginBounds.Width;
@@ -292,7 +293,7 @@ namespace SelroFen
 
             // Positions are recalculated on every page from that page's margins, so pages with
             // different margin bounds still lay out consistently.
-            lineHeight = theFont.GetHeight(g);
+            lineHeight = PrinterPage.GetHeight(theFont, g);
             linesPerPage = documentHeight / lineHeight;
 
             CalculateFlavorOutputPositions(g);

@@ -373,6 +373,7 @@ namespace SelroFen
     private void PrintDocument_PrintPageEvent(Object sender, PrintPageEventArgs e)
     {
       Graphics g = e.Graphics;
+      PrinterPage.Prepare(sender, g);
 
       // PrepareRecipe runs only when a recipe starts, since nextRecipeIndex is 0 on a recipe's
       // first page; later pages of the same recipe keep the order, error flags and note progress
@@ -389,7 +390,7 @@ namespace SelroFen
       documentWidth = e.MarginBounds.Right;
       documentHeight = e.MarginBounds.Bottom;
       
-      lineHeight = theFont.GetHeight(g);
+      lineHeight = PrinterPage.GetHeight(theFont, g);
 
       // Column positions are worked out again on every page because each page has a new Graphics
       // object; the measuring depends on that object's resolution.

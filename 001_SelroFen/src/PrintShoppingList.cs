@@ -107,6 +107,7 @@ namespace SelroFen
         private void PrintDocument_PrintPageEvent(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            PrinterPage.Prepare(sender, g);
 
             // Set up initial print document variables
             //
@@ -132,7 +133,7 @@ namespace SelroFen
 
 
             // Measured against the print Graphics so it matches the printer's resolution.
-            this.lineHeight = theFont.GetHeight(g);
+            this.lineHeight = PrinterPage.GetHeight(theFont, g);
 
             PrintHeaders(g);
 

@@ -373,6 +373,7 @@ namespace SelroFen
         void PrintDocument_PrintPageEvent(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            PrinterPage.Prepare(sender, g);
 
             // we only print portrait right now
             e.PageSettings.Landscape = false;
@@ -384,7 +385,7 @@ namespace SelroFen
             // portrait so no worries on "landscape" and better printers hard margins
             documentWidth = e.PageSettings.PaperSize.Width - e.PageSettings.HardMarginX - leftMargin;
             documentHeight = e.PageSettings.PaperSize.Height - e.PageSettings.HardMarginY - topMargin;
-            lineHeight = theFont.GetHeight(g);
+            lineHeight = PrinterPage.GetHeight(theFont, g);
 
             PrintHeaders(g);
 

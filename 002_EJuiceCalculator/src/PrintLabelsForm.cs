@@ -581,6 +581,7 @@ namespace EJuiceCalculator
         /// </summary>
         private void PrintDocument_PrintPageEvent(object sender, PrintPageEventArgs e)
         {
+            PrinterPage.Prepare(sender, e.Graphics);
             float leftMarg = e.PageSettings.HardMarginX;
             float topMarg = e.PageSettings.HardMarginY;
             if (topMarg > (float)LabelSheetToPrint.SheetTopMargin)

@@ -64,6 +64,7 @@ namespace PrintPageDesigner
 
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
+            PrinterPage.Prepare(this, e.Graphics);
             // Get the page height so we won't run off the bottom
             float pageHeight = (float)e.PageBounds.Height;
             // printIndex is kept across pages so each page continues where the last one stopped;
