@@ -203,6 +203,28 @@ namespace EJuiceCalculator.Tests
         }
 
         [Fact]
+        public void ModifyRecipePrintsTheDesiredRecipe()
+        {
+            Recipe recipe = NewRecipe("Mod Mix");
+            string text = "";
+
+            AnswerWindows(() =>
+            {
+                ModifyRecipeForm form = new ModifyRecipeForm(Data, recipe, Options);
+                form.Show();
+                ModifyRecipeEntryControl strawberryRow = Find<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<ModifyRecipeEntryControl>()
+                    .Single(theRow => theRow.CurrentRecipeEntry != null && theRow.CurrentRecipeEntry.RecipeIngredient.Name == "Strawberry");
+                strawberryRow.UpdateDesiredPercentageValue(0.25m, false);
+                text = PrintedText(() => Find<Button>(form, "buttonPrint").PerformClick());
+                form.Close();
+            });
+
+            // 25% of the 36.716 ml made is 9.179 ml of Strawberry, 3 ml of which is in the bottle.
+            Assert.Contains("Mod Mix (modified)", text.Replace("\ufb01", "fi"));
+            Assert.Contains("6.179 ml", text);
+        }
+
+        [Fact]
         public void PrintIngredientsListsEveryIngredient()
         {
             string text = PrintedText(() => new PrintIngredients(Options, Data));
