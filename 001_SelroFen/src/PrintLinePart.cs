@@ -57,9 +57,7 @@ namespace SelroFen
             // throws from this constructor.
             this.TextFont = new Font(fontName, fontSize, fs);
             this.TheBrush = new SolidBrush((Color)fontColor);
-            SizeF sizeValue = this.GraphicsObject.MeasureString(this.TheText, this.TextFont);
-            this.TextHeight = sizeValue.Height;
-            this.TextWidth = sizeValue.Width;
+            this.MeasureText();
         }
         public bool AdjustFont(float newSize)
         {
@@ -81,28 +79,26 @@ namespace SelroFen
             // The old font is disposed only after its replacement exists.
             this.TextFont.Dispose();
             this.TextFont = newFont;
-            SizeF sizeValue = this.MeasureText();
-            this.TextHeight = sizeValue.Height;
-            this.TextWidth = sizeValue.Width;
+            this.MeasureText();
             return true;
         }
 
         public void AddTrailingSpace()
         {
             this.TheText += " ";
-            SizeF sizeValue = this.MeasureText();
-            this.TextHeight = sizeValue.Height;
-            this.TextWidth = sizeValue.Width;
+            this.MeasureText();
         }
 
         // MeasureString leaves trailing spaces out unless told to count them, and the space that
         // AddTrailingSpace adds must count toward the width, also after AdjustFont.
-        private SizeF MeasureText()
+        private void MeasureText()
         {
             using (StringFormat withSpaces = new StringFormat(StringFormat.GenericDefault))
             {
                 withSpaces.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
-                return this.GraphicsObject.MeasureString(this.TheText, this.TextFont, new PointF(0, 0), withSpaces);
+                SizeF sizeValue = this.GraphicsObject.MeasureString(this.TheText, this.TextFont, new PointF(0, 0), withSpaces);
+                this.TextHeight = sizeValue.Height;
+                this.TextWidth = sizeValue.Width;
             }
         }
     }
