@@ -19,9 +19,6 @@ namespace SelroFen
 		private Font theFont;
 		private Font theBoldFont;
 		private Brush theBrush;
-		// Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
-		// away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
-		private StringFormat noClip = new StringFormat( StringFormatFlags.NoClip );
 		/// <summary>
 		/// Row index that carries over between PrintPage calls, so each new page resumes at the
 		/// first ingredient that did not fit. It starts at zero and is never reset.
@@ -210,7 +207,7 @@ if( ( yPos + notesSize.Height ) > documentHeight  && printTheNotes)
 
 				//	Print flavor name
 				RectangleF tempRectangle = new RectangleF( XNameLocation, yPos, XNameWidth, nameSize.Height );
-				graphics.DrawString( tempIngredient.ToString(), theFont, theBrush, tempRectangle, noClip );
+				graphics.DrawString( tempIngredient.ToString(), theFont, theBrush, tempRectangle, PrinterPage.NoClip );
 
 				//	Print Ingredient Type
 				tempRectangle = new RectangleF( XTypeLocation, yPos, XTypeWidth, ( Single )theFont.Height );
@@ -260,7 +257,7 @@ graphics.DrawString( tempIngredient.DefaultMGNicotineLevel.ToString( "0" ), theF
 				tempRectangle = new RectangleF( XNotesLocation, yPos, XNotesWidth, notesSize.Height );
 				if( printTheNotes )
 				{
-					graphics.DrawString( OurIngredients[iIndex].DefaultNotes, theFont, theBrush, tempRectangle, noClip );
+					graphics.DrawString( OurIngredients[iIndex].DefaultNotes, theFont, theBrush, tempRectangle, PrinterPage.NoClip );
 				}
 
 				//	Get the height of the name or note printed into a variable
@@ -380,7 +377,7 @@ if( notesSize.Height > nameHeight && printTheNotes)
 			centeredString.Alignment = StringAlignment.Center;
 
 			RectangleF tempRectangle = new RectangleF( XNameLocation, topMargin, XNameWidth, ( Single )theBoldFont.Height );
-			g.DrawString( "Ingredient Name", theBoldFont, theBrush, tempRectangle, noClip );
+			g.DrawString( "Ingredient Name", theBoldFont, theBrush, tempRectangle, PrinterPage.NoClip );
 
 			tempRectangle = new RectangleF( XTypeLocation, topMargin, XTypeWidth, ( Single )theBoldFont.Height );
 			g.DrawString( "Type", theBoldFont, theBrush, tempRectangle, centeredString );
@@ -412,7 +409,7 @@ if( notesSize.Height > nameHeight && printTheNotes)
 			tempRectangle = new RectangleF( XNotesLocation, topMargin, XNotesWidth, ( Single )theBoldFont.Height );
 			if( printTheNotes )
 			{
-				g.DrawString( "Notes", theBoldFont, theBrush, tempRectangle, noClip );
+				g.DrawString( "Notes", theBoldFont, theBrush, tempRectangle, PrinterPage.NoClip );
 			}
 		}
 	}

@@ -303,7 +303,7 @@ namespace SelroFen
         layoutRect = new RectangleF(ingNamePosition, yPos, ingNameSize, lineHeight * linesFitted);
       }
       yPos = yPos + yAdjustment;
-      g.DrawString(printMe, theFont, theBrush, layoutRect, noClip);
+      g.DrawString(printMe, theFont, theBrush, layoutRect, PrinterPage.NoClip);
       PercentLocation.PrintDecimalValue(theIngredient.CalculatedTotalPercentage * 100, yPos);
       if (DropsLocation != null)
         DropsLocation.PrintDecimalValue(theIngredient.CalculatedDrops, yPos);
@@ -596,7 +596,7 @@ namespace SelroFen
 
         layoutRect = new RectangleF(ingNamePosition, pageYPos, layoutSize.Width, layoutSize.Height);
 
-        g.DrawString(notesString, theFont, theBrush, layoutRect, noClip);
+        g.DrawString(notesString, theFont, theBrush, layoutRect, PrinterPage.NoClip);
         pageYPos = pageYPos + printSize.Height;
 
         if (charactersFitted < notesString.Length)
@@ -678,7 +678,7 @@ namespace SelroFen
 
           layoutRect = new RectangleF(ingNamePosition, pageYPos, layoutSize.Width, layoutSize.Height);
 
-          g.DrawString(notesString, theFont, theBrush, layoutRect, noClip);
+          g.DrawString(notesString, theFont, theBrush, layoutRect, PrinterPage.NoClip);
           pageYPos = pageYPos + printSize.Height;
 
           if (charactersFitted < notesString.Length)
@@ -733,9 +733,6 @@ namespace SelroFen
     Font theBoldFont;
     Brush theBrush;
     Brush theRedBrush;
-    // Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
-    // away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
-    StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);
     
     Single leftMargin;      
     Single topMargin;       

@@ -13,9 +13,6 @@ namespace SelroFen
         private Brush theBrush;
         private Font theFont;
         private Font theBoldFont;
-        // Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
-        // away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
-        private StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);
 
         // data about the print document
         private float leftMargin, topMargin;
@@ -175,12 +172,12 @@ namespace SelroFen
                 // Vendor
 
                 printArea = new RectangleF(XVendorNameLocation, theY, XVendorNameWidth, vendorSize.Height);
-                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].Vendor.ToString()), theFont, theBrush, printArea, noClip);
+                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].Vendor.ToString()), theFont, theBrush, printArea, PrinterPage.NoClip);
 
 
                 // ItemName
                 printArea = new RectangleF(XItemNameLocation, theY, XItemNameWidth, itemNameSize.Height);
-                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].ItemName.ToString()), theFont, theBrush, printArea, noClip);
+                g.DrawString((this.TheShoppingList.AllItems[ItemIndex].ItemName.ToString()), theFont, theBrush, printArea, PrinterPage.NoClip);
 
                 // Quantity
 
@@ -233,7 +230,7 @@ namespace SelroFen
             // The label's right edge meets the total column, so "Grand Total" reads directly left
             // of the sum.
             printArea = new RectangleF(XTotalLocation - theWidth, (theY + 1), theWidth, theBoldFont.Height);
-            g.DrawString("Grand Total  ", theBoldFont, theBrush, printArea, noClip);
+            g.DrawString("Grand Total  ", theBoldFont, theBrush, printArea, PrinterPage.NoClip);
 
             string total2 = (grandTotal).ToString("#,##0.00");
 
@@ -273,10 +270,10 @@ namespace SelroFen
             left.Alignment = StringAlignment.Far;
 
             RectangleF printArea = new RectangleF(XVendorNameLocation, topMargin, XVendorNameWidth, theBoldFont.Height);
-            g.DrawString("Vendor", theBoldFont, theBrush, printArea, noClip);
+            g.DrawString("Vendor", theBoldFont, theBrush, printArea, PrinterPage.NoClip);
 
             printArea = new RectangleF(XItemNameLocation, topMargin, XItemNameWidth, theBoldFont.Height);
-            g.DrawString("Item name", theBoldFont, theBrush, printArea, noClip);
+            g.DrawString("Item name", theBoldFont, theBrush, printArea, PrinterPage.NoClip);
 
             printArea = new RectangleF(XQuantityLocation, topMargin, XQuantityWidth, theBoldFont.Height);
             g.DrawString("Quantity", theBoldFont, theBrush, printArea, right);

@@ -17,6 +17,13 @@ namespace SelroFen
         private const float PointsPerDisplayUnit = 0.72f;
         private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
 
+        /// <summary>
+        /// For text drawn into a rectangle on a printed page, which is otherwise clipped to it:
+        /// under Mono the print handlers' boxes cut off the bottoms of glyphs and the second line
+        /// of a wrapped heading.
+        /// </summary>
+        public static readonly StringFormat NoClip = new StringFormat(StringFormatFlags.NoClip);
+
         /// <summary>Called first in a PrintPage handler, with the document being printed.</summary>
         public static void Prepare(object document, Graphics g)
         {

@@ -264,9 +264,6 @@ namespace SelroFen
         private Font theFont;
         private Font theBoldFont;
         private Brush theBrush;
-        // Text drawn into a rectangle is clipped by default, and Mono clips the printer page's text
-        // away entirely (the clip lands at the wrong scale), so the rectangles draw without clipping.
-        private StringFormat noClip = new StringFormat(StringFormatFlags.NoClip);
         // our data - we'll show more than we currently need so we can figure out options
         private JuiceData OurJuiceData;
         private List<Ingredient> OurIngredients;
@@ -409,7 +406,7 @@ namespace SelroFen
                     return;
                 }
                 RectangleF rec1 = new RectangleF(XNameLocation, yPosition, XNameWidth, maxSize.Height);
-                g.DrawString(OurIngredients[iIndex].Name, theFont, theBrush, rec1, noClip);
+                g.DrawString(OurIngredients[iIndex].Name, theFont, theBrush, rec1, PrinterPage.NoClip);
                 // the manufacturer
                 rec1 = new RectangleF(XManufacturerLocation, yPosition, XManufacturerWidth, theFont.Height);
                 string manText = "";
@@ -445,7 +442,7 @@ namespace SelroFen
             StringFormat stringFormat = new StringFormat(StringFormatFlags.NoClip);
             stringFormat.Alignment = StringAlignment.Center;
             RectangleF rec1 = new RectangleF(XNameLocation, topMargin, XNameWidth, theBoldFont.Height);
-            g.DrawString("Ingredient Name", theBoldFont, theBrush, rec1, noClip);
+            g.DrawString("Ingredient Name", theBoldFont, theBrush, rec1, PrinterPage.NoClip);
             rec1 = new RectangleF(XManufacturerLocation, topMargin, XManufacturerWidth, theBoldFont.Height);
             g.DrawString("Manufacturer", theBoldFont, theBrush, rec1, stringFormat);
             rec1 = new RectangleF(XInvenLocation, topMargin, XInvenWidth, theBoldFont.Height);
