@@ -29,10 +29,10 @@ namespace EJuiceCalculator
 			OurDefaultOptions = ourDefaultOptions;
 			InitializeComponent();
 
-			ActiveIngredients = OurJuiceData.GetActiveIngredients(theName);
 			Recipe theRecipe = null;
 			if (theName != null)
 				theRecipe = OurJuiceData.AllRecipes.FirstOrDefault(loopRecipe => loopRecipe.Name == theName);
+			ActiveIngredients = OurJuiceData.GetActiveIngredients(theRecipe);
 
 			if (theRecipe == null)
 			{

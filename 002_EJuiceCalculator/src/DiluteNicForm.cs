@@ -37,12 +37,11 @@ namespace EJuiceCalculator
 		}
 
 		/// <summary>
-		/// ml of PG/VG to add: the nicotine's mg stay the same in a larger volume.
+		/// ml of PG/VG to add: the nicotine's mg stay the same in a larger volume. Called only once
+		/// UpdateResults has found a nicotine and a target strength between 0 and its own.
 		/// </summary>
 		private decimal DiluentAmount()
 		{
-			if (SelectedNicotine == null || numericUpDownTargetStrength.Value == 0 || numericUpDownTargetStrength.Value >= SelectedNicotine.DefaultMGNicotineLevel)
-				return (0);
 			return (numericUpDownAmount.Value * SelectedNicotine.DefaultMGNicotineLevel / numericUpDownTargetStrength.Value - numericUpDownAmount.Value);
 		}
 

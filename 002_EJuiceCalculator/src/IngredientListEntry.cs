@@ -31,7 +31,7 @@ namespace EJuiceCalculator
 					return (OverridePercentage*100).ToString("#0.00") + "%";
 				}
 
-				if (TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor || TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor)
+				if (TheRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor)
 				{
 					return (TheRecipeEntry.RecipeTotalPercentageInRecipe * 100).ToString("#0.00") + "%";
 				}

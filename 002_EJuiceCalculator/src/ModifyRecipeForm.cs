@@ -40,7 +40,6 @@ namespace EJuiceCalculator
 			// The desired recipe starts as a copy of the current one.
 			TheModifyEntry = new ModifyRecipeEntry(theRecipe, null);
 			Recipe current = TheModifyEntry.CurrentRecipe;
-			Recipe desired = TheModifyEntry.DesiredRecipe;
 			Text = "Modify recipe - " + current.Name;
 
 			IgnoreEvents.Add(true);
@@ -117,13 +116,16 @@ namespace EJuiceCalculator
 			foreach (ModifyRecipeEntryControl theRow in AllRows())
 				theRow.UpdateLabels();
 
-			labelCurrent.Text = "Current: " + current.CalculatedAmountToMake.ToString("###0.00") + " ml, nicotine " + current.CalculatedNicLevel.ToString("##0.00") +
-				" mg/ml, PG " + (current.CalculatedPGLevel * 100).ToString("##0.0") + "% / VG " + (current.CalculatedVGLevel * 100).ToString("##0.0") + "%, flavor " +
-				(current.CalculatedFlavorLevel * 100).ToString("##0.00") + "%";
-			labelDesired.Text = "Desired: " + desired.CalculatedAmountToMake.ToString("###0.00") + " ml, nicotine " + desired.CalculatedNicLevel.ToString("##0.00") +
-				" mg/ml, PG " + (desired.CalculatedPGLevel * 100).ToString("##0.0") + "% / VG " + (desired.CalculatedVGLevel * 100).ToString("##0.0") + "%, flavor " +
-				(desired.CalculatedFlavorLevel * 100).ToString("##0.00") + "%";
+			labelCurrent.Text = Summary("Current: ", current);
+			labelDesired.Text = Summary("Desired: ", desired);
 			labelAmountToAdd.Text = "Total to add: " + (desired.CalculatedAmountToMake - current.CalculatedAmountToMake).ToString("###0.00") + " ml";
+		}
+
+		private static string Summary(string caption, Recipe theRecipe)
+		{
+			return caption + theRecipe.CalculatedAmountToMake.ToString("###0.00") + " ml, nicotine " + theRecipe.CalculatedNicLevel.ToString("##0.00") +
+				" mg/ml, PG " + (theRecipe.CalculatedPGLevel * 100).ToString("##0.0") + "% / VG " + (theRecipe.CalculatedVGLevel * 100).ToString("##0.0") + "%, flavor " +
+				(theRecipe.CalculatedFlavorLevel * 100).ToString("##0.00") + "%";
 		}
 
 		private void Row_AmountToMakeChanged(object sender, decimal addXml)

@@ -128,13 +128,11 @@ namespace EJuiceCalculator
         #region Public methods
 
         /// <summary>
-        /// Sets the nicotine, PG and VG rows to their types and puts every row in its place.
+        /// Puts every row in its place; the nicotine, PG and VG rows keep the types the constructor
+        /// gave them.
         /// </summary>
         public void AdjustNicPGandVGControls()
         {
-            ingredientControlNicotine.ControlType = IngredientControl.IngredientControlTypeValues.Nicotine;
-            ingredientControlPG.ControlType = IngredientControl.IngredientControlTypeValues.PGEntry;
-            ingredientControlVG.ControlType = IngredientControl.IngredientControlTypeValues.VGEntry;
             LayoutRows();
         }
 
@@ -308,9 +306,7 @@ namespace EJuiceCalculator
             recipeAssociatedWithControl.VGEntry.RecipeTotalPercentageInRecipe = thePreSet.VGLevel;
             recipeAssociatedWithControl.DefaultNicotineLevel = thePreSet.NicLevel;
             recipeAssociatedWithControl.DefaultAmountToMake = thePreSet.AmountToMake;
-            recipeAssociatedWithControl.CalculateRecipe();
-            UpdateAllLabels();
-            ChangesWereMade = true;
+            RefreshControlPercentages();
         }
 
         /// <summary>
