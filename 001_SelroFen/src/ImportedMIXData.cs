@@ -75,24 +75,9 @@ namespace SelroFen
         /// </summary>
         public static ImportedMIXData LoadAllFiles()
         {
-        
-            string theFolderName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\EzMix";
-            if (Directory.Exists(theFolderName) == false) theFolderName = "";
-            
-            string initialFolderName = ImportedMIXData.GetFolderName(theFolderName, "Directory of EzMix files");
-
-            if (initialFolderName == "")
+            FileInfo[] files = GetFilesToImport("EzMix", "Directory of EzMix files", "*.mix", "No .MIX files found in the directory");
+            if (files == null)
                 return null;
-                        
-
-            DirectoryInfo directory = new DirectoryInfo(initialFolderName);
-            FileInfo[] files = directory.GetFiles("*.mix", SearchOption.TopDirectoryOnly);
-            
-            if (files.Length == 0)
-            {
-                MessageBox.Show("No .MIX files found in the directory", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return null;
-            }
 
             ImportedMIXData theRecipeCollection = new ImportedMIXData();
             theRecipeCollection.TheRecipeList = new List<Recipe>();
@@ -459,7 +444,32 @@ namespace SelroFen
             return theFileName;
         }
 
-        
+        /// <summary>
+        /// Asks for a folder, starting in the subFolder of the user's documents when it exists, and
+        /// returns the files in its top level that match the pattern. Returns null on cancel, and
+        /// when there are none after showing noFilesMessage.
+        /// </summary>
+        public static FileInfo[] GetFilesToImport(string subFolder, string helptext, string pattern, string noFilesMessage)
+        {
+            string theFolderName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + subFolder;
+            if (Directory.Exists(theFolderName) == false) theFolderName = "";
+
+            string initialFolderName = GetFolderName(theFolderName, helptext);
+
+            if (initialFolderName == "")
+                return null;
+
+            DirectoryInfo directory = new DirectoryInfo(initialFolderName);
+            FileInfo[] files = directory.GetFiles(pattern, SearchOption.TopDirectoryOnly);
+
+            if (files.Length == 0)
+            {
+                MessageBox.Show(noFilesMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+            return files;
+        }
+
         /// <summary>
         /// Shows a folder dialog and returns the chosen folder, or an empty string on cancel. It
         /// uses the same remembered-folder rule as GetOpenFileName.

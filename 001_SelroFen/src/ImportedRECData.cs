@@ -50,22 +50,9 @@ namespace SelroFen
         /// </summary>
         public static ImportedRECData LoadAllFiles()
         {
-            string theFolderName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\EJuiceMeUp";
-            if (Directory.Exists(theFolderName) == false) theFolderName = "";
-
-            string initialFolderName = ImportedMIXData.GetFolderName(theFolderName, "Directory of EJuiceMeUp files");
-
-            if (initialFolderName == "")
+            FileInfo[] files = ImportedMIXData.GetFilesToImport("EJuiceMeUp", "Directory of EJuiceMeUp files", "*.rec", "No .REC files found in the directory");
+            if (files == null)
                 return null;
-
-            DirectoryInfo directory = new DirectoryInfo(initialFolderName);
-            FileInfo[] files = directory.GetFiles("*.rec", SearchOption.TopDirectoryOnly);
-
-            if (files.Length == 0)
-            {
-                MessageBox.Show("No .REC files found in the directory", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return null;
-            }
 
             ImportedRECData theRecipeCollection = new ImportedRECData();
             theRecipeCollection.TheRecipeList = new List<Recipe>();

@@ -261,10 +261,10 @@ namespace PrintPageDesigner
 
             if (theObject.Parent == this)
             {
-                IPictureBoxObject firstRow = theObject.RepeatableObject ? theObject.SecondaryObjects[0] : theObject;
                 int moveX = dropPoint.X - theObject.Location.X;
                 int moveY = dropPoint.Y - theObject.Location.Y;
-                List<IPictureBoxObject> moveList = firstRow.RepeatableObject ? firstRow.SecondaryObjects : new List<IPictureBoxObject> { firstRow };
+                // The rows of a repeated field share one SecondaryObjects list, so they move together.
+                List<IPictureBoxObject> moveList = theObject.RepeatableObject ? theObject.SecondaryObjects : new List<IPictureBoxObject> { theObject };
                 foreach (IPictureBoxObject moveObject in moveList)
                 {
                     moveObject.Location = new Point(moveObject.Location.X + moveX, moveObject.Location.Y + moveY);
