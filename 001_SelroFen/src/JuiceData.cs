@@ -128,20 +128,7 @@ namespace SelroFen
 
             foreach (Recipe rEntry in AllRecipes)
             {
-                // Amounts are recalculated first, so the inventory check uses current quantities.
-                rEntry.CalculateRecipe();
-
-                bool haveEnoughIngredients = true;
-                foreach (RecipeEntry iEntry in rEntry.AllIngredients)
-                {
-                    if (! iEntry.IsThereEnoughInInventory())
-                    {
-                        haveEnoughIngredients = false;
-                        break;
-                    }
-                }
-
-                if (haveEnoughIngredients)
+                if (!rEntry.AreWeOutOfInventory())
                 {
                     atRecipes.Add(rEntry);
                 }

@@ -263,7 +263,8 @@ namespace SelroFen
         }
 
         /// <summary>
-        /// True when an ingredient does not have enough in inventory to make the recipe.
+        /// True when an ingredient does not have enough in inventory to make the recipe, after
+        /// the amounts are recalculated from the current quantities.
         /// </summary>
         public bool AreWeOutOfInventory()
         {
