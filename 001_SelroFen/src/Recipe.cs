@@ -241,6 +241,20 @@ namespace SelroFen
         }
 
         /// <summary>
+        /// Copy of the recipe saved as a new one under newName: created now, never made, no history.
+        /// </summary>
+        public Recipe CloneAsNewRecipe(string newName)
+        {
+            Recipe theClone = CloneEntry();
+            theClone.Name = newName;
+            theClone.RecipeCreatedDate = DateTime.Now;
+            theClone.LastMadeDate = null;
+            theClone.LastMadeWhenLoaded = null;
+            theClone.TheHistory = null;
+            return (theClone);
+        }
+
+        /// <summary>
         /// Weight in grams of the recipe's amount to make. ok is false when an ingredient in use
         /// has no grams per ml.
         /// </summary>

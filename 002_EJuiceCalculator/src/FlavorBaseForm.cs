@@ -113,12 +113,7 @@ namespace EJuiceCalculator
 				return;
 			}
 
-			Recipe newRecipe = SourceRecipe.CloneEntry();
-			newRecipe.Name = theName;
-			newRecipe.RecipeCreatedDate = DateTime.Now;
-			newRecipe.LastMadeDate = null;
-			newRecipe.LastMadeWhenLoaded = null;
-			newRecipe.TheHistory = null;
+			Recipe newRecipe = SourceRecipe.CloneAsNewRecipe(theName);
 			foreach (RecipeEntry theEntry in newRecipe.AllIngredients.Where(theEntry => theEntry.RecipeIngredient != null && theEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor && theEntry.RecipePercentage != 0).ToList())
 				newRecipe.RemoveIngredient(theEntry);
 			RecipeEntry baseEntry = new RecipeEntry(BaseIngredient);

@@ -222,12 +222,7 @@ namespace EJuiceCalculator
 				return;
 			}
 
-			Recipe newRecipe = TheModifyEntry.DesiredRecipe.CloneEntry();
-			newRecipe.Name = theName;
-			newRecipe.RecipeCreatedDate = DateTime.Now;
-			newRecipe.LastMadeDate = null;
-			newRecipe.LastMadeWhenLoaded = null;
-			newRecipe.TheHistory = null;
+			Recipe newRecipe = TheModifyEntry.DesiredRecipe.CloneAsNewRecipe(theName);
 			// Added ingredients left at 0% are not part of the recipe.
 			foreach (RecipeEntry theEntry in newRecipe.AllIngredients.Where(loopEntry => loopEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor && loopEntry.RecipePercentage == 0).ToList())
 				newRecipe.RemoveIngredient(theEntry);
