@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SimpleCalculators
@@ -10,15 +10,9 @@ namespace SimpleCalculators
     /// </summary>
     public partial class SimpleCalcMixMultipleItems : Form
     {
-        /// <summary>
-        /// The liquids in the mix, in the order of the list.
-        /// </summary>
-        private List<IngInfo> liquids = new List<IngInfo>();
-
         public SimpleCalcMixMultipleItems()
         {
             InitializeComponent();
-            CalculateTotals();
         }
 
         /// <summary>
@@ -28,7 +22,8 @@ namespace SimpleCalculators
         private void CalculateTotals()
         {
             IngInfo totals = new IngInfo();
-            IngInfo.CalculateTotals(totals, liquids);
+            // The liquids in the mix are the list's items, each holding its IngInfo.
+            IngInfo.CalculateTotals(totals, listViewLiquids.Items.Cast<ListViewItem>().Select(theItem => (IngInfo)theItem.Tag));
 
             numericUpDownTotalVolume.Value = totals.Volume;
             numericUpDownTotalNic.Value = totals.NicLevel;
@@ -44,11 +39,10 @@ namespace SimpleCalculators
             string name = textBoxName.Text.Trim();
             if (name == "")
             {
-                name = "Liquid " + (liquids.Count + 1);
+                name = "Liquid " + (listViewLiquids.Items.Count + 1);
             }
 
             IngInfo liquid = new IngInfo(name, numericUpDownNic.Value, numericUpDownPG.Value, numericUpDownVG.Value, numericUpDownVolume.Value);
-            liquids.Add(liquid);
 
             ListViewItem item = new ListViewItem(new string[]
             {
@@ -75,9 +69,7 @@ namespace SimpleCalculators
                 return;
             }
 
-            ListViewItem item = listViewLiquids.SelectedItems[0];
-            liquids.Remove((IngInfo)item.Tag);
-            listViewLiquids.Items.Remove(item);
+            listViewLiquids.Items.Remove(listViewLiquids.SelectedItems[0]);
             CalculateTotals();
         }
 
