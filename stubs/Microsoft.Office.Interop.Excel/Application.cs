@@ -39,7 +39,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Open(string Filename)
         {
-            Workbook theBook = new Workbook(this, Filename, null);
+            Workbook theBook = new Workbook(this, Filename, Filename);
             Opened.Add(theBook);
             return theBook;
         }
@@ -47,27 +47,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>A new workbook: a copy of the Template file when one is given, else one empty sheet. It has no file until SaveAs.</summary>
         public Workbook Add(object Template = null)
         {
-            string theTemplate = Template as string;
-            byte[] theBytes;
-            if (theTemplate != null)
-            {
-                try
-                {
-                    theBytes = File.ReadAllBytes(theTemplate);
-                }
-                catch (System.Exception e)
-                {
-                    throw new COMException("Excel cannot open the file '" + theTemplate + "': " + e.Message);
-                }
-            }
-            else
-                theBytes = EmptyWorkbook();
-            Workbook theBook = new Workbook(this, null, theBytes);
+            Workbook theBook = new Workbook(this, null, Template as string);
             Opened.Add(theBook);
             return theBook;
         }
 
-        private static byte[] EmptyWorkbook()
+        internal static byte[] EmptyWorkbook()
         {
             using (MemoryStream theStream = new MemoryStream())
             {
@@ -94,20 +79,21 @@ namespace Microsoft.Office.Interop.Excel
         private int SavedSharedStrings;
         private StyleEditor styles;
 
-        internal Workbook(Workbooks owner, string fileName, byte[] content)
+        /// <summary>The workbook read from sourceFile (one empty sheet when it is null), kept as fileName (null until SaveAs).</summary>
+        internal Workbook(Workbooks owner, string fileName, string sourceFile)
         {
             Owner = owner;
             FileName = fileName == null ? null : Path.GetFullPath(fileName);
             // The file is worked on in memory, as Excel does, so it is not held open.
             try
             {
-                byte[] theBytes = content ?? File.ReadAllBytes(FileName);
+                byte[] theBytes = sourceFile == null ? Workbooks.EmptyWorkbook() : File.ReadAllBytes(sourceFile);
                 Stream.Write(theBytes, 0, theBytes.Length);
                 Document = SpreadsheetDocument.Open(Stream, true);
             }
             catch (System.Exception e)
             {
-                throw new COMException("Excel cannot open the file '" + fileName + "': " + e.Message);
+                throw new COMException("Excel cannot open the file '" + sourceFile + "': " + e.Message);
             }
 
             WorkbookPart thePart = Document.WorkbookPart;

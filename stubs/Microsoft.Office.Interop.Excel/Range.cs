@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Range[cell1, cell2]: the block from one cell to the other. Cells[row, col]: the cell at that
-        /// place, counted from this range's first cell. Also takes an address such as "B2" or "A1:C3".
+        /// place, counted from this range's first cell.
         /// </summary>
         public Range this[object RowIndex, object ColumnIndex = null]
         {
@@ -40,15 +40,6 @@ namespace Microsoft.Office.Interop.Excel
                     Range theLast = (ColumnIndex as Range) ?? theFirst;
                     return new Range(Sheet, Math.Min(theFirst.Row1, theLast.Row1), Math.Min(theFirst.Col1, theLast.Col1),
                         Math.Max(theFirst.Row2, theLast.Row2), Math.Max(theFirst.Col2, theLast.Col2));
-                }
-                string theAddress = RowIndex as string;
-                if (theAddress != null)
-                {
-                    string[] theParts = theAddress.Split(':');
-                    int r1, c1, r2, c2;
-                    if (!Worksheet.ParseAddress(theParts[0], out r1, out c1) || !Worksheet.ParseAddress(theParts[theParts.Length - 1], out r2, out c2))
-                        throw new COMException("Exception from HRESULT: 0x800A03EC");
-                    return new Range(Sheet, Math.Min(r1, r2), Math.Min(c1, c2), Math.Max(r1, r2), Math.Max(c1, c2));
                 }
                 int row = Row1 + Convert.ToInt32(RowIndex) - 1;
                 int col = Col1 + (ColumnIndex == null || ColumnIndex is Missing ? 1 : Convert.ToInt32(ColumnIndex)) - 1;
@@ -192,8 +183,8 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Removes whole rows (the rows below move up), whole columns (the columns to the right move
-        /// left) or a block (the cells below move up). Formulas that refer to moved cells are not rewritten.
+        /// Removes whole rows (the rows below move up) or whole columns (the columns to the right move
+        /// left), the deletes the program makes. Formulas that refer to moved cells are not rewritten.
         /// </summary>
         public object Delete(object Shift = null)
         {
@@ -209,25 +200,7 @@ namespace Microsoft.Office.Interop.Excel
                 ShiftKeys(Sheet.ColLines, Col1, Col2);
             }
             else
-            {
-                int count = Row2 - Row1 + 1;
-                List<Tuple<int, int, CellModel>> theMoved = new List<Tuple<int, int, CellModel>>();
-                foreach (KeyValuePair<int, SortedDictionary<int, CellModel>> theRow in Sheet.Rows.Where(r => r.Key >= Row1).ToList())
-                {
-                    foreach (int col in theRow.Value.Keys.Where(c => c >= Col1 && c <= Col2).ToList())
-                    {
-                        if (theRow.Key > Row2)
-                            theMoved.Add(Tuple.Create(theRow.Key - count, col, theRow.Value[col]));
-                        theRow.Value.Remove(col);
-                    }
-                }
-                foreach (Tuple<int, int, CellModel> theCell in theMoved)
-                {
-                    if (!Sheet.Rows.ContainsKey(theCell.Item1))
-                        Sheet.Rows[theCell.Item1] = new SortedDictionary<int, CellModel>();
-                    Sheet.Rows[theCell.Item1][theCell.Item2] = theCell.Item3;
-                }
-            }
+                throw new COMException("Delete method of Range class failed");
             foreach (int row in Sheet.Rows.Where(r => r.Value.Count == 0).Select(r => r.Key).ToList())
                 Sheet.Rows.Remove(row);
             Sheet.Changed = true;

@@ -75,8 +75,8 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>Puts a copy of this sheet before or after another sheet, named as Excel does ("Recipe (2)").</summary>
-        public void Copy(object Before = null, object After = null)
+        /// <summary>Puts a copy of this sheet after another sheet, named as Excel does ("Recipe (2)").</summary>
+        public void Copy(object After)
         {
             Save();
             WorkbookPart theBook = Owner.Document.WorkbookPart;
@@ -88,13 +88,10 @@ namespace Microsoft.Office.Interop.Excel
             X.Sheets theSheets = theBook.Workbook.Sheets;
             X.Sheet theSheet = new X.Sheet { Id = theBook.GetIdOfPart(theCopyPart), Name = theName,
                 SheetId = theSheets.Elements<X.Sheet>().Max(s => s.SheetId.Value) + 1 };
-            Worksheet thePlace = (Worksheet)(After ?? Before ?? this);
-            if (Before != null)
-                theSheets.InsertBefore(theSheet, thePlace.SheetElement);
-            else
-                theSheets.InsertAfter(theSheet, thePlace.SheetElement);
+            Worksheet thePlace = (Worksheet)After;
+            theSheets.InsertAfter(theSheet, thePlace.SheetElement);
             Worksheet theCopy = new Worksheet(Owner, theCopyPart, theName);
-            Owner.Worksheets.Items.Insert(Owner.Worksheets.Items.IndexOf(thePlace) + (Before != null ? 0 : 1), theCopy);
+            Owner.Worksheets.Items.Insert(Owner.Worksheets.Items.IndexOf(thePlace) + 1, theCopy);
         }
 
         /// <summary>Removes the sheet from its workbook.</summary>

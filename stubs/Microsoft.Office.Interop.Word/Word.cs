@@ -155,6 +155,7 @@ namespace Microsoft.Office.Interop.Word
             for (int i = 0; i < Math.Max(1, Lines.Count); i += linesPerPage)
                 pages.Add(Lines.Skip(i).Take(linesPerPage).ToList());
 
+            Encoding latin = System.Text.Encoding.GetEncoding(1252);
             // 1 catalog, 2 page tree, 3 font, then a page and its content per page
             string kids = string.Join(" ", pages.Select((p, i) => (4 + 2 * i) + " 0 R"));
             objects.Add("<< /Type /Catalog /Pages 2 0 R >>");
@@ -167,10 +168,9 @@ namespace Microsoft.Office.Interop.Word
                     content.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '\n");
                 content.Append("ET");
                 objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (5 + 2 * i) + " 0 R >>");
-                objects.Add("<< /Length " + System.Text.Encoding.GetEncoding(1252).GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
+                objects.Add("<< /Length " + latin.GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
             }
 
-            Encoding latin = System.Text.Encoding.GetEncoding(1252);
             MemoryStream output = new MemoryStream();
             List<long> offsets = new List<long>();
             Action<string> write = s => { byte[] b = latin.GetBytes(s); output.Write(b, 0, b.Length); };
