@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using EJuiceCalculator;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
     public class BrowsingTests
     {
-        private static T Find<T>(Form theForm, string name) where T : Control
-        {
-            return (T)theForm.Controls.Find(name, true).Single();
-        }
 
         private static Ingredient AddIngredient(JuiceData juiceData, Ingredient.IngredientTypeValues theType, string name, decimal stock)
         {

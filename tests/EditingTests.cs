@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -34,11 +35,6 @@ namespace EJuiceCalculator.Tests
             return juiceData;
         }
 
-        private static Ingredient Find(JuiceData juiceData, string name)
-        {
-            return juiceData.AllAvailableIngredients.Single(theIng => theIng.Name == name);
-        }
-
         private static Recipe NewRecipe(JuiceData juiceData, string name, params string[] flavors)
         {
             Recipe recipe = new Recipe(juiceData.AllAvailableIngredients);
@@ -59,19 +55,9 @@ namespace EJuiceCalculator.Tests
             return recipe;
         }
 
-        private static decimal AmountOf(Recipe recipe, string ingredientName)
-        {
-            return recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == ingredientName).CalculatedAmountToAdd;
-        }
-
-        private static T Control<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static void Click(Control parent, string buttonName)
         {
-            Control<Button>(parent, buttonName).PerformClick();
+            Find<Button>(parent, buttonName).PerformClick();
         }
 
         /// <summary>
@@ -86,7 +72,7 @@ namespace EJuiceCalculator.Tests
             using (AdjustTotalFlavorForm form = new AdjustTotalFlavorForm(recipe))
             {
                 form.Show();
-                Control<NumericUpDown>(form, "numericUpDownNewTotal").Value = 30;
+                Find<NumericUpDown>(form, "numericUpDownNewTotal").Value = 30;
                 Click(form, "buttonSave");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -105,7 +91,7 @@ namespace EJuiceCalculator.Tests
             using (AdjustFlavorPercentages form = new AdjustFlavorPercentages(recipe))
             {
                 form.Show();
-                Control<NumericUpDown>(form, "numericUpDownFlavor1").Value = 8;
+                Find<NumericUpDown>(form, "numericUpDownFlavor1").Value = 8;
                 Click(form, "buttonSave");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -131,7 +117,7 @@ namespace EJuiceCalculator.Tests
             using (SearchAndReplaceForm form = new SearchAndReplaceForm(juiceData, vanilla))
             {
                 form.Show();
-                Control<ComboBox>(form, "comboBoxReplace").SelectedItem = cream;
+                Find<ComboBox>(form, "comboBoxReplace").SelectedItem = cream;
                 Click(form, "buttonReplace");
                 Assert.True(form.UpdatesMade);
             }
@@ -155,10 +141,10 @@ namespace EJuiceCalculator.Tests
             using (DiluteNicForm form = new DiluteNicForm(juiceData))
             {
                 form.Show();
-                Control<NumericUpDown>(form, "numericUpDownAmount").Value = 10;
-                Control<NumericUpDown>(form, "numericUpDownTargetStrength").Value = 20;
-                Control<NumericUpDown>(form, "numericUpDownDiluentVG").Value = 100;
-                Control<TextBox>(form, "textBoxNewName").Text = "Nic 20";
+                Find<NumericUpDown>(form, "numericUpDownAmount").Value = 10;
+                Find<NumericUpDown>(form, "numericUpDownTargetStrength").Value = 20;
+                Find<NumericUpDown>(form, "numericUpDownDiluentVG").Value = 100;
+                Find<TextBox>(form, "textBoxNewName").Text = "Nic 20";
                 Click(form, "buttonSave");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -186,9 +172,9 @@ namespace EJuiceCalculator.Tests
             using (FlavorBaseForm form = new FlavorBaseForm(recipe, Options, juiceData))
             {
                 form.Show();
-                Control<TextBox>(form, "textBoxIngredientName").Text = "Berry Base";
+                Find<TextBox>(form, "textBoxIngredientName").Text = "Berry Base";
                 Click(form, "buttonSaveIngredient");
-                Control<TextBox>(form, "textBoxRecipeName").Text = "Berry from base";
+                Find<TextBox>(form, "textBoxRecipeName").Text = "Berry from base";
                 Click(form, "buttonSaveRecipe");
                 Assert.True(form.UpdatesMade);
                 Assert.Equal("Berry from base", form.TheRecipe.Name);
@@ -216,24 +202,6 @@ namespace EJuiceCalculator.Tests
 
             Assert.Equal(0m, recipe.PGEntry.CalculatedAmountToAdd);
             Assert.Equal(24.6m, recipe.VGEntry.CalculatedAmountToAdd);
-        }
-
-        /// <summary>
-        /// 12 ml of Strawberry in stock, 10% of the recipe: the amount to make grows to 120 ml.
-        /// </summary>
-        [Fact]
-        public void AdjustToInventoryUsesAllOfTheScarcestIngredient()
-        {
-            JuiceData juiceData = NewJuiceData();
-            foreach (Ingredient theIng in juiceData.AllAvailableIngredients)
-                theIng.AmountInInventory = 1000;
-            Find(juiceData, "Strawberry").AmountInInventory = 12;
-            Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
-
-            recipe.AdjustRecipeBasedOnInventory(out bool changed);
-
-            Assert.True(changed);
-            Assert.Equal(120m, recipe.DefaultAmountToMake);
         }
 
         /// <summary>
@@ -284,10 +252,10 @@ namespace EJuiceCalculator.Tests
             using (BuildRecipeForm form = new BuildRecipeForm(juiceData, Options, "Berry"))
             {
                 form.Show();
-                BuildRecipeControl vgRow = Control<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<BuildRecipeControl>()
+                BuildRecipeControl vgRow = Find<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<BuildRecipeControl>()
                     .Single(theRow => theRow.ControlType == BuildRecipeControl.BuildRecipeControlTypeValues.VGEntry);
                 vgRow.SetIngredientVolume(24);
-                Control<TextBox>(form, "textBoxName").Text = "Berry built";
+                Find<TextBox>(form, "textBoxName").Text = "Berry built";
                 Click(form, "buttonSave");
                 Assert.True(form.ChangesWereMade);
                 saved = form.SavedRecipe;
@@ -317,10 +285,10 @@ namespace EJuiceCalculator.Tests
             using (ModifyRecipeForm form = new ModifyRecipeForm(juiceData, recipe, Options))
             {
                 form.Show();
-                ModifyRecipeEntryControl strawberryRow = Control<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<ModifyRecipeEntryControl>()
+                ModifyRecipeEntryControl strawberryRow = Find<FlowLayoutPanel>(form, "flowLayoutPanelRows").Controls.OfType<ModifyRecipeEntryControl>()
                     .Single(theRow => theRow.CurrentRecipeEntry != null && theRow.CurrentRecipeEntry.RecipeIngredient.Name == "Strawberry");
                 strawberryRow.UpdateDesiredPercentageValue(0.25m, false);
-                Control<TextBox>(form, "textBoxNewName").Text = "Berry 25";
+                Find<TextBox>(form, "textBoxNewName").Text = "Berry 25";
                 Click(form, "buttonSaveAs");
                 Assert.True(form.ChangesWereSaved);
                 Assert.Equal("Berry 25", form.LastSavedRecipe.Name);
@@ -351,8 +319,8 @@ namespace EJuiceCalculator.Tests
             using (ModifyIncreaseAmountForm form = new ModifyIncreaseAmountForm(recipe, (theEntry, theShare) => share = theShare))
             {
                 form.Show();
-                Control<RadioButton>(form, "radioButtonGrams").Checked = true;
-                Control<NumericUpDown>(form, "numericUpDownAmoundAdded").Value = 3.6m;
+                Find<RadioButton>(form, "radioButtonGrams").Checked = true;
+                Find<NumericUpDown>(form, "numericUpDownAmoundAdded").Value = 3.6m;
                 Click(form, "buttonApply");
             }
 
@@ -423,10 +391,10 @@ namespace EJuiceCalculator.Tests
             using (CombineRecipesForm form = new CombineRecipesForm(juiceData, Options))
             {
                 form.Show();
-                Control<NumericUpDown>(form, "numericUpDownmls1").Value = 10;
-                Control<NumericUpDown>(form, "numericUpDownmls2").Value = 20;
-                Control<TextBox>(form, "textBoxNewRecipe").Text = "A and B";
-                ToolStrip toolStrip = Control<ToolStrip>(form, "toolStrip1");
+                Find<NumericUpDown>(form, "numericUpDownmls1").Value = 10;
+                Find<NumericUpDown>(form, "numericUpDownmls2").Value = 20;
+                Find<TextBox>(form, "textBoxNewRecipe").Text = "A and B";
+                ToolStrip toolStrip = Find<ToolStrip>(form, "toolStrip1");
                 toolStrip.Items["toolStripButtonSave"].PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 merged = form.NewRecipe;

@@ -10,6 +10,7 @@ using SelroFen;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 using S = DocumentFormat.OpenXml.Spreadsheet;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -72,11 +73,6 @@ namespace EJuiceCalculator.Tests
             return path;
         }
 
-        private static Ingredient Find(JuiceData juiceData, string name)
-        {
-            return juiceData.AllAvailableIngredients.Single(theIng => theIng.Name == name);
-        }
-
         /// <summary>
         /// The recipe holds Strawberry at 10% and Vanilla at 5% of the ingredients of the open file.
         /// </summary>
@@ -86,11 +82,6 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(0.10m, recipe.AllIngredients.Single(e => e.RecipeIngredient.Name == "Strawberry").RecipePercentage);
             Assert.Equal(0.05m, recipe.AllIngredients.Single(e => e.RecipeIngredient.Name == "Vanilla").RecipePercentage);
             Assert.All(recipe.AllIngredients, e => Assert.Contains(e.RecipeIngredient, juiceData.AllAvailableIngredients));
-        }
-
-        private static T Control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         /// <summary>
@@ -135,8 +126,8 @@ namespace EJuiceCalculator.Tests
         {
             return form =>
             {
-                Control<RadioButton>(form, radioButtonName).Checked = true;
-                Control<Button>(form, "buttonOK").PerformClick();
+                Find<RadioButton>(form, radioButtonName).Checked = true;
+                Find<Button>(form, "buttonOK").PerformClick();
             };
         }
 
@@ -149,11 +140,11 @@ namespace EJuiceCalculator.Tests
             using (ImportRecipeXMLForm form = new ImportRecipeXMLForm(juiceData, Options))
             {
                 form.Show();
-                Control<TextBox>(form, "textBoxFileName").Text = source;
-                Control<Button>(form, "buttonOpen").PerformClick();
-                Control<Button>(form, "buttonSelectAll").PerformClick();
+                Find<TextBox>(form, "textBoxFileName").Text = source;
+                Find<Button>(form, "buttonOpen").PerformClick();
+                Find<Button>(form, "buttonSelectAll").PerformClick();
                 Answer(DuplicateChoice("radioButtonDontImport"), Dismiss);
-                Control<Button>(form, "buttonImport").PerformClick();
+                Find<Button>(form, "buttonImport").PerformClick();
             }
 
             Assert.Equal(new[] { "From Other", "Taken" }, juiceData.AllRecipes.Select(r => r.Name).OrderBy(n => n));
@@ -165,7 +156,7 @@ namespace EJuiceCalculator.Tests
         public void RecFileFromTheMenuBecomesANewRecipeRenamedByTheImporterWhenTaken()
         {
             string path = Path.Combine(TempFolder, "one.rec");
-            File.WriteAllLines(path, new[] { "Taken", "30", "3", "100", "100", "30", "2", "Strawberry", "10", "100", "Vanilla", "5", "100", "" });
+            File.WriteAllLines(path, new[] { "Taken", "30", "3", "100", "100", "30", "2", "Strawberry", "10", "100", "Vanilla", "5", "100", "Steep a week" });
             JuiceData juiceData = NewJuiceData("Taken");
 
             // The calls MainForm's "Import from EJuiceMeUp" item makes
@@ -178,6 +169,10 @@ namespace EJuiceCalculator.Tests
 
             Assert.Equal(new[] { "Taken", "Taken(2)" }, juiceData.AllRecipes.Select(r => r.Name).OrderBy(n => n));
             AssertStrawberryVanilla(juiceData, "Taken(2)");
+            Recipe recipe = juiceData.AllRecipes.Single(r => r.Name == "Taken(2)");
+            recipe.CalculateRecipe();
+            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
+            Assert.Contains("Steep a week", recipe.Notes);
         }
 
         [Fact]
@@ -187,13 +182,15 @@ namespace EJuiceCalculator.Tests
             using (ImportTextDataForm form = new ImportTextDataForm(Options, juiceData))
             {
                 form.Show();
-                Control<RichTextBox>(form, "richTextBoxRecipe").Text = "Pasted Recipe\n\n10% Strawberry\n5% Vanilla\n";
+                Find<RichTextBox>(form, "richTextBoxRecipe").Text = "Pasted Recipe\n\n10% Strawberry\n5% Vanilla\n";
                 Answer(Dismiss);
-                Control<Button>(form, "buttonImport").PerformClick();
+                Find<Button>(form, "buttonImport").PerformClick();
                 Assert.True(form.ChangesWereMade);
                 Assert.Same(form.LastRecipeImported, juiceData.AllRecipes.Single());
             }
             AssertStrawberryVanilla(juiceData, "Pasted Recipe");
+            // The flavors named like existing ones were matched to them, not added again.
+            Assert.Single(juiceData.AllAvailableIngredients, theIng => theIng.Name == "Strawberry");
         }
 
         [Fact]
@@ -292,10 +289,7 @@ namespace EJuiceCalculator.Tests
             string siteFolder = Path.Combine(TempFolder, "site");
             Directory.CreateDirectory(siteFolder);
             Assert.True(NewJuiceData("Kit Recipe").SaveData(Path.Combine(siteFolder, ImportFromWebsiteForm.StarterKitFileName)));
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             JuiceData juiceData = new JuiceData(true, Options);
 
             using (StarterKitSite.Site site = new StarterKitSite.Site(siteFolder, port))
@@ -303,9 +297,9 @@ namespace EJuiceCalculator.Tests
             {
                 Environment.SetEnvironmentVariable("EJUICE_DOWNLOAD_SITE", site.Address);
                 form.Show();   // downloads and lists the kit
-                Control<Button>(form, "buttonSelectAllRecipes").PerformClick();
+                Find<Button>(form, "buttonSelectAllRecipes").PerformClick();
                 Answer(Dismiss);
-                Control<Button>(form, "buttonImport").PerformClick();
+                Find<Button>(form, "buttonImport").PerformClick();
                 Assert.True(form.UpdatesWereMade);
             }
 
@@ -322,11 +316,11 @@ namespace EJuiceCalculator.Tests
             using (ExportXMLForm form = new ExportXMLForm(juiceData, Options))
             {
                 form.Show();
-                CheckedListBox list = Control<CheckedListBox>(form, "checkedListBoxRecipes");
+                CheckedListBox list = Find<CheckedListBox>(form, "checkedListBoxRecipes");
                 list.SetItemChecked(1, true);
                 list.SelectedIndex = 1;
                 Answer(PickFile(path), Dismiss);
-                Control<Button>(form, "buttonSaveAs").PerformClick();
+                Find<Button>(form, "buttonSaveAs").PerformClick();
             }
 
             JuiceData exported = JuiceData.LoadData(path, Options, true);

@@ -82,7 +82,7 @@ namespace EJuiceCalculator.Tests
 
         private T Find<T>(string name) where T : Control
         {
-            return (T)Form.Controls.Find(name, true).Single();
+            return TestSupport.Find<T>(Form, name);
         }
 
         private ToolStripItem Item(string name)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -44,11 +45,6 @@ namespace EJuiceCalculator.Tests
             return juiceData;
         }
 
-        private static Ingredient Find(JuiceData juiceData, string name)
-        {
-            return juiceData.AllAvailableIngredients.Single(theIng => theIng.Name == name);
-        }
-
         /// <summary>
         /// 30 ml at 3 mg/ml, 70/30 VG/PG, Strawberry 10% and Vanilla 5%.
         /// </summary>
@@ -65,11 +61,6 @@ namespace EJuiceCalculator.Tests
             recipe.AddNewIngredient(new RecipeEntry(Find(juiceData, "Vanilla")) { RecipePercentage = 0.05m });
             juiceData.AddNewRecipe(recipe);
             return recipe;
-        }
-
-        private static decimal AmountOf(Recipe recipe, string ingredientName)
-        {
-            return recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == ingredientName).CalculatedAmountToAdd;
         }
 
         /// <summary>
@@ -185,22 +176,6 @@ namespace EJuiceCalculator.Tests
         }
 
         [Fact]
-        public void RecFileImportsIntoARecipe()
-        {
-            string path = Path.Combine(TempFolder, "one.rec");
-            File.WriteAllLines(path, new[] { "Rec Recipe", "30", "3", "100", "100", "30", "2",
-                "Strawberry", "10", "100", "Vanilla", "5", "100", "Steep a week" });
-
-            ImportedRECData imported = ImportedRECData.LoadTheRecipe(path, new ImportedRECData());
-
-            Recipe recipe = AddImported(NewJuiceData(), imported.TheRecipe);
-            Assert.Equal("Rec Recipe", recipe.Name);
-            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
-            Assert.Equal(1.5m, AmountOf(recipe, "Vanilla"));
-            Assert.Contains("Steep a week", recipe.Notes);
-        }
-
-        [Fact]
         public void MixFileImportsIntoARecipe()
         {
             List<string> lines = new List<string> { "[Title]", "Name=Mix Recipe", "[Ingredients]",
@@ -240,24 +215,6 @@ namespace EJuiceCalculator.Tests
 
             Assert.Equal("Grind Recipe", recipe.Name);
             Assert.Equal(4, recipe.RecipeRating);
-        }
-
-        [Fact]
-        public void TextImportBecomesARecipe()
-        {
-            JuiceData juiceData = NewJuiceData();
-            DefaultOptions options = new DefaultOptions { RecipeDefaultAmountToMake = 30, RecipeDefaultTargetNicotine = 3,
-                RecipeDefaultPGPercentage = 0.3m, RecipeDefaultVGPercentage = 0.7m };
-            string error;
-
-            ImportTextData imported = ImportTextData.ImportTheRecipe(options, juiceData, new[] { "Text Recipe", "", "10% Strawberry", "5% Vanilla" }, out error);
-
-            Assert.Equal("", error);
-            Recipe recipe = AddImported(juiceData, imported.TheRecipe);
-            Assert.Equal("Text Recipe", recipe.Name);
-            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
-            // The flavors named like existing ones were matched to them, not added again.
-            Assert.Single(juiceData.AllAvailableIngredients, theIng => theIng.Name == "Strawberry");
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 // Test classes share static state (DefaultOptions.PortableMode/PortablePathName, which several set to
 // a data folder of their own, and EJUICE_DOWNLOAD_SITE), so they run one after another.
@@ -37,11 +38,6 @@ namespace EJuiceCalculator.Tests
             DefaultOptions.PortablePathName = OldPath;
         }
 
-        private static T Control<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void OptionChangedInOptionsFormIsSavedAndLoadedBack()
         {
@@ -49,11 +45,11 @@ namespace EJuiceCalculator.Tests
             using (OptionsForm form = new OptionsForm(options, new JuiceData()))
             {
                 form.Show();
-                Control<NumericUpDown>(form, "numericUpDownAmountToMake").Value = 45;
+                Find<NumericUpDown>(form, "numericUpDownAmountToMake").Value = 45;
                 // shown as percent, kept as a fraction
-                Control<NumericUpDown>(form, "numericUpDownRecipePG").Value = 70;
-                Control<CheckBox>(form, "checkBoxAutoCheckForUpdates").Checked = false;
-                Control<Button>(form, "buttonSaveDefaults").PerformClick();
+                Find<NumericUpDown>(form, "numericUpDownRecipePG").Value = 70;
+                Find<CheckBox>(form, "checkBoxAutoCheckForUpdates").Checked = false;
+                Find<Button>(form, "buttonSaveDefaults").PerformClick();
             }
 
             DefaultOptions loaded = DefaultOptions.LoadDefaults();
@@ -70,8 +66,8 @@ namespace EJuiceCalculator.Tests
             using (OptionsForm form = new OptionsForm(options, new JuiceData()))
             {
                 form.Show();
-                Control<NumericUpDown>(form, "numericUpDownAmountToMake").Value = before + 5;
-                Control<Button>(form, "buttonCancel").PerformClick();
+                Find<NumericUpDown>(form, "numericUpDownAmountToMake").Value = before + 5;
+                Find<Button>(form, "buttonCancel").PerformClick();
             }
             Assert.Equal(before, options.RecipeDefaultAmountToMake);
         }
@@ -114,9 +110,9 @@ namespace EJuiceCalculator.Tests
             using (Timer timer = AnswerMessageBoxes(DialogResult.OK))
             {
                 form.Show();
-                Assert.Equal(Path.GetFileName(juiceBackup), Control<ComboBox>(form, "comboBoxJuiceData").Text);
-                Control<Button>(form, "buttonOpenJuiceData").PerformClick();
-                Control<Button>(form, "buttonRestoreOptions").PerformClick();
+                Assert.Equal(Path.GetFileName(juiceBackup), Find<ComboBox>(form, "comboBoxJuiceData").Text);
+                Find<Button>(form, "buttonOpenJuiceData").PerformClick();
+                Find<Button>(form, "buttonRestoreOptions").PerformClick();
 
                 Assert.Equal(Path.GetFileName(juiceBackup), Path.GetFileName(form.OpenedJuiceFile));
                 Assert.Equal(120m, form.OpenedOptions.RecipeDefaultAmountToMake);
@@ -135,9 +131,9 @@ namespace EJuiceCalculator.Tests
             using (BackupOptions backupOptions = new BackupOptions(options))
             {
                 backupOptions.Show();
-                Control<RadioButton>(backupOptions, "radioButtonProgramExit").Checked = true;
-                Control<TextBox>(backupOptions, "textBoxBackupDirectory").Text = Path.Combine(TempFolder, "backups");
-                Control<Button>(backupOptions, "buttonSave").PerformClick();
+                Find<RadioButton>(backupOptions, "radioButtonProgramExit").Checked = true;
+                Find<TextBox>(backupOptions, "textBoxBackupDirectory").Text = Path.Combine(TempFolder, "backups");
+                Find<Button>(backupOptions, "buttonSave").PerformClick();
             }
 
             using (Timer timer = AnswerMessageBoxes(DialogResult.OK))
@@ -152,7 +148,7 @@ namespace EJuiceCalculator.Tests
                 using (RestoreForm form = new RestoreForm(DefaultOptions.LoadDefaults()))
                 {
                     form.Show();
-                    Control<Button>(form, "buttonOpenJuiceData").PerformClick();
+                    Find<Button>(form, "buttonOpenJuiceData").PerformClick();
                     Assert.Equal(Path.GetFileName(backup), Path.GetFileName(form.OpenedJuiceFile));
                 }
             }
@@ -174,15 +170,6 @@ namespace EJuiceCalculator.Tests
 
             Assert.Equal(new[] { juice[2], oldLabels }.OrderBy(n => n),
                 Directory.GetFiles(TempFolder, "*_Backup_*").Select(Path.GetFileName).OrderBy(n => n));
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         [Fact]

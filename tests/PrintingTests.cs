@@ -12,6 +12,7 @@ using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -58,11 +59,6 @@ namespace EJuiceCalculator.Tests
             foreach (string file in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(TempFolder) + "*"))
                 File.Delete(file);
             Directory.Delete(TempFolder, true);
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         private static int Count(string text, string part)
@@ -225,22 +221,14 @@ namespace EJuiceCalculator.Tests
         }
 
         [Fact]
-        public void PrintIngredientsListsEveryIngredient()
+        public void PrintIngredientsListsEveryIngredientFromThePageMargin()
         {
-            string text = PrintedText(() => new PrintIngredients(Options, Data));
-
-            Assert.Contains("Ingredient Name", text);
-            foreach (string name in new[] { "Nic 100", "Strawberry", "Vanilla" })
-                Assert.Contains(name, text);
-        }
-
-        [Fact]
-        public void PrintedTextLandsAtThePageMarginLikeTheLines()
-        {
-            // The margins are 1 inch, 72 points. Text placed in points instead of 1/100 inch
-            // would start at 100 points, and the right-hand columns would run off the page.
             string words = PrintedText(() => new PrintIngredients(Options, Data), null, "-bbox");
 
+            foreach (string word in new[] { "Ingredient", "Nic", "100", "Strawberry", "Vanilla" })
+                Assert.Contains(">" + word + "</word>", words);
+            // The margins are 1 inch, 72 points. Text placed in points instead of 1/100 inch
+            // would start at 100 points, and the right-hand columns would run off the page.
             Match heading = Regex.Match(words, "<word xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>Ingredient</word>");
             Assert.True(heading.Success, words);
             Assert.InRange(double.Parse(heading.Groups[1].Value, CultureInfo.InvariantCulture), 71, 73);
