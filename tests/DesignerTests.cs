@@ -9,6 +9,7 @@ using CustomReportGenerator;
 using PrintPageDesigner;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -69,22 +70,6 @@ namespace EJuiceCalculator.Tests
             }
         }
 
-        /// <summary>
-        /// Answers the printer choice dialog with its OK button.
-        /// </summary>
-        private static void AcceptNextDialog()
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Print");
-                if (dialog == null) return;
-                timer.Stop();
-                dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            timer.Start();
-        }
-
         private static Recipe MakeRecipe(string name, string notes)
         {
             Recipe recipe = new Recipe();
@@ -119,8 +104,8 @@ namespace EJuiceCalculator.Tests
                     loaded.FieldEntries.Select(f => f.FieldType).ToArray());
 
                 PagePrinter printer = new PagePrinter();
-                AcceptNextDialog();
-                Assert.True(printer.PrintSetup(loaded, recipe));
+                // The printer choice is accepted.
+                AnswerWindows(() => Assert.True(printer.PrintSetup(loaded, recipe)));
                 BitmapPrintController controller = new BitmapPrintController();
                 printer.PrintController = controller;
                 printer.Print();

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -120,33 +121,18 @@ namespace EJuiceCalculator.Tests
         private static List<string> Answering(Action job, string button, string password = null)
         {
             List<string> asked = new List<string>();
-            DateTime giveUp = DateTime.Now.AddSeconds(60);
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            AnswerWindows(job, form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                asked.Add(form.Text);
+                if (form is GetPasswordForm passwordForm)
                 {
-                    asked.Add(form.Text);
-                    if (DateTime.Now > giveUp)
-                        form.Close();
-                    else if (form is GetPasswordForm passwordForm)
-                    {
-                        passwordForm.textBoxPassword.Text = password;
-                        passwordForm.AcceptButton.PerformClick();
-                    }
-                    else
-                        form.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick();
+                    passwordForm.textBoxPassword.Text = password;
+                    passwordForm.AcceptButton.PerformClick();
                 }
-            };
-            timer.Start();
-            try
-            {
-                job();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                else
+                    form.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick();
+                return true;
+            });
             return asked.Distinct().ToList();
         }
 

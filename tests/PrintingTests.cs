@@ -86,48 +86,6 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
-        /// Runs the job on this thread while a timer answers each window it opens: answer gets the
-        /// first say, then a print preview prints and closes, and any other modal window (the print
-        /// dialog) is accepted. After a minute every open modal window is closed so no test hangs.
-        /// </summary>
-        private static void AnswerWindows(Action job, Func<Form, bool> answer = null)
-        {
-            DateTime giveUp = DateTime.Now.AddSeconds(60);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!form.Visible || !form.Modal)
-                        continue;
-                    if (DateTime.Now > giveUp)
-                        form.Close();
-                    else if (answer != null && answer(form))
-                        continue;
-                    else if (form is CoolPrintPreviewDialog)
-                    {
-                        ToolStripItem print = form.Controls.OfType<ToolStrip>().Single().Items["buttonPrint"];
-                        if (!print.Enabled)
-                            continue;
-                        print.PerformClick();
-                        form.Close();
-                    }
-                    else if (form.AcceptButton != null)
-                        form.AcceptButton.PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                job();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        /// <summary>
         /// Runs the job and returns the text of the PDF files it printed. The queue names its
         /// files after the job's title, so a new job may overwrite an older file of that name.
         /// </summary>
