@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using CustomReportGenerator;
+using PrintPageDesigner;
 using SelroFen;
 using Xunit;
 using static EJuiceCalculator.Tests.TestSupport;
@@ -140,6 +142,27 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(0.05m, loadedFirst.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Vanilla").RecipePercentage);
             loadedFirst.CalculateRecipe();
             Assert.Equal(3m, loadedFirst.CalculatedNicLevel);
+        }
+
+        /// <summary>
+        /// A recipe not shown since its file was loaded gives a custom report its nicotine level.
+        /// </summary>
+        [Fact]
+        public void LoadedRecipesGiveTheirAmountsToACustomReport()
+        {
+            JuiceData juiceData = NewJuiceData();
+            NewRecipe(juiceData, "First");
+            NewRecipe(juiceData, "Second").DefaultAmountToMake = 60;
+            string path = Path.Combine(TempFolder, "juice.xml");
+            Assert.True(juiceData.SaveData(path), JuiceData.GetLastError());
+            CustomReport report = new CustomReport("Nicotine");
+            report.Columns.Add(new CustomReportColumn("Name", PictureObject.FieldTypes.RecipeName));
+            report.Columns.Add(new CustomReportColumn("Nicotine", PictureObject.FieldTypes.RecipeNicotineLevel));
+            string reportPath = Path.Combine(TempFolder, "report.txt");
+
+            report.CreateTextFile(reportPath, JuiceData.LoadData(path, Options, false).AllRecipes);
+
+            Assert.Contains("Second\t3.00", File.ReadAllLines(reportPath));
         }
 
         [Fact]

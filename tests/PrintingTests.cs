@@ -146,7 +146,7 @@ namespace EJuiceCalculator.Tests
         public void PrintAllRecipesPrintsEachRecipeOnItsOwnPage()
         {
             List<Recipe> recipes = new List<Recipe> { NewRecipe("First Mix"), NewRecipe("Second Mix") };
-            // As loaded from a file and never shown: no amounts until the print calculates them.
+            // As added by an import and never shown: no amounts until the print calculates them.
             recipes[1].AllIngredients.ForEach(entry => entry.CalculatedAmountToAdd = 0);
 
             string text = PrintedText(() => new PrintRecipe(recipes, Options));

@@ -927,6 +927,11 @@ namespace SelroFen
 
             theRecipe.ResolveAssociatedIngredients();
 
+            // Each recipe's amounts are worked out once its entries use the file's ingredients, so
+            // a recipe that is never shown gives its real amounts to reports, prints and labels.
+            foreach (Recipe rEntry in theRecipe.AllRecipes)
+                rEntry.CalculateRecipe();
+
             return theRecipe;
         }
 

@@ -75,7 +75,7 @@ namespace SelroFen
     /// </summary>
     void PrepareRecipe(Recipe recipeToPrint)
     {
-      // A recipe that was loaded but never shown holds no amounts until it is calculated.
+      // A recipe added by an import and never shown holds no amounts until it is calculated.
       recipeToPrint.CalculateRecipe();
       theRecipe = recipeToPrint;
       OrderedEntries = new List<RecipeEntry>();
