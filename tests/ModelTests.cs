@@ -226,18 +226,28 @@ namespace EJuiceCalculator.Tests
             Assert.Contains("Shake well", recipe.Notes);
         }
 
-        [Fact]
-        public void JuiceGrinderFileImportsIntoARecipe()
+        /// <summary>
+        /// Each Juice Grinder version's reader: the file's 24 mg/ml base gives 90 / 24 = 3.75 ml
+        /// of nicotine, and its target PG/VG 30/70 is the recipe's.
+        /// </summary>
+        [Theory]
+        [InlineData("GRND300")]
+        [InlineData("GRND400")]
+        [InlineData("GRND500")]
+        public void JuiceGrinderFileImportsIntoARecipe(string version)
         {
             string path = Path.Combine(TempFolder, "one.xml");
-            File.WriteAllText(path, "<GRND500><Base><BaseNicPct>100</BaseNicPct><BaseNicPG>100</BaseNicPG><TargetNicMg>3</TargetNicMg>" +
-                "<TargetAmount>30</TargetAmount><Flav1Name>Strawberry</Flav1Name><Flav1Pct>10</Flav1Pct><Flav1PGPct>100</Flav1PGPct></Base>" +
-                "<Misc><Notes>From the grinder</Notes><RecName>Grind Recipe</RecName><Rating>80</Rating></Misc><Results /></GRND500>");
+            File.WriteAllText(path, "<" + version + "><Base><BaseNicPct>24</BaseNicPct><BaseNicPG>100</BaseNicPG><TargetNicMg>3</TargetNicMg>" +
+                "<TargetAmount>30</TargetAmount><TargetPctPG>30</TargetPctPG><TargetPctVG>70</TargetPctVG>" +
+                "<Flav1Name>Strawberry</Flav1Name><Flav1Pct>10</Flav1Pct><Flav1PGPct>100</Flav1PGPct></Base>" +
+                "<Misc><Notes>From the grinder</Notes><RecName>Grind Recipe</RecName><Rating>80</Rating></Misc><Results /></" + version + ">");
 
             Recipe recipe = AddImported(NewJuiceData(), ImportGrindData.LoadTheRecipe(path));
 
             Assert.Equal("Grind Recipe", recipe.Name);
             Assert.Equal(4, recipe.RecipeRating);
+            Assert.Equal(3.75m, AmountOf(recipe, "Nicotine"));
+            Assert.Equal(0.7m, recipe.CalculatedVGLevel);
         }
     }
 }

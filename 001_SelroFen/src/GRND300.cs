@@ -257,6 +257,7 @@ public class GRND300
 
         GREntryNic.RecipeAmountToMakeML = GBase.TargetAmount;
         GREntryNic.RecipeTotalNicotineMGperML = GBase.BaseNicPct;
+        GingNic.DefaultMGNicotineLevel = GBase.BaseNicPct;
         GingNic.DefaultPGPercentage = GBase.BaseNicPG / 100;
         GingNic.DefaultVGPercentage = GBase.BaseNicVG / 100;
         if (GResults.rNicMl != 0)
@@ -313,6 +314,8 @@ public class GRND300
         if (GREntryPGA.RecipePercentage > 0) { GRecipe.AddNewIngredient(GREntryPGA); }
         GRecipe.DefaultAmountToMake = GBase.TargetAmount;
         GRecipe.DefaultNicotineLevel = GBase.TargetNicMg;
+        GRecipe.PGEntry.RecipeTotalPercentageInRecipe = GBase.TargetPctPG / 100;
+        GRecipe.VGEntry.RecipeTotalPercentageInRecipe = GBase.TargetPctVG / 100;
 
 
         return GRecipe;

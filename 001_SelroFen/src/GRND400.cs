@@ -228,6 +228,7 @@ namespace SelroFen
             RecipeEntry nicentry = new RecipeEntry(nic);
             nicentry.RecipeAmountToMakeML = GBase.TargetAmount;
             nicentry.RecipeTotalNicotineMGperML = GBase.BaseNicPct;
+            nic.DefaultMGNicotineLevel = GBase.BaseNicPct;
             nic.DefaultPGPercentage = GBase.BaseNicPG / 100M;
             nic.DefaultVGPercentage = GBase.BaseNicVG / 100M;
             if (GResults.rNicMl != 0.0M)
@@ -289,6 +290,8 @@ namespace SelroFen
             
             rec.DefaultAmountToMake = GBase.TargetAmount;
             rec.DefaultNicotineLevel = GBase.TargetNicMg;
+            rec.PGEntry.RecipeTotalPercentageInRecipe = GBase.TargetPctPG / 100M;
+            rec.VGEntry.RecipeTotalPercentageInRecipe = GBase.TargetPctVG / 100M;
 
             return rec;
         }

@@ -367,6 +367,7 @@ namespace SelroFen {
             RecipeEntry Nicotinere = new RecipeEntry(Nicotine);
             Nicotinere.RecipeAmountToMakeML = GBase.TargetAmount;
             Nicotinere.RecipeTotalNicotineMGperML = GBase.BaseNicPct; // this is not a mistake. 'Pct' is upper case.
+            Nicotine.DefaultMGNicotineLevel = GBase.BaseNicPct;
             Nicotine.DefaultPGPercentage = GBase.BaseNicPG / 100;
             Nicotine.DefaultVGPercentage = GBase.BaseNicVG / 100;
             if (GResults.rNicMl != decimal.Zero) {
@@ -436,6 +437,8 @@ namespace SelroFen {
  
             r.DefaultAmountToMake = GBase.TargetAmount;
             r.DefaultNicotineLevel = GBase.TargetNicMg;
+            r.PGEntry.RecipeTotalPercentageInRecipe = GBase.TargetPctPG / 100;
+            r.VGEntry.RecipeTotalPercentageInRecipe = GBase.TargetPctVG / 100;
 
             return r;
         }
