@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SelroFen;
@@ -329,13 +330,16 @@ namespace EJuiceCalculator.Tests
 
         /// <summary>
         /// Copy: the new name passes the recipe window's check, and the copy is a recipe of its
-        /// own (a change to it leaves the recipe it came from as it was).
+        /// own (a change to it, or its making, leaves the recipe it came from as it was).
         /// </summary>
         [Fact]
         public void CopiedRecipeIsARecipeOfItsOwn()
         {
             JuiceData juiceData = NewJuiceData();
             Recipe recipe = NewRecipe(juiceData, "Berry", "Strawberry", "Vanilla");
+            recipe.LastMadeDate = new DateTime(2026, 12, 1);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            Assert.True(juiceData.SaveData(path), JuiceData.GetLastError());
             string newName;
 
             using (NewRecipeForm form = new NewRecipeForm(Options, juiceData.AllRecipes, false, recipe))
@@ -350,9 +354,14 @@ namespace EJuiceCalculator.Tests
             copy.Name = newName;
             juiceData.AddNewRecipe(copy);
             copy.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage = 0.2m;
+            copy.LastMadeDate = DateTime.Today;
+            Assert.True(juiceData.SaveData(path), JuiceData.GetLastError());
+            System.IO.File.Delete(path);
 
             Assert.Equal(new[] { "Berry", "Berry copy" }, juiceData.AllRecipes.Select(theRecipe => theRecipe.Name));
             Assert.Equal(0.1m, recipe.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Strawberry").RecipePercentage);
+            Assert.Single(recipe.TheHistory.HistoryEntries);
+            Assert.Equal(2, copy.TheHistory.HistoryEntries.Count);
         }
 
         /// <summary>
@@ -378,7 +387,7 @@ namespace EJuiceCalculator.Tests
         }
         /// <summary>
         /// 10 ml of A (Strawberry 10%) and 20 ml of B (Vanilla 10%), both 3 mg/ml: 30 ml holding
-        /// 1 ml of Strawberry and 2 ml of Vanilla, still at 3 mg/ml.
+        /// 1 ml of Strawberry and 2 ml of Vanilla, still at 3 mg/ml. A and B still make 30 ml.
         /// </summary>
         [Fact]
         public void MergedRecipeHoldsBothRecipesInTheAmountsAsked()
@@ -387,6 +396,7 @@ namespace EJuiceCalculator.Tests
             NewRecipe(juiceData, "A", "Strawberry");
             NewRecipe(juiceData, "B", "Vanilla");
             Recipe merged;
+            List<Recipe> sources = juiceData.AllRecipes.ToList();
 
             using (CombineRecipesForm form = new CombineRecipesForm(juiceData, Options))
             {
@@ -406,6 +416,7 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(3m, merged.CalculatedNicLevel, 10);
             Assert.Equal(1m, AmountOf(merged, "Strawberry"), 10);
             Assert.Equal(2m, AmountOf(merged, "Vanilla"), 10);
+            Assert.All(sources, theRecipe => Assert.Equal(30m, theRecipe.DefaultAmountToMake));
         }
     }
 }

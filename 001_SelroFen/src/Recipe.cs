@@ -206,7 +206,7 @@ namespace SelroFen
         }
 
         /// <summary>
-        /// Copy of the recipe with copies of its entries (the ingredients are shared).
+        /// Copy of the recipe with copies of its entries and history (the ingredients are shared).
         /// </summary>
         public Recipe CloneEntry()
         {
@@ -223,7 +223,9 @@ namespace SelroFen
             theClone.DefaultNicotineLevel = DefaultNicotineLevel;
             theClone.DefaultPGVGPrecedence = DefaultPGVGPrecedence;
             theClone.AssociatedIngredient = AssociatedIngredient;
-            theClone.TheHistory = TheHistory;
+            if (TheHistory != null)
+                theClone.TheHistory = new RecipeHistory { LastSeqNumber = TheHistory.LastSeqNumber,
+                    HistoryEntries = TheHistory.HistoryEntries?.Select(theEntry => new RecipeHistoryEntry(theEntry.HistoryEvent, theEntry.TheDate, theEntry.SeqNumber)).ToList() };
 
             foreach (RecipeEntry theEntry in AllIngredients)
             {

@@ -94,11 +94,13 @@ namespace EJuiceCalculator
 				return;
 
 			//Recal
+			decimal amountToMake1 = recipe1.DefaultAmountToMake;
+			decimal amountToMake2 = recipe2.DefaultAmountToMake;
 			recipe1.DefaultAmountToMake = numericUpDownmls1.Value;
 			// The source recipes are recalculated at the amounts entered here, so their
 			// CalculatedPGLevel, CalculatedVGLevel and per-ingredient CalculatedAmountToAdd
-			// describe exactly the portion being blended. This changes DefaultAmountToMake on the
-			// selected recipe objects themselves.
+			// describe exactly the portion being blended. Their own amounts to make are put back
+			// once the blend is worked out.
 			recipe1.CalculateRecipe();
 			recipe2.DefaultAmountToMake = numericUpDownmls2.Value;
 			recipe2.CalculateRecipe();
@@ -160,6 +162,10 @@ namespace EJuiceCalculator
 					rEntry.RecipePercentage = entTotalinRecipe1 / NewRecipe.DefaultAmountToMake;
 				}
 			}
+			recipe1.DefaultAmountToMake = amountToMake1;
+			recipe1.CalculateRecipe();
+			recipe2.DefaultAmountToMake = amountToMake2;
+			recipe2.CalculateRecipe();
 
 			// The blend is recalculated only after every share is set, and the labels are
 			// refreshed from that result.
