@@ -190,7 +190,8 @@ namespace EJuiceCalculator.Tests
                 Assert.Equal("", errorMessage);
                 Assert.Equal("99.0.0", newer.AvailableVersion);
 
-                File.WriteAllLines(versionFile, new[] { Application.ProductVersion, "PortableSetup.gz", "Setup.gz" });
+                // The version the About window shows is the one running.
+                File.WriteAllLines(versionFile, new[] { typeof(About).Assembly.GetName().Version.ToString(), "PortableSetup.gz", "Setup.gz" });
                 AutoUpdater same = new AutoUpdater();
                 Assert.False(same.AreUpdatesAvailable(out errorMessage));
                 Assert.Equal("", errorMessage);
