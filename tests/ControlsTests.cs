@@ -49,7 +49,7 @@ namespace EJuiceCalculator.Tests
         }
 
         [Fact]
-        public void RecipeControlShowsTheRecipeAndRecalculatesWhenAFlavorPercentageChanges()
+        public void RecipeControlShowsTheRecipeRecalculatesWhenAFlavorPercentageChangesAndAddsAnEmptyFlavorRow()
         {
             DefaultOptions.CurrentOptions = new DefaultOptions();
             JuiceData juiceData = new JuiceData(true, DefaultOptions.CurrentOptions);
@@ -83,6 +83,12 @@ namespace EJuiceCalculator.Tests
                 Assert.Equal("Flavor 20.00%", recipeControl.Controls.Find("labelTotalFlavor", true)[0].Text);
                 Assert.Equal("Total 100.00 ml", recipeControl.Controls.Find("labelTotalAmount", true)[0].Text);
                 Assert.True(recipeControl.ChangesWereMade);
+
+                // as the main window's Add ingredient does: a row with no flavor shows no values
+                recipeControl.buttonAddIngredient_Click(null, EventArgs.Empty);
+                IngredientControl newRow = recipeControl.Controls.Find("panelIngredients", false)[0].Controls.OfType<IngredientControl>().Single(theRow => theRow.CurrentlyActiveItem == null);
+                Assert.All(new[] { "labelPGPercentage", "labelVGPercentage", "labelAmountToAdd", "labelDrops", "labelTotalPercentage" },
+                    labelName => Assert.Equal("", newRow.Controls[labelName].Text));
                 theForm.Close();
             }
         }

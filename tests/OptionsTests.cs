@@ -38,6 +38,10 @@ namespace EJuiceCalculator.Tests
             DefaultOptions.PortablePathName = OldPath;
         }
 
+        /// <summary>
+        /// Each PG/VG pair stays within 100%: PG raised to 70 with VG at 50 lowers VG to 30, and
+        /// an ingredient's VG raised to 40 with PG at 100 lowers PG to 60.
+        /// </summary>
         [Fact]
         public void OptionChangedInOptionsFormIsSavedAndLoadedBack()
         {
@@ -47,7 +51,10 @@ namespace EJuiceCalculator.Tests
                 form.Show();
                 Find<NumericUpDown>(form, "numericUpDownAmountToMake").Value = 45;
                 // shown as percent, kept as a fraction
+                Find<NumericUpDown>(form, "numericUpDownRecipeVG").Value = 50;
                 Find<NumericUpDown>(form, "numericUpDownRecipePG").Value = 70;
+                Find<NumericUpDown>(form, "numericUpDownIngredientPG").Value = 100;
+                Find<NumericUpDown>(form, "numericUpDownIngredientVG").Value = 40;
                 Find<CheckBox>(form, "checkBoxAutoCheckForUpdates").Checked = false;
                 Find<Button>(form, "buttonSaveDefaults").PerformClick();
             }
@@ -55,6 +62,8 @@ namespace EJuiceCalculator.Tests
             DefaultOptions loaded = DefaultOptions.LoadDefaults();
             Assert.Equal(45m, loaded.RecipeDefaultAmountToMake);
             Assert.Equal(0.70m, loaded.RecipeDefaultPGPercentage);
+            Assert.Equal(0.30m, loaded.RecipeDefaultVGPercentage);
+            Assert.Equal(0.60m, loaded.IngredientDefaultPGPercentage);
             Assert.False(loaded.AutoCheckForUpdates);
         }
 

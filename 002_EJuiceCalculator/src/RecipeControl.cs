@@ -337,6 +337,7 @@ namespace EJuiceCalculator
             IgnoreEvents.Add(true);
             theRow.UpdateComboboxListItems(availableIngredients, OurJuiceData, OurDefaultOptions);
             theRow.SelectComboBoxListItem(null);
+            theRow.UpdateLabels();
             IgnoreEvents.RemoveAt(0);
             FlavorControls.Add(theRow);
             LayoutRows();
