@@ -92,5 +92,22 @@ namespace EJuiceCalculator.Tests
                 theForm.Close();
             }
         }
+
+        /// <summary>
+        /// Mono sends message 32 on every pointer move over a recipe row's drop-down.
+        /// </summary>
+        [Fact]
+        public void RecipeRowDropDownTakesThePointerMoveMessage()
+        {
+            using (Form theForm = new Form())
+            {
+                IngredientControl row = new IngredientControl();
+                theForm.Controls.Add(row);
+                theForm.Show();
+                Message pointerMove = Message.Create(row.comboBoxFlavor.Handle, 32, IntPtr.Zero, IntPtr.Zero);
+
+                row.comboBoxFlavor.WindowTarget.OnMessage(ref pointerMove);
+            }
+        }
     }
 }

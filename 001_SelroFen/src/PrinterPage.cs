@@ -15,7 +15,7 @@ namespace SelroFen
     public static class PrinterPage
     {
         private const float PointsPerDisplayUnit = 0.72f;
-        private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
+        internal static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
 
         /// <summary>
         /// For text drawn into a rectangle on a printed page, which is otherwise clipped to it:

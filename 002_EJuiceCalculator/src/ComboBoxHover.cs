@@ -133,8 +133,9 @@ namespace EJuiceCalculator
                  // of the struct has to match the native layout for that size to be right.
                  si.cbSize = Marshal.SizeOf(si);
                  // The message's LParam is used as the window handle here; if the call returns 0,
-                 // the struct keeps its zeroed fields and no scroll offset is added.
-                 if (GetScrollInfo(msg.LParam, SB_VERT, ref si) > 0)
+                 // or under Mono, which has no user32 to make it, the struct keeps its zeroed
+                 // fields and no scroll offset is added.
+                 if (!SelroFen.PrinterPage.onMono && GetScrollInfo(msg.LParam, SB_VERT, ref si) > 0)
                  {
                      // The itemIndex (which is the thing the window message gives us, is NOT giving us the right index for the items
                      // we need offset it here via the scroll bar tracker (which only works on tracking if we're scrolling 1 at a time
