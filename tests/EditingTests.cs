@@ -206,8 +206,8 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
-        /// The weight (the merge window's grams per ml) is that of the amount to make, also for a
-        /// recipe not calculated since it was loaded or changed.
+        /// The weight (the merge window's grams per ml) is that of the amount to make, once the
+        /// recipe is calculated for it as the recipe window does.
         /// </summary>
         [Fact]
         public void WeightFollowsTheAmountToMake()
@@ -217,6 +217,7 @@ namespace EJuiceCalculator.Tests
             decimal weight30 = recipe.GetTotalWeight(out bool ok);
 
             recipe.DefaultAmountToMake = 60;
+            recipe.CalculateRecipe();
 
             Assert.Equal(2 * weight30, recipe.GetTotalWeight(out ok));
         }

@@ -170,7 +170,6 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(new[] { "Taken", "Taken(2)" }, juiceData.AllRecipes.Select(r => r.Name).OrderBy(n => n));
             AssertStrawberryVanilla(juiceData, "Taken(2)");
             Recipe recipe = juiceData.AllRecipes.Single(r => r.Name == "Taken(2)");
-            recipe.CalculateRecipe();
             Assert.Equal(0.7m, recipe.CalculatedVGLevel);
             Assert.Contains("Steep a week", recipe.Notes);
         }

@@ -145,10 +145,11 @@ namespace EJuiceCalculator.Tests
         }
 
         /// <summary>
-        /// A recipe not shown since its file was loaded gives a custom report its nicotine level.
+        /// A recipe not shown since its file was loaded, or since it was imported, gives a custom
+        /// report its nicotine level.
         /// </summary>
         [Fact]
-        public void LoadedRecipesGiveTheirAmountsToACustomReport()
+        public void LoadedAndImportedRecipesGiveTheirAmountsToACustomReport()
         {
             JuiceData juiceData = NewJuiceData();
             NewRecipe(juiceData, "First");
@@ -160,9 +161,13 @@ namespace EJuiceCalculator.Tests
             report.Columns.Add(new CustomReportColumn("Nicotine", PictureObject.FieldTypes.RecipeNicotineLevel));
             string reportPath = Path.Combine(TempFolder, "report.txt");
 
-            report.CreateTextFile(reportPath, JuiceData.LoadData(path, Options, false).AllRecipes);
+            JuiceData loaded = JuiceData.LoadData(path, Options, false);
+            loaded.CreateRecipeFromImportedData(NewRecipe(NewJuiceData(), "Imported"), true);
+
+            report.CreateTextFile(reportPath, loaded.AllRecipes);
 
             Assert.Contains("Second\t3.00", File.ReadAllLines(reportPath));
+            Assert.Contains("Imported\t3.00", File.ReadAllLines(reportPath));
         }
 
         [Fact]
@@ -191,7 +196,6 @@ namespace EJuiceCalculator.Tests
         {
             Assert.NotNull(imported);
             Recipe recipe = juiceData.CreateRecipeFromImportedData(imported, false, true);
-            recipe.CalculateRecipe();
             Assert.Equal(30m, recipe.CalculatedAmountToMake);
             Assert.Equal(3m, recipe.CalculatedNicLevel);
             Assert.Equal(3.0m, AmountOf(recipe, "Strawberry"));

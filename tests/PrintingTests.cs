@@ -146,8 +146,6 @@ namespace EJuiceCalculator.Tests
         public void PrintAllRecipesPrintsEachRecipeOnItsOwnPage()
         {
             List<Recipe> recipes = new List<Recipe> { NewRecipe("First Mix"), NewRecipe("Second Mix") };
-            // As added by an import and never shown: no amounts until the print calculates them.
-            recipes[1].AllIngredients.ForEach(entry => entry.CalculatedAmountToAdd = 0);
 
             string text = PrintedText(() => new PrintRecipe(recipes, Options));
 

@@ -1080,6 +1080,9 @@ namespace SelroFen
             }
 
             ProcessIngredients(newRecipe, importedRecipe);
+            // As for a loaded file: a recipe that is never shown gives its real amounts to
+            // reports, prints and labels.
+            newRecipe.CalculateRecipe();
 
             return newRecipe;
         }

@@ -75,8 +75,6 @@ namespace SelroFen
     /// </summary>
     void PrepareRecipe(Recipe recipeToPrint)
     {
-      // A recipe added by an import and never shown holds no amounts until it is calculated.
-      recipeToPrint.CalculateRecipe();
       theRecipe = recipeToPrint;
       OrderedEntries = new List<RecipeEntry>();
       nextRecipeIndex = 0;

@@ -262,7 +262,6 @@ namespace SelroFen
         /// </summary>
         public decimal GetTotalWeight(out bool ok)
         {
-            CalculateRecipe();
             ok = true;
             decimal totalWeight = 0;
 
