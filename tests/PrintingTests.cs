@@ -17,7 +17,7 @@ using static EJuiceCalculator.Tests.TestSupport;
 namespace EJuiceCalculator.Tests
 {
     /// <summary>
-    /// The printing windows are modal and every job lands as a PDF in $HOME/PDF through the
+    /// The printing windows are modal and every job lands as a PDF in the user's ~/PDF through the
     /// CUPS PDF queue, so these tests run on their own, never beside other tests' windows.
     /// </summary>
     [CollectionDefinition("Printing", DisableParallelization = true)]
@@ -30,7 +30,8 @@ namespace EJuiceCalculator.Tests
     [Collection("Printing")]
     public class PrintingTests : IDisposable
     {
-        private static readonly string PdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+        // cups-pdf writes into the user's own home (from the passwd entry), not the tests' HOME.
+        private static readonly string PdfFolder = Path.Combine(File.ReadLines("/etc/passwd").Select(line => line.Split(':')).First(fields => fields[0] == Environment.UserName)[5], "PDF");
         private readonly DefaultOptions Options = new DefaultOptions { DefaultPrintFont = "Arial", DefaultPrintSize = "10", PrintSingleSpace = true };
         private readonly JuiceData Data;
         private readonly string TempFolder = Path.Combine(Path.GetTempPath(), "PrintingTests_" + Guid.NewGuid().ToString("N"));
