@@ -166,8 +166,9 @@ namespace EJuiceCalculator.Tests
 
             report.CreateTextFile(reportPath, loaded.AllRecipes);
 
-            Assert.Contains("Second\t3.00", File.ReadAllLines(reportPath));
-            Assert.Contains("Imported\t3.00", File.ReadAllLines(reportPath));
+            string[] lines = File.ReadAllLines(reportPath);
+            Assert.Contains("Second\t3.00", lines);
+            Assert.Contains("Imported\t3.00", lines);
         }
 
         [Fact]
