@@ -326,13 +326,14 @@ namespace SelroFen
         void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             string[] parms = (string[])e.Argument;
-            System.Uri uri = new System.Uri(parms[0] + parms[1]);
             try
             {
+                System.Uri uri = new System.Uri(parms[0] + parms[1]);
                 MyClient.DownloadFileAsync(uri, parms[2]);
             }
-            catch
+            catch (Exception eX)
             {
+                GetVersion_DownloadFileCompleted(MyClient, new AsyncCompletedEventArgs(eX, false, null));
             }
         }
 
