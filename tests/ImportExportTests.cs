@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -331,13 +332,16 @@ namespace EJuiceCalculator.Tests
         [Fact]
         public void RecipeCopiedAsHtmlAndAsTextReachesTheClipboard()
         {
-            Recipe recipe = NewJuiceData("Clip").AllRecipes[0];
+            Recipe recipe = NewJuiceData("Crème Brûlée").AllRecipes[0];
             recipe.CalculateRecipe();
 
             new CopyToClipboard(CopyToClipboard.CopyHowValues.HTML, recipe).PutDataInClipboard();
             string html = (string)Clipboard.GetDataObject().GetData(DataFormats.Html);
             Assert.StartsWith("Version:0.9", html);
             Assert.Contains("Strawberry", html);
+            // The header's offsets count UTF-8 bytes, so with accents in the name the fragment still ends at its closing comment
+            int endFragment = int.Parse(html.Substring(html.IndexOf("EndFragment:") + 12, 10));
+            Assert.Equal(Encoding.UTF8.GetByteCount(html.Substring(0, html.IndexOf("<!--EndFragment-->\n") + 19)), endFragment);
 
             new CopyToClipboard(CopyToClipboard.CopyHowValues.HTMLText, recipe).PutDataInClipboard();
             Assert.Contains("Strawberry", Clipboard.GetText());

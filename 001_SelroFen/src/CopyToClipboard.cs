@@ -164,14 +164,14 @@ namespace SelroFen
 
              // This is measured after the EndFragment comment has been appended, so that comment
              // falls inside the stated fragment range.
-             int endFragment = buffer.Length;
+             int endFragment = Encoding.UTF8.GetByteCount(buffer.ToString());
 
              buffer.Replace("<<<<<<<<<4", String.Format("{0,10}", endFragment));
              // The closing tags and the trailing "\0" are added before EndHTML is measured, so
              // both count toward it.
              buffer.Append("</BODY>\n</HTML>\0");
 
-             int endHTML = buffer.Length;
+             int endHTML = Encoding.UTF8.GetByteCount(buffer.ToString());
 
              buffer.Replace("<<<<<<<<<2", String.Format("{0,10}", endHTML));
 
