@@ -100,7 +100,7 @@ namespace SelroFen
             }
            
             // Have settings so go through and set the colum order and ordering
-            foreach (DataGridViewColumn theColumn in TheGrid.Columns)
+            foreach (DataGridViewColumn theColumn in TheGrid.Columns.Cast<DataGridViewColumn>().OrderBy(theCol => ColumnSettings.Where(theRecord => theRecord.ColumnName == theCol.Name).Select(theRecord => theRecord.DisplayIndex).DefaultIfEmpty(int.MaxValue).First()))
             {
                 // Find the associated record that has the column name
                 DataGridViewSetting theSetting = ColumnSettings.Where(theRecord => theRecord.ColumnName == theColumn.Name).FirstOrDefault();
