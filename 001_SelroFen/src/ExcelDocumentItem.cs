@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Text.RegularExpressions;
 
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
@@ -173,6 +174,21 @@ namespace SelroFen {
                 }
             }
             foreach (var def in cacheDefinitionPartsState) {
+                string cacheRelId = workbookPart.GetIdOfPart(def.Key);
+                PivotCaches pivotCaches = workbookPart.Workbook.GetFirstChild<PivotCaches>();
+                if (pivotCaches != null) {
+                    foreach (PivotCache pc in pivotCaches.Elements<PivotCache>().Where(p => p.Id != null && p.Id.Value == cacheRelId).ToList()) {
+                        pc.Remove();
+                    }
+                    if (!pivotCaches.HasChildren) {
+                        pivotCaches.Remove();
+                    }
+                }
+                foreach (WorksheetPart wsPart in workbookPart.WorksheetParts) {
+                    foreach (PivotTablePart ptPart in wsPart.PivotTableParts.Where(p => p.PivotTableCacheDefinitionPart == def.Key).ToList()) {
+                        wsPart.DeletePart(ptPart);
+                    }
+                }
                 workbookPart.DeletePart(def.Key);
             }
 
@@ -198,10 +214,11 @@ namespace SelroFen {
             DefinedNames tDefinedNames = workbookPart.Workbook.Descendants<DefinedNames>().FirstOrDefault();
             if (tDefinedNames != null) {
                 List<DefinedName> deleteNames = new List<DefinedName>();
+                string namePattern = "(?<![\\w.'])(" + Regex.Escape(sheetToDelete) + "|'" + Regex.Escape(sheetToDelete.Replace("'", "''")) + "')!";
                 foreach (DefinedName dName in tDefinedNames) {
-                    // This is a plain substring test on the formula text, and it is
-                    // case-sensitive.
-                    if (dName.Text.Contains(sheetToDelete + "!")) {
+                    // This matches a whole sheet reference, quoted or not, in the formula text,
+                    // and it is case-sensitive.
+                    if (Regex.IsMatch(dName.Text, namePattern)) {
                         deleteNames.Add(dName);
                     }
                 }
@@ -218,9 +235,10 @@ namespace SelroFen {
                            
                     // This query is deferred, so the cells are copied into a list before any are
                     // removed.
+                    string lastSheetId = "0";
                     IEnumerable<CalculationCell> cellsFromDeletedSheet =
                         calcChainPart.CalculationChain.Descendants<CalculationCell>()
-                                   .Where(c => c.SheetId == Sheetid);
+                                   .Where(c => (lastSheetId = (c.SheetId != null ? c.SheetId.Value.ToString() : lastSheetId)) == Sheetid);
 
                 var deleteCells = new List<CalculationCell>();
 
