@@ -44,7 +44,7 @@ public class GRND300
 
             XmlSerializer Xser = new XmlSerializer(typeof(GRND300));
 
-            Stream objStreamReader = File.Open(pathName, FileMode.Open);
+            Stream objStreamReader = File.Open(pathName, FileMode.Open, FileAccess.Read);
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
             GRND = (GRND300)Xser.Deserialize(XmlReader.Create(objStreamReader, settings));
             

@@ -42,7 +42,7 @@ namespace SelroFen
             {
                 System.Xml.Serialization.XmlSerializer reader = new System.Xml.Serialization.XmlSerializer(typeof(GRND400));
 
-                System.IO.Stream readStream = File.Open(pathName, FileMode.Open);
+                System.IO.Stream readStream = File.Open(pathName, FileMode.Open, FileAccess.Read);
                 rsult = (GRND400)reader.Deserialize(readStream);
                 readStream.Close();
                 readStream.Dispose();

@@ -38,7 +38,7 @@ namespace SelroFen {
             GRND500 ReturnValue = null;
             try {
                 XmlSerializer serializer = new XmlSerializer(typeof(GRND500));
-                System.IO.Stream sr = System.IO.File.Open(pathName, System.IO.FileMode.Open);
+                System.IO.Stream sr = System.IO.File.Open(pathName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 ReturnValue = (GRND500)serializer.Deserialize(sr);
                 sr.Close();
                 sr.Dispose();

@@ -44,7 +44,7 @@ namespace SelroFen
 			try
 			{
 				XmlSerializer ourSerializer = new XmlSerializer(typeof(LabelDefinitions));
-				mystream = File.Open(pathName, FileMode.Open);
+				mystream = File.Open(pathName, FileMode.Open, FileAccess.Read);
 				isOpened = true;
 				LabelDefinitions theOptions = (LabelDefinitions)ourSerializer.Deserialize(mystream);
 				mystream.Close();

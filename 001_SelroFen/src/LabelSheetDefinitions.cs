@@ -58,7 +58,7 @@ namespace SelroFen
             try
             {
                 XmlSerializer s = new XmlSerializer(typeof(LabelSheetDefinitions));
-                AutosaveFile = File.Open(pathName, FileMode.Open);
+                AutosaveFile = File.Open(pathName, FileMode.Open, FileAccess.Read);
                 // This is set only after the open succeeds, so the catch never closes a stream
                 // that was not opened.
                 OurTry = true;
