@@ -91,8 +91,8 @@ namespace SelroFen
                 if (LoadTheRecipe(theRecipeCollection,outFileName) != null)
                 {
                     // The shared instance is reused for each file. TheRecipe is moved to the list
-                    // and cleared so the next file starts without it. Row indexes and lines are
-                    // overwritten by the next load.
+                    // and cleared so the next file starts without it. Lines are overwritten and
+                    // row indexes found afresh by the next load.
                     theRecipeCollection.TheRecipeList.Add(theRecipeCollection.TheRecipe);
                     theRecipeCollection.TheRecipe = null;
                 }
@@ -276,6 +276,7 @@ namespace SelroFen
         /// </summary>
         bool GetIndexesOfRows()
         {
+            titleRowIndex = ingredientsRowIndex = specRowIndex = extrasRowIndex = notesRowIndex = -1;
             for (int theIndex = 0; theIndex < theLines.Length; theIndex++)
             {
                 string theLine = theLines[theIndex].Trim();
