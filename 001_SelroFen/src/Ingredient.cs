@@ -595,7 +595,7 @@ namespace SelroFen
 
             // The location is appended after the style is applied, so it always comes last, also
             // with the leading styles. Blank or whitespace-only locations are skipped.
-            if ((DefaultOptions.CurrentOptions.DisplayLocationInName) && (IngredientLocation != null) && (IngredientLocation.Trim() != ""))
+            if ((DefaultOptions.CurrentOptions?.DisplayLocationInName == true) && (IngredientLocation != null) && (IngredientLocation.Trim() != ""))
                 retString += " (" + IngredientLocation.Trim() + ")";
             return (retString);
         }
