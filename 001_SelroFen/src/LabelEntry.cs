@@ -777,7 +777,7 @@ namespace SelroFen
 			float retWidth = 0;
 			switch (ImageLocation)
 			{
-				// The text height becomes posY, the image's top edge. With a rect at Y 0 and 1.0
+				// The text area ends at posY, the image's top edge. With a rect at Y 0 and 1.0
 				// tall, an image 0.25 tall and a margin of 0.05, posY is 0.70 and the text area is
 				// 0.70 tall.
 				case ImageValues.Bottom:
@@ -797,14 +797,14 @@ namespace SelroFen
 
 					retCornerX = rect.X;
 					retCornerY = rect.Y;
-					retHeight = posY;
+					retHeight = posY - rect.Y;
 					if (retHeight < 0)
 					{
 						retHeight = 0;
 					}
 					retWidth = rect.Width;
 					break;
-				// Text starts at the image's bottom edge while the height stays rect.Height. With
+				// Text starts at the image's bottom edge and ends at the bottom of rect. With
 				// a rect at Y 0, a margin of 0.05 and an image 0.25 tall, posY clamps to 0 and
 				// text starts at 0.25.
 				case ImageValues.Top:
@@ -824,7 +824,11 @@ namespace SelroFen
 
 					retCornerY = posY + ImageHeight;
 					retCornerX = rect.X;
-					retHeight = rect.Height;
+					retHeight = rect.Height - (retCornerY - rect.Y);
+					if (retHeight < 0)
+					{
+						retHeight = 0;
+					}
 					retWidth = rect.Width;
 					break;
 				// With a rect at X 0 and 2.0 wide, an image 0.5 wide and a margin of 0.1, posX
