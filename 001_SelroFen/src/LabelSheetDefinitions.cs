@@ -173,7 +173,7 @@ namespace SelroFen
         /// <summary>
         /// Copies label settings from DefaultOptions into this file once. The flag stops it from
         /// running again, and the old sheet list is dropped from DefaultOptions in memory on every
-        /// call.
+        /// call unless saving the new file fails.
         /// </summary>
         public static void OneTimeConversion(DefaultOptions ourDefaultOptions)
         {
@@ -207,7 +207,10 @@ namespace SelroFen
                 }
             }
             ourSheetDefinitions.AllLabelSheetNames = ourSheetDefinitions.AllLabelSheetNames.OrderBy(sEntry => sEntry.LabelName).ToList();
-            ourSheetDefinitions.SaveData();
+            if (!ourSheetDefinitions.SaveData())
+            {
+                return;
+            }
 
             ourDefaultOptions.LabelSettingsConverted = true;
             ourDefaultOptions.AllLabelSheetNames = null;
