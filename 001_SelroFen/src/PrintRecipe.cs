@@ -373,10 +373,10 @@ namespace SelroFen
       Graphics g = e.Graphics;
       PrinterPage.Prepare(sender, g);
 
-      // PrepareRecipe runs only when a recipe starts, since nextRecipeIndex is 0 on a recipe's
-      // first page; later pages of the same recipe keep the order, error flags and note progress
-      // already built.
-      if (nextRecipeIndex == 0)
+      // PrepareRecipe runs only when a recipe starts, since nextRecipeIndex is 0 and headerPrinted
+      // is false only on a recipe's first page; later pages of the same recipe keep the order,
+      // error flags and note progress already built.
+      if (nextRecipeIndex == 0 && !headerPrinted)
         PrepareRecipe(AllRecipes[AllRecipesIndex]);
 
 
@@ -401,7 +401,7 @@ namespace SelroFen
       Single pageYPos = leftMargin;
       int curIndex = 0;
 
-      if (nextRecipeIndex == 0)
+      if (nextRecipeIndex == 0 && !headerPrinted)
       {
         String printString;
 
@@ -512,6 +512,7 @@ namespace SelroFen
           PercentLocation.PrintColumnHeader(pageYPos);
 
         pageYPos = pageYPos + (lineHeight * LineSpacing);
+        headerPrinted = true;
       }
       // Resumes at the first ingredient not yet printed. An ingredient that does not fit stops the
       // loop, and nextRecipeIndex keeps its index so the next page starts with it.
@@ -708,6 +709,7 @@ namespace SelroFen
       recipeNotesPrinted = false;
       ingredientNotesLabelPrinted = false;
       noteCharactersPrinted = 0;
+      headerPrinted = false;
       // HasMorePages is still true only when the ingredient notes ran out of room, so the recipe
       // index must not move on yet.
       if (e.HasMorePages)
@@ -768,6 +770,7 @@ namespace SelroFen
     bool recipeNotesPrinted;
     bool ingredientNotesLabelPrinted;
     int noteCharactersPrinted;
+    bool headerPrinted;
 
     List<RecipeEntry> OrderedEntries = new List<RecipeEntry>();
     int LineSpacing = 2;
