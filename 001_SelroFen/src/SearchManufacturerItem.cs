@@ -26,7 +26,7 @@ namespace SelroFen
 			string tempSt = ManEntry.ManufacturerAliasesString.Trim().ToUpper();
 			// Spaces also split, so a multi-word alias becomes separate words; the name is
 			// appended afterwards even if it is already listed.
-			UpperCaseAliases = tempSt.Split(new[] {'\n', ',', ' '}, StringSplitOptions.RemoveEmptyEntries).ToList();
+			UpperCaseAliases = tempSt.Split(new[] {'\r', '\n', ',', ' '}, StringSplitOptions.RemoveEmptyEntries).ToList();
 			if (ManEntry.Name != null)
 			{
 				UpperCaseAliases.Add(ManEntry.Name.Trim().ToUpper());
