@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using EJuiceCalculator;
 using SelroFen;
 using Xunit;
+using static EJuiceCalculator.Tests.TestSupport;
 
 namespace EJuiceCalculator.Tests
 {
@@ -159,6 +161,17 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(new[] { .4m, .75m }, loadedList.AllItems.Select(theItem => theItem.CostPerItem));
             Assert.Equal(new[] { "Ingredient", "Other" }, loadedList.AllItems.Select(theItem => theItem.ItemType.ToString()));
             Assert.Equal("Strawberry", loadedList.AllItems[0].IngredientItem.Name);
+
+            // A list file that cannot be read is reported, and an item added after it is not saved over it
+            File.WriteAllText(ShoppingFile, "<ShoppingList>");
+            HashSet<Form> errorsShown = new HashSet<Form>();
+            AnswerWindows(() =>
+            {
+                Assert.Empty(ShoppingList.LoadList(true).AllItems);
+                ShoppingList.AddItemToList(new ShoppingItem { ItemName = "Caps", Vendor = "GlassCo", Quantity = 6 });
+            }, form => { if (form.Text == "Error") errorsShown.Add(form); return false; });
+            Assert.Equal(2, errorsShown.Count);
+            Assert.Equal("<ShoppingList>", File.ReadAllText(ShoppingFile));
         }
 
         [Fact]

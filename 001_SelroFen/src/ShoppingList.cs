@@ -54,6 +54,10 @@ namespace SelroFen
         /// forced, so changes made to it are visible everywhere.
         /// </summary>
         static ShoppingList LastLoadedShoppingList = null;
+        /// <summary>
+        /// Set when the list file exists but could not be read, so SaveData leaves that file as it is.
+        /// </summary>
+        bool FileUnreadable = false;
 
         public static string PortablePathName = "";
         public static bool PortableMode = false;
@@ -123,6 +127,9 @@ namespace SelroFen
                 return (false);
             }
 
+            if (AllVendors == null)
+                return (true);
+
             String entry = (from v in AllVendors
                                      where (v.Trim().ToUpper() == vendorName.ToUpper())
                                      select v).FirstOrDefault<String>();
@@ -167,12 +174,12 @@ namespace SelroFen
 
             ShoppingList loadClass;
             string sPath = GetPathName();
+            System.IO.Stream readerShip = null;
 
             try
             {
                 XmlSerializer ship = new XmlSerializer(typeof(ShoppingList));
-                // If Deserialize throws, this stream is never closed.
-                System.IO.Stream readerShip = System.IO.File.Open(sPath, FileMode.Open);
+                readerShip = System.IO.File.Open(sPath, FileMode.Open);
                 // DTDs are refused and external resources are not resolved while reading the XML
                 // file.
                 System.Xml.XmlReader safeReader = System.Xml.XmlReader.Create(readerShip, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Prohibit, XmlResolver = null });
@@ -180,12 +187,21 @@ namespace SelroFen
                 readerShip.Close();
                 readerShip.Dispose();
             }
-            catch
+            catch (Exception err)
             {
-                // Any read failure, including a missing file, gives an empty list. AllVendors
-                // stays null in this case.
+                // A missing file gives an empty list. A file that exists but cannot be read is
+                // reported, and the empty list in its place is never saved over it. AllVendors
+                // stays null in both cases.
+                if (readerShip != null)
+                    readerShip.Close();
                 loadClass = new ShoppingList();
                 loadClass.AllItems = new List<ShoppingItem>();
+                if (File.Exists(sPath))
+                {
+                    MessageBox.Show("Error loading shopping list:\n" + err.Message, "Error",
+                        MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    loadClass.FileUnreadable = true;
+                }
             }
 
             LastLoadedShoppingList = loadClass;
@@ -195,6 +211,12 @@ namespace SelroFen
         public bool SaveData()
         {
             string path = GetPathName();
+            if (FileUnreadable)
+            {
+                MessageBox.Show("Error saving shopping list:\nThe file could not be read when the list was loaded, so it is left as it is.", "Error",
+                    MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return (false);
+            }
 
             try
             {
