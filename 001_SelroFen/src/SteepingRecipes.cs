@@ -88,6 +88,9 @@ namespace SelroFen
     // the collection of entries, either loaded or created new
     public List<SteepingRecipeEntry> AllSteepingRecipes { get; set; }
 
+    // Set when the file exists but could not be read, so SaveData leaves that file as it is.
+    bool FileUnreadable = false;
+
     public SteepingRecipes()
       {
       AllSteepingRecipes = new List<SteepingRecipeEntry>();
@@ -122,21 +125,29 @@ namespace SelroFen
       {
       SteepingRecipes resultSteepingRecipes;
       string pathName = GetPathName();
+      Stream loadStream = null;
 
-      // Any failure here, such as a missing file, bad XML or a locked file, gives an empty list
-      // and no message. A first run simply starts empty.
+      // A missing file gives an empty list and no message, so a first run simply starts empty.
+      // If the file exists but cannot be read, the error is shown and the empty list in its place
+      // is never saved over it.
       try
         {
         XmlSerializer serializer = new XmlSerializer(typeof(SteepingRecipes));
-        // If Deserialize throws, this stream is never closed.
-        Stream loadStream = File.Open(pathName, FileMode.Open);
+        loadStream = File.Open(pathName, FileMode.Open);
         resultSteepingRecipes = (SteepingRecipes)serializer.Deserialize(loadStream);
         loadStream.Close();
         loadStream.Dispose();
         } 
-      catch
+      catch (Exception reason)
         {
+        if (loadStream != null)
+          loadStream.Close();
         resultSteepingRecipes = new SteepingRecipes();
+        if (File.Exists(pathName))
+          {
+          MessageBox.Show("Error loading steeping recipes:\n" + reason.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          resultSteepingRecipes.FileUnreadable = true;
+          }
         }      
       
       return resultSteepingRecipes;
@@ -145,6 +156,11 @@ namespace SelroFen
     public bool SaveData()
       {
       string pathName = GetPathName();
+      if (FileUnreadable)
+        {
+        MessageBox.Show("Error saving steeping recipes:\nThe file could not be read when the list was loaded, so it is left as it is.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return false;
+        }
 
       try
         {
