@@ -182,7 +182,7 @@ namespace EJuiceCalculator
                 // Matching uses display text, not reference, so an equal ingredient from a
                 // different list still selects. The first match wins, and with no match the
                 // selection stays as it was.
-                if (aFlavor.ToString() == theIngredient.ToString())
+                if (theIngredient != null && aFlavor.ToString() == theIngredient.ToString())
                 {
                     this.comboBoxFlavor.SelectedItem = aFlavor;
                     return;
