@@ -674,9 +674,10 @@ namespace EJuiceCalculator
         {
             try
             {
-                Object RowObj = dataGridViewIng.Rows[e.RowIndex].DataBoundItem; // this will throw an exception if not set to an instance of object.
+                Object RowObj = dataGridViewIng.Rows[e.RowIndex].DataBoundItem; // this is null, or the row is still the untouched new row,
                 // so the row must be the 'last, empty row', and there is no need to test. Allow the user to cancel entry
                 // on the row if they wish
+                if (RowObj == null || dataGridViewIng.Rows[e.RowIndex].IsNewRow) return;
             }
             catch
             {
