@@ -174,8 +174,8 @@ namespace EJuiceCalculator
                 // Check each column, position of columnStart
                 for (int columnCounter = 0; columnCounter < columnIndexes.Count; columnCounter++)
                 {
-                    // Is the column matching? IF so save this index
-                    if (columnStart == columnIndexes[columnCounter])
+                    // Is the column at or past columnStart? IF so save this index
+                    if (columnIndexes[columnCounter] >= columnStart)
                     {
                         // Store the list position of the next column. For example, with columns
                         // [2,3,4] and the selection in grid column 3, columnStart is 4 and the
