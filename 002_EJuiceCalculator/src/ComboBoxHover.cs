@@ -140,7 +140,8 @@ namespace EJuiceCalculator
                      // The itemIndex (which is the thing the window message gives us, is NOT giving us the right index for the items
                      // we need offset it here via the scroll bar tracker (which only works on tracking if we're scrolling 1 at a time
                      // or less)
-                     itemIndex = (si.nTrackPos) + itemIndex;
+                     if (DropDownStyle != ComboBoxStyle.Simple)
+                         itemIndex = (si.nTrackPos) + itemIndex;
                      // Simple combo boxes remember the tracked scroll position as their offset
                      if (DropDownStyle == ComboBoxStyle.Simple)
                         simpleOffset = si.nTrackPos;
@@ -150,7 +151,7 @@ namespace EJuiceCalculator
                 // Simple combo boxes are so simple they don't track correctly, force them back down
                  if (DropDownStyle == ComboBoxStyle.Simple)
                  {
-                     // For Simple style the remembered offset is added again after the track
+                     // For Simple style the remembered offset is added here in place of the track
                      // position, and the result is capped near one page past that offset.
                      itemIndex = itemIndex + simpleOffset;
                      if (itemIndex > (DropDownHeight / ItemHeight )+ simpleOffset)
