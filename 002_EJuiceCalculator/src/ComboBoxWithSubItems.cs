@@ -205,12 +205,13 @@ namespace EJuiceCalculator
                 if (this.SelectedIndex != IndexOnDropDownClosed)
                 {
 
-                    if (IndexOnDropDownClosed < (Items.Count + 1) )
+                    if (IndexOnDropDownClosed < Items.Count)
                     {
-                        IndexOnDropDownClosed = this.SelectedIndex;
+                        this.SelectedIndex = IndexOnDropDownClosed;
+                        return;
                     }
                     else
-                    { this.SelectedIndex = IndexOnDropDownClosed; }
+                    { IndexOnDropDownClosed = this.SelectedIndex; }
                 }
             }
 
