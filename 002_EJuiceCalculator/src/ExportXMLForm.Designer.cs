@@ -79,6 +79,7 @@ namespace EJuiceCalculator
             this.checkedListBoxRecipes.Size = new System.Drawing.Size(261, 184);
             this.checkedListBoxRecipes.TabIndex = 8;
             this.checkedListBoxRecipes.SelectedIndexChanged += new System.EventHandler(this.checkedListBoxRecipes_SelectedIndexChanged_1);
+            this.checkedListBoxRecipes.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBoxRecipes_ItemCheck);
             // 
             // ExportXMLForm
             // 

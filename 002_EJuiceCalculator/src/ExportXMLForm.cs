@@ -60,6 +60,13 @@ namespace EJuiceCalculator
             buttonSaveAs.Enabled = true;
         }
 
+        private void checkedListBoxRecipes_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // The new state is not in CheckedItems yet while this event runs.
+            int checkedCount = checkedListBoxRecipes.CheckedItems.Count + (e.NewValue == CheckState.Checked ? 1 : -1);
+            buttonSaveAs.Enabled = checkedCount > 0;
+        }
+
         private void buttonSaveAs_Click(object sender, EventArgs e)
         {
             string initialDirectory = "";
