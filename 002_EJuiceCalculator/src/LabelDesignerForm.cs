@@ -839,10 +839,12 @@ namespace EJuiceCalculator
 			if(numericUpDownImageHeight.Value>this.SelectedPageEntry.LabelHeight)
 			{
 				numericUpDownImageHeight.Value=(decimal)SelectedPageEntry.LabelHeight;
+				if(this.SelectedEntry!=null) this.SelectedEntry.ImageHeight=(float)numericUpDownImageHeight.Value;
 			}
 			if(numericUpDownImageWidth.Value>this.SelectedPageEntry.LabelWidth)
 			{
 				numericUpDownImageWidth.Value=(decimal)SelectedPageEntry.LabelWidth;
+				if(this.SelectedEntry!=null) this.SelectedEntry.ImageWidth=(float)numericUpDownImageWidth.Value;
 			}
 			ignoreNumericUpDownEvent=false;
 			numericUpDownImageWidth.Maximum=(decimal)this.SelectedPageEntry.LabelWidth;
