@@ -68,6 +68,9 @@ namespace EJuiceCalculator
                 return;
             }
 
+            if (theRecipe == null)
+                return;
+
             if (comboBoxRecipes.SelectedIndex != -1)
             {
                 String curRecipe = ((Recipe)comboBoxRecipes.SelectedItem).Name;
