@@ -607,7 +607,7 @@ namespace EJuiceCalculator
         private void MakeChangesForNicotineV4()
         {
 
-            if (DesiredRecipe.NicotineEntry == null && CurrentRecipe.NicotineEntry == null)
+            if (DesiredRecipe.NicotineEntry == null || CurrentRecipe.NicotineEntry == null)
             {
                 return;
             }
@@ -666,6 +666,7 @@ namespace EJuiceCalculator
                 if (ml >= 0.000000001m)
                 {
                     AmountToMakeChangedEvent(this, ml);
+                    DesiredRecipe.CalculateRecipe();
                 }
             }
         }
@@ -712,7 +713,7 @@ namespace EJuiceCalculator
             // We cannot have a previous existing flavor that has a desired of 0.
             if (numericUpDownDesiredPercentage.Value==0 && numericUpDownCurrentPercentage.Value!=0)
             {
-                ((Control)sender).Focus();
+                numericUpDownDesiredPercentage.Focus();
                 MessageBox.Show("Cannot decrease the percentage to zero when the ingredient is currently in the recipe. Change ignored.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Puts back the stored percentage. Setting Value re-enters this handler with the
                 // restored value.
