@@ -297,6 +297,11 @@ namespace EJuiceCalculator
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
+			if (!buttonOK.Enabled)
+			{
+				return;
+			}
+
 			switch (howInvoked)
 			{
 				case HowInvokedTypes.Recipe:
