@@ -173,12 +173,13 @@ namespace EJuiceCalculator
         }
 
         /// <summary>
-        /// Appends entries without clearing the existing items, then selects the given entry when
+        /// Clears the existing items and loads every entry, then selects the given entry when
         /// one is passed.
         /// </summary>
         private void LoadComboBox(PrintLabelEntry selectItem)
         {
             //	Here we load up the document types combobox
+            comboBoxPaper.Items.Clear();
             foreach (PrintLabelEntry thePrintLabelEntry in SheetDefinitions.AllLabelSheetNames)
             {
                 comboBoxPaper.Items.Add(thePrintLabelEntry);
