@@ -82,6 +82,11 @@ namespace EJuiceCalculator.Tests
             using (ReduceIncreaseInventory theForm = new ReduceIncreaseInventory(theRecipe, DefaultOptions.CurrentOptions))
             {
                 theForm.Show();
+                // A flavor unchecked while the list was open counts again once All ingredients is ticked again
+                CheckBox allIngredients = Find<CheckBox>(theForm, "checkBoxAllIngredients");
+                allIngredients.Checked = false;
+                Find<CheckedListBox>(theForm, "checkedListBoxIng").SetItemChecked(0, false);
+                allIngredients.Checked = true;
                 Find<Button>(theForm, "buttonOk").PerformClick();
                 Assert.True(theForm.Adjusted);
                 theForm.Close();

@@ -39,6 +39,7 @@ namespace EJuiceCalculator {
       // the selection.
       TheRecipe.AdjustBaseIngredientInventory(radioButtonReduce.Checked);
       Adjusted = true;
+      this.DialogResult = DialogResult.OK;
     }
 
     private void buttonCancel_Click(object sender, EventArgs e) {
@@ -60,6 +61,11 @@ namespace EJuiceCalculator {
       // The list is editable only when "all ingredients" is unchecked; every item starts checked,
       // so all are adjusted by default.
       checkedListBoxIng.Enabled = !checkBoxAllIngredients.Checked;
+      if (checkBoxAllIngredients.Checked) {
+        for (int i = 0; i < checkedListBoxIng.Items.Count; i++) {
+          checkedListBoxIng.SetItemChecked(i, true);
+        }
+      }
     }
 
   }
