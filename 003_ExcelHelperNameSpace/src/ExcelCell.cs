@@ -66,8 +66,8 @@ namespace ExcelHelperNameSpace
         // Used there nothing of the above applies or is known in advance.
         public object ObjectValue
         {
-            // Returns the value captured when the cell was built; a setter writes through the
-            // range but never refreshes this field, so it can lag behind.
+            // Returns the value captured when the cell was built, or the last value set through
+            // this instance; a setter writes through the range and refreshes this field.
             get { return CellValue; }
             set { SetValue(value); }
         }
@@ -102,13 +102,14 @@ namespace ExcelHelperNameSpace
         }
 
         /// <summary>
-        /// Only forwards to the range; CellValue stays as it was, so the getters on this same
-        /// instance keep returning the old value after any set.
+        /// Forwards to the range and stores the new value in CellValue, so the getters on this
+        /// same instance return it after a set.
         /// </summary>
         private void SetValue(object newValue)
         {
             // Use CellRange's SetCellValue method
             CellRange.SetCellValue(cellRow, cellCol, newValue);
+            CellValue = newValue;
         }
 
         private decimal? GetNumericValue()
