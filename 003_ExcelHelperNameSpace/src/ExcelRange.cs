@@ -10,8 +10,9 @@ namespace ExcelHelperNameSpace
 {
     /// <summary>
     /// Wraps one worksheet with a cached block of cells. Reads and writes of values go through that
-    /// cache and reach the sheet only on a flush. The formatting, sizing, hiding and deleting
-    /// methods act on the sheet directly and neither flush nor reload the cache.
+    /// cache and reach the sheet only on a flush. The formatting, sizing and hiding methods act
+    /// on the sheet directly and neither flush nor reload the cache; row and column deletion
+    /// flushes first.
     /// </summary>
     public class ExcelRange : IDisposable
     {
@@ -445,9 +446,9 @@ namespace ExcelHelperNameSpace
         //delete/hide columns and rows
         public void DeleteEntireColumn(int row, int col)
         {
-            // Deleting shifts the later columns on the sheet, while the buffer keeps its old
-            // positions and contents. A later flush writes the old window back to its original
-            // address.
+            // Deleting shifts the later columns on the sheet, so pending edits are written and the
+            // buffer is cleared first; the next access reloads from the shifted sheet.
+            FlushBuffer();
             GetRange(row, col, row, col).EntireColumn.Delete(System.Type.Missing);
         }
         public void DeleteEntireColumn(string cellName)
@@ -461,14 +462,15 @@ namespace ExcelHelperNameSpace
         }
         public void DeleteEntireRow(int row, int col)
         {
-            // As with column deletion, the buffered window is not adjusted for the rows that move
-            // up.
+            // As with column deletion, the buffer is flushed and cleared before the rows move up.
+            FlushBuffer();
             GetRange(row, col, row, col).EntireRow.Delete(System.Type.Missing);
         }
         public void DeleteAllRows(int startRow, int endRow)
         {
             // Column 1 only anchors the range. EntireRow widens it to full rows, so rows startRow
             // through endRow are deleted, both inclusive.
+            FlushBuffer();
             GetRange(startRow, 1, endRow,1).EntireRow.Delete(System.Type.Missing);
         }
         public void DeleteEntireRow(string cellName)
