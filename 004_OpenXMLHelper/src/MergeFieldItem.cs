@@ -91,10 +91,9 @@ namespace OpenXMLHelper
             int formatSymbolsStart = theFieldName.IndexOf(@"\");
             if (formatSymbolsStart < 0)
             {
-                // With no format switch, the end is set to the last character rather than the
-                // length, so the final character is always dropped. This only loses a trailing
-                // space when the instruction ends with one.
-                formatSymbolsStart = theFieldName.Length - 1;
+                // With no format switch, the end is set to the length of the instruction, so the
+                // whole name is kept and any trailing space is trimmed below.
+                formatSymbolsStart = theFieldName.Length;
             }
             // An instruction that ends at or before index 11 holds no name, so FieldType stays
             // Unknown, FieldName stays empty and PrepareForMerge does nothing for this item.
@@ -133,7 +132,7 @@ namespace OpenXMLHelper
                 {
                     // The same end rule and index-11 offset as the complex-field constructor. This
                     // relies on " MERGEFIELD " being exactly 11 characters plus a separator.
-                    formatSymbolsStart = simpleField.Instruction.Value.Length - 1;
+                    formatSymbolsStart = simpleField.Instruction.Value.Length;
                 }
                 if (formatSymbolsStart <= 11)
                 {
@@ -1163,11 +1162,14 @@ namespace OpenXMLHelper
             tableCellWidth.Width = mergedWidth.ToString();
 
             // GridSpan uses lastField's column without the cap. If the last field lies past the
-            // row end, the span is larger than the number of cells merged. This appends a second
-            // TableCellProperties rather than adding to the existing one.
-            firstCell.Append(new TableCellProperties(new OpenXmlElement[]{
-                            new GridSpan() {Val = lastField.TheFirstColNumber - TheFirstColNumber + 1}
-                        }));
+            // row end, the span is larger than the number of cells merged. The span is placed in
+            // the existing TableCellProperties, right after the width.
+            GridSpan oldSpan = firstCell.TableCellProperties.Elements<GridSpan>().FirstOrDefault();
+            if (oldSpan != null)
+            {
+                oldSpan.Remove();
+            }
+            tableCellWidth.InsertAfterSelf(new GridSpan() {Val = lastField.TheFirstColNumber - TheFirstColNumber + 1});
         }
     }
 }
