@@ -637,7 +637,7 @@ namespace OpenXMLHelper
             cellWidthObject.Width = cellWidth.ToString();
 
             // Create the span.
-            firstCell.Append(new TableCellProperties(new GridSpan() { Val = lastField.ColumnIndex - ColumnIndex + 1 }));
+            firstCell.TableCellProperties.GridSpan = new GridSpan() { Val = lastField.ColumnIndex - ColumnIndex + 1 };
 
             // Track that this cell was merged so that later attempts to set the value of a cell no longer in the
             // table will generate and error rather than be ignored.
