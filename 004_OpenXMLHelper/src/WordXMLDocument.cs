@@ -211,6 +211,8 @@ namespace OpenXMLHelper
         /// <param name="pdfFullPath"></param>
         public void CloseAndSaveAsPDF(string pdfFullPath, bool launchViewer)
         {
+            RemoveAllUnsetMergeCodes();
+
             // The package must be closed and saved before Word opens the same file; otherwise Word
             // reads the template state or finds the file locked.
             OpenedDocument.Close();
@@ -712,12 +714,11 @@ namespace OpenXMLHelper
                         {
                             MergeFieldItem newItem = new MergeFieldItem(fieldCode, null, table, row, cell, rowIndex, cellIndex);
 
-                            // Only one older entry of the same name is removed, so with a name
-                            // used three times outside tables two stale entries remain, and
-                            // FindField may return one of them.
+                            // Every older entry of the same name found outside a table is removed,
+                            // so FindField returns a table entry for this name.
                             MergeFieldItem FoundOldField = FieldList.Where(theEntry => theEntry.FieldName == newItem.FieldName).FirstOrDefault();
                             if (FoundOldField != null)
-                                FieldList.Remove(FoundOldField); //Remove this item, cuz this field is a better fit
+                                FieldList.RemoveAll(theEntry => theEntry.FieldName == newItem.FieldName && theEntry.TheTable == null); //Remove these items, cuz this field is a better fit
                             
                             // The entry is appended at the end, so for a name repeated across
                             // table cells the first cell found in document order is the one
@@ -731,7 +732,7 @@ namespace OpenXMLHelper
 
                             MergeFieldItem FoundOldField = FieldList.Where(theEntry => theEntry.FieldName == newItem.FieldName).FirstOrDefault();
                             if (FoundOldField != null)
-                                FieldList.Remove(FoundOldField); //Remove this item, cuz this field is a better fit
+                                FieldList.RemoveAll(theEntry => theEntry.FieldName == newItem.FieldName && theEntry.TheTable == null); //Remove these items, cuz this field is a better fit
 
                             FieldList.Add(newItem);
                         }
