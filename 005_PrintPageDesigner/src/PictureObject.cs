@@ -247,6 +247,7 @@ namespace PrintPageDesigner
                     newEntry1.ObjectType = theObject.ObjectType;
                     newEntry1.RepeatableObjectRowSpacing = theObject.RepeatableObjectRowSpacing;
                     newEntry1.LocationX = theObject.Location.X;
+                    newEntry1.LocationY = theObject.Location.Y;
                     newEntry1.FieldType = theObject.FieldType;
                     newEntry1.LabelValue = theObject.LabelValue;
                     newEntry1.LabelType = theObject.LabelType;
