@@ -98,6 +98,11 @@ namespace EJuiceCalculator.Tests
                 // 30 ml at 18 mg plus 15 ml at 0 mg is 540 mg in 45 ml: 12 mg.
                 Enter(form, ("numericUpDownQ1", 30), ("numericUpDownMG1", 18), ("numericUpDownMG2", 0), ("numericUpDownDMG", 12));
                 Assert.Equal(15m, Read(form, "numericUpDownQ2"));
+
+                // 10 l at 100 mg brought to 0.01 mg with 0 mg liquid needs more than the result field holds.
+                Enter(form, ("numericUpDownMG2", 0), ("numericUpDownDMG", 0.01m), ("numericUpDownMG1", 100), ("numericUpDownQ1", 10000));
+                Assert.Equal(0m, Read(form, "numericUpDownQ2"));
+                Assert.Equal("Can't reach desired level", form.Controls.Find("labelAmount", true)[0].Text);
             }
         }
 

@@ -80,8 +80,8 @@ namespace SimpleCalculators
                 // 12 = 15 ml.
                 decimal q2 = vl1 * (mgl1 - desiredmgl) / (desiredmgl - mgl2);
                 // A negative amount means the target does not lie between the two liquids'
-                // strengths.
-                if (q2 < 0)
+                // strengths. An amount above the result field's maximum cannot be shown.
+                if (q2 < 0 || q2 > this.numericUpDownQ2.Maximum)
                 {
                     this.numericUpDownQ2.Value = 0;
                     this.labelAmount.Text = "Can't reach desired level";
