@@ -71,11 +71,6 @@ namespace EJuiceCalculator
             if (theRecipe == null)
                 return;
 
-            if (comboBoxRecipes.SelectedIndex != -1)
-            {
-                String curRecipe = ((Recipe)comboBoxRecipes.SelectedItem).Name;
-            }
-
             NewRecipeForm modForm = new NewRecipeForm(OurDefaultOptions, juiceData.AllRecipes, true, (Recipe)comboBoxRecipes.SelectedItem);
             if (modForm.ShowDialog() == DialogResult.Cancel)
             {
