@@ -1162,14 +1162,9 @@ namespace OpenXMLHelper
             tableCellWidth.Width = mergedWidth.ToString();
 
             // GridSpan uses lastField's column without the cap. If the last field lies past the
-            // row end, the span is larger than the number of cells merged. The span is placed in
-            // the existing TableCellProperties, right after the width.
-            GridSpan oldSpan = firstCell.TableCellProperties.Elements<GridSpan>().FirstOrDefault();
-            if (oldSpan != null)
-            {
-                oldSpan.Remove();
-            }
-            tableCellWidth.InsertAfterSelf(new GridSpan() {Val = lastField.TheFirstColNumber - TheFirstColNumber + 1});
+            // row end, the span is larger than the number of cells merged. The span is set in the
+            // existing TableCellProperties, as WordFieldItem.MergeCells does.
+            firstCell.TableCellProperties.GridSpan = new GridSpan() {Val = lastField.TheFirstColNumber - TheFirstColNumber + 1};
         }
     }
 }
