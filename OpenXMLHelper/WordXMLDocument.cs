@@ -716,9 +716,7 @@ namespace OpenXMLHelper
 
                             // Every older entry of the same name found outside a table is removed,
                             // so FindField returns a table entry for this name.
-                            MergeFieldItem FoundOldField = FieldList.Where(theEntry => theEntry.FieldName == newItem.FieldName).FirstOrDefault();
-                            if (FoundOldField != null)
-                                FieldList.RemoveAll(theEntry => theEntry.FieldName == newItem.FieldName && theEntry.TheTable == null); //Remove these items, cuz this field is a better fit
+                            FieldList.RemoveAll(theEntry => theEntry.FieldName == newItem.FieldName && theEntry.TheTable == null); //Remove these items, cuz this field is a better fit
                             
                             // The entry is appended at the end, so for a name repeated across
                             // table cells the first cell found in document order is the one
@@ -730,9 +728,7 @@ namespace OpenXMLHelper
                         {
                             MergeFieldItem newItem = new MergeFieldItem(theSimpleField, null, table, row, cell, rowIndex, cellIndex);
 
-                            MergeFieldItem FoundOldField = FieldList.Where(theEntry => theEntry.FieldName == newItem.FieldName).FirstOrDefault();
-                            if (FoundOldField != null)
-                                FieldList.RemoveAll(theEntry => theEntry.FieldName == newItem.FieldName && theEntry.TheTable == null); //Remove these items, cuz this field is a better fit
+                            FieldList.RemoveAll(theEntry => theEntry.FieldName == newItem.FieldName && theEntry.TheTable == null); //Remove these items, cuz this field is a better fit
 
                             FieldList.Add(newItem);
                         }
