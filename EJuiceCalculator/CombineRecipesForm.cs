@@ -557,6 +557,10 @@ namespace EJuiceCalculator
 
 		private void buttonSave_Click(object sender, EventArgs e)
 		{
+			// The save hot key reaches here even while Save is disabled.
+			if (!toolStripButtonSave.Enabled)
+				return;
+
 			// The name must be unique, ignoring case and surrounding spaces.
 			var dup = (from theRecipe in ourJuiceData.AllRecipes
 					   where textBoxNewRecipe.Text.Trim().ToUpper() == theRecipe.Name.ToUpper()

@@ -113,9 +113,9 @@ namespace EJuiceCalculator
         {
             foreach (RecipeEntry thisRecipeEntry in theRecipe.AllIngredients)
             {
-                if (thisRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.VGEntry)
+                if (thisRecipeEntry.RecipeIngredient.IngredientType == Ingredient.IngredientTypeValues.Flavor)
                 {
-                    // Only VGPG base ingredients are considered; each one goes on the list when
+                    // Only the imported flavors are considered; each one goes on the list when
                     // stock is zero or below its threshold.
                     if (thisRecipeEntry.RecipeIngredient.AmountInInventory == 0 || (thisRecipeEntry.RecipeIngredient.AmountInInventory < thisRecipeEntry.RecipeIngredient.InventoryThreshhold))
                     {

@@ -147,8 +147,8 @@ namespace EJuiceCalculator
 
         private void numericUpDownPercentage_ValueChanged(object sender, EventArgs e)
         {
-            //Need to at least change the value by 0.001%
-            if (numericUpDownPercentage.Value != 0)
+            //Need to at least change the value by 0.001%, and have a flavour to apply it to
+            if (numericUpDownPercentage.Value != 0 && SelectedIngredient != null)
             {
                 this.buttonApply.Enabled = true;
             }

@@ -113,9 +113,9 @@ namespace ExcelHelperNameSpace
             //first saves the worksheet if any data has changed
             try
             {
-                // This only writes when a setter has marked the buffer as changed. Any error from
-                // the write is swallowed and the state below is reset anyway, so those edits are
-                // not written by a later flush.
+                // This only writes when a setter has marked the buffer as changed. An error from
+                // the write reaches the caller; the state below is reset anyway, so those edits
+                // are not written by a later flush.
                 if (BufferUpdated)
                 {
                     // The formula array is written back, not the value array, so cells that hold
@@ -124,17 +124,19 @@ namespace ExcelHelperNameSpace
                     BufferedRange.Value[System.Reflection.Missing.Value] = BufferedFormulas;
                 }
             }
-            catch { };
-            //then clear bufferedrange, number of rows and cols, buffered value and buffer updated            
-            BufferedRange = null;
-            // Zeroing the bounds marks the buffer as empty. Sheet rows and columns start at 1, so
-            // any real cell lies outside 0..0 and the next access reloads. The arrays keep their
-            // old contents, but nothing reads them again until that reload.
-            FirstBufferedCol = 0;
-            LastBufferedCol = 0;
-            FirstBufferedRow = 0;
-            LastBufferedRow = 0;
-            BufferUpdated = false;
+            finally
+            {
+                //then clear bufferedrange, number of rows and cols, buffered value and buffer updated            
+                BufferedRange = null;
+                // Zeroing the bounds marks the buffer as empty. Sheet rows and columns start at 1, so
+                // any real cell lies outside 0..0 and the next access reloads. The arrays keep their
+                // old contents, but nothing reads them again until that reload.
+                FirstBufferedCol = 0;
+                LastBufferedCol = 0;
+                FirstBufferedRow = 0;
+                LastBufferedRow = 0;
+                BufferUpdated = false;
+            }
         }
         private void SetupBuffer(int row, int col)
         {

@@ -209,7 +209,8 @@ namespace OpenXMLHelper
         /// </summary>
         /// <param name="launchViewer"></param>
         /// <param name="pdfFullPath"></param>
-        public void CloseAndSaveAsPDF(string pdfFullPath, bool launchViewer)
+        /// <returns>false when Word could not open the document or save the PDF</returns>
+        public bool CloseAndSaveAsPDF(string pdfFullPath, bool launchViewer)
         {
             RemoveAllUnsetMergeCodes();
 
@@ -237,7 +238,7 @@ namespace OpenXMLHelper
             {
                 // On failure the Word process started above is left running; nothing here quits
                 // it.
-                return;
+                return false;
             }
 
             object oSaveOption_ = Word.WdSaveFormat.wdFormatPDF;
@@ -254,7 +255,7 @@ namespace OpenXMLHelper
             }
             catch
             {
-                return;
+                return false;
             }
 
             //Also need the force close here
@@ -283,7 +284,7 @@ namespace OpenXMLHelper
 
             //Now open up the document if the bool is set
             if (!launchViewer)
-                return;
+                return true;
 
             try
             {
@@ -291,8 +292,9 @@ namespace OpenXMLHelper
             }
             catch
             {
-                return;
+                return true;
             }
+            return true;
         }
 
         /// <summary>

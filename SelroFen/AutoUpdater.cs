@@ -13,7 +13,7 @@ namespace SelroFen
 	public class AutoUpdater
 	{
 		// EJUICE_DOWNLOAD_SITE points the download site elsewhere (e.g. the stand-in in stubs/StarterKitSite)
-		internal static string WebSiteURL { get { return Environment.GetEnvironmentVariable("EJUICE_DOWNLOAD_SITE") ?? "http://downloads.example/app/"; } }
+		internal static string WebSiteURL { get { return Environment.GetEnvironmentVariable("EJUICE_DOWNLOAD_SITE") ?? "https://downloads.example/app/"; } }
 		private const string TempSubDir = @"JuiceCalculator\";
 		private const string VersionFileName = "Version.txt";
 		private const int VersionFileTimeout = 60;

@@ -265,8 +265,10 @@ namespace SelroFen
             }
             //it doesn't exist.  Add it
             theRow = new Row() { RowIndex = (uint)rowIndex + 1 };
-            // Appended at the end of SheetData without checking the position of existing rows.
-            OpenedSheetData.Append(theRow);
+            // Rows must stay in order, so it goes before the first later row, or at the end when
+            // there is none.
+            Row laterRow = OpenedSheetData.Elements<Row>().Where(rEntry => (rEntry.RowIndex - 1 > rowIndex)).FirstOrDefault();
+            OpenedSheetData.InsertBefore(theRow, laterRow);
             return (theRow);
         }
         string GetCellValue(Cell theCell)

@@ -558,16 +558,6 @@ namespace SelroFen
                 XmlSerializer encoder = new XmlSerializer(typeof(JuiceData));
 
                 Stream outStream = null;
-                // An existing file is truncated so that leftover bytes from a longer previous
-                // version do not remain.
-                if (File.Exists(pathName))
-                {
-                    outStream = File.Open(pathName, FileMode.Truncate);
-                }
-                else
-                {
-                    outStream = File.Open(pathName, FileMode.OpenOrCreate);
-                }
 
                 XmlWriterSettings settings = new XmlWriterSettings();
                 // When XmlWriter.Create is given a TextWriter, the Encoding setting is ignored.
@@ -583,9 +573,6 @@ namespace SelroFen
                 xmlWriter.Close();
                 utfWriter.Close();
                 utfWriter.Dispose();
-
-                //open a writer on the XML file
-                StreamWriter textWriter = new StreamWriter(outStream);
 
                 //write the file to disk
                 if (encrypt)
@@ -603,6 +590,20 @@ namespace SelroFen
                         return false;
                     }
                 }
+
+                // The file is opened only now, once the text is ready, so a failed serialization
+                // or encryption leaves it as it was. An existing file is truncated so that
+                // leftover bytes from a longer previous version do not remain.
+                if (File.Exists(pathName))
+                {
+                    outStream = File.Open(pathName, FileMode.Truncate);
+                }
+                else
+                {
+                    outStream = File.Open(pathName, FileMode.OpenOrCreate);
+                }
+                //open a writer on the XML file
+                StreamWriter textWriter = new StreamWriter(outStream);
 
                 textWriter.Write(saveThis);
                 textWriter.Close();

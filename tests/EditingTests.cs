@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SelroFen;
 using Xunit;
@@ -327,6 +328,14 @@ namespace EJuiceCalculator.Tests
             }
 
             Assert.Equal(3m / 33m, share, 4);
+
+            // With no flavor to add to there is nothing to apply, even in ml.
+            using (ModifyIncreaseAmountForm form = new ModifyIncreaseAmountForm(NewRecipe(juiceData, "Plain"), (theEntry, theShare) => share = theShare))
+            {
+                form.Show();
+                Find<NumericUpDown>(form, "numericUpDownAmoundAdded").Value = 3m;
+                Assert.False(Find<Button>(form, "buttonApply").Enabled);
+            }
         }
 
         /// <summary>
@@ -404,6 +413,20 @@ namespace EJuiceCalculator.Tests
                 form.Show();
                 Find<NumericUpDown>(form, "numericUpDownmls1").Value = 10;
                 Find<NumericUpDown>(form, "numericUpDownmls2").Value = 20;
+                // The save key does nothing while Save is disabled (no name yet).
+                HotKeyDefinitions keys = DefaultOptions.CurrentOptions.UserKeyDefinitions;
+                DefaultOptions.CurrentOptions.UserKeyDefinitions = new HotKeyDefinitions();
+                DefaultOptions.CurrentOptions.UserKeyDefinitions.UserDefinedHotKeys.Add(new HotKeyEntry(HotKeyDefinitions.WindowTypes.CombineRecipesWindow,
+                    HotKeyDefinitions.SpecialKeys.Control, 's', HotKeyDefinitions.KeyFunctions.CombineSave));
+                try
+                {
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(Keys.Control | Keys.S) });
+                }
+                finally
+                {
+                    DefaultOptions.CurrentOptions.UserKeyDefinitions = keys;
+                }
+                Assert.Equal(2, juiceData.AllRecipes.Count);
                 Find<TextBox>(form, "textBoxNewRecipe").Text = "A and B";
                 ToolStrip toolStrip = Find<ToolStrip>(form, "toolStrip1");
                 toolStrip.Items["toolStripButtonSave"].PerformClick();

@@ -179,9 +179,11 @@ namespace EJuiceCalculator.Tests
         public void PastedTextImportAddsTheRecipe()
         {
             JuiceData juiceData = NewJuiceData();
+            ShoppingList.LoadList(true).ClearAllItems();
             using (ImportTextDataForm form = new ImportTextDataForm(Options, juiceData))
             {
                 form.Show();
+                Find<CheckBox>(form, "checkBoxShoppingList").Checked = true;
                 Find<RichTextBox>(form, "richTextBoxRecipe").Text = "Pasted Recipe\n\n10% Strawberry\n5% Vanilla\n";
                 Answer(Dismiss);
                 Find<Button>(form, "buttonImport").PerformClick();
@@ -191,6 +193,10 @@ namespace EJuiceCalculator.Tests
             AssertStrawberryVanilla(juiceData, "Pasted Recipe");
             // The flavors named like existing ones were matched to them, not added again.
             Assert.Single(juiceData.AllAvailableIngredients, theIng => theIng.Name == "Strawberry");
+            // Both are out of stock, so they went on the shopping list.
+            Assert.Equal(new[] { "Strawberry", "Vanilla" }, ShoppingList.LoadList(true).AllItems.Select(theItem => theItem.ItemName));
+            ShoppingList.LoadList().ClearAllItems();
+            ShoppingList.LoadList().SaveData();
         }
 
         [Fact]

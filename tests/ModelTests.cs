@@ -142,6 +142,12 @@ namespace EJuiceCalculator.Tests
             Assert.Equal(0.05m, loadedFirst.AllIngredients.Single(theEntry => theEntry.RecipeIngredient.Name == "Vanilla").RecipePercentage);
             loadedFirst.CalculateRecipe();
             Assert.Equal(3m, loadedFirst.CalculatedNicLevel);
+
+            // A save that fails (a name XML cannot hold) leaves the file as it was.
+            string saved = File.ReadAllText(path);
+            first.Name = "Bad\u0001Name";
+            Assert.False(juiceData.SaveData(path));
+            Assert.Equal(saved, File.ReadAllText(path));
         }
 
         /// <summary>

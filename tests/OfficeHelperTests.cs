@@ -101,8 +101,38 @@ namespace EJuiceCalculator.Tests
                 Assert.Empty(body.Descendants<W.FieldCode>());
                 Assert.Empty(body.Descendants<W.SimpleField>());
             }
+
+            // Saved as PDF: a PDF that could not be written is reported as such
+            word.OpenWordDocument(template, result);
+            Assert.False(word.CloseAndSaveAsPDF(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "recipe.pdf"), false));
+            string pdf = Path.ChangeExtension(result, ".pdf");
+            word.OpenWordDocument(template, result);
+            Assert.True(word.CloseAndSaveAsPDF(pdf, false));
+            Assert.True(File.Exists(pdf));
+            File.Delete(pdf);
             File.Delete(template);
             File.Delete(result);
+        }
+
+        [Fact]
+        public void ACellWrittenInANewRowKeepsTheRowsInOrder()
+        {
+            using (MemoryStream stream = new MemoryStream())
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Create(stream, SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart book = doc.AddWorkbookPart();
+                book.Workbook = new S.Workbook();
+                WorksheetPart sheet = book.AddNewPart<WorksheetPart>();
+                sheet.Worksheet = new S.Worksheet(new S.SheetData(Row(1, Text("A1", "Name")), Row(5, Text("A5", "Notes"))));
+                book.AddNewPart<SharedStringTablePart>().SharedStringTable = new S.SharedStringTable();
+                book.Workbook.AppendChild(new S.Sheets(new S.Sheet { Id = book.GetIdOfPart(sheet), SheetId = 1, Name = "Recipe" }));
+
+                SelroFen.ExcelSheetItem recipeSheet = new SelroFen.ExcelDocumentItem { OpenedDocument = doc }.SelectSheet("Recipe");
+                recipeSheet.SetCellValue(2, 1, "Strawberry");
+
+                Assert.Equal(new uint[] { 1, 3, 5 }, sheet.Worksheet.Descendants<S.Row>().Select(r => r.RowIndex.Value).ToArray());
+                Assert.Equal("Strawberry", recipeSheet.GetCurrentCellValue(2, 1));
+            }
         }
 
         static S.Row Row(uint index, params S.Cell[] cells)
