@@ -557,8 +557,6 @@ namespace SelroFen
                 //create the serializer for the class
                 XmlSerializer encoder = new XmlSerializer(typeof(JuiceData));
 
-                Stream outStream = null;
-
                 XmlWriterSettings settings = new XmlWriterSettings();
                 // When XmlWriter.Create is given a TextWriter, the Encoding setting is ignored.
                 // The declaration takes the writer's encoding instead.
@@ -594,6 +592,7 @@ namespace SelroFen
                 // The file is opened only now, once the text is ready, so a failed serialization
                 // or encryption leaves it as it was. An existing file is truncated so that
                 // leftover bytes from a longer previous version do not remain.
+                Stream outStream = null;
                 if (File.Exists(pathName))
                 {
                     outStream = File.Open(pathName, FileMode.Truncate);
